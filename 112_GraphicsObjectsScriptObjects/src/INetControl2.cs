@@ -1,0 +1,9 @@
+using System;
+
+namespace Graphics.Objects.ScriptObjects
+{
+    public interface INetControl2 : INetControl
+    {
+        DateTime? SelectedDate { get; set; }
+    }
+}

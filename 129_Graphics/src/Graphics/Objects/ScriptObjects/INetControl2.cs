@@ -1,0 +1,15 @@
+namespace Graphics.Objects.ScriptObjects
+{
+    using System;
+    using Graphics.Objects;
+	
+	public interface INetControl2 : INetControl, IAbstractGObject
+	{
+		
+		System.Nullable<System.DateTime> SelectedDate
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+
+namespace SmartView
+{
+    /// <summary>
+    /// Header and record lines match: ten columns each, with the timestamp first.
+    /// </summary>
+    public static class CSVLibrary
+    {
+        /// <summary>
+        /// The field order here must match the column names passed to getCsvHeader. The bool valve1
+        /// is written as True or False.
+        /// </summary>
+        public static string getCsvRecord(int sourceTank, int coolTank, int hotTank,
+                                        bool valve1, float coolingPower, float heatingPower,
+                                        float sourceWaterTemperature, float coldWaterTemperature, float hotWaterTemperature){
+            string csvRecord = "";
+            // The timestamp and the numbers use current-culture formatting, and no field is quoted
+            // or escaped.
+            csvRecord = DateTime.Now.ToString() + ","
+                        + sourceTank.ToString() + ","
+                        + coolTank.ToString() + ","
+                        + hotTank.ToString() + ","
+                        + valve1.ToString() + ","
+                        + coolingPower.ToString() + ","
+                        + heatingPower.ToString() + ","
+                        + sourceWaterTemperature.ToString() + ","
+                        + coldWaterTemperature.ToString() + ","
+                        + hotWaterTemperature.ToString();
+
+
+            return csvRecord;
+        }
+
+        public static string getCsvHeader(string col1, string col2, string col3, string col4, string col5,
+                                        string col6, string col7, string col8, string col9)
+        {
+            string csvHeader = "";
+            // The timestamp column name is fixed, so callers supply only the nine names after it.
+            csvHeader = "timestamp," + col1 + ","
+                        + col2 + ","
+                        + col3 + ","
+                        + col4 + ","
+                        + col5 + ","
+                        + col6 + ","
+                        + col7 + ","
+                        + col8 + ","
+
+                        + col9;
+
+            return csvHeader;
+        }
+    }
+}
