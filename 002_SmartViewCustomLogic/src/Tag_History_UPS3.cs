@@ -1,5 +1,4 @@
 using Kernel.Tag;
-using Kernel.Factory;
 
 
 namespace SmartView.CustomLogic

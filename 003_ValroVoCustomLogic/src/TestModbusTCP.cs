@@ -1,11 +1,4 @@
-using Kernel.Attributes;
-using Kernel.Model;
-using Kernel.Model.ModelExt;
-using Kernel.Util;
-using Kernel.Plugin.PluginModbus.ModbusDevice;
 using System.Collections.Concurrent;
-using Modbus.Data;
-using Newtonsoft.Json.Linq;
 
 namespace ValroVo.CustomLogic
 {

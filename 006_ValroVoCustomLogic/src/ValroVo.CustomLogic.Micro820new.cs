@@ -1,9 +1,4 @@
-using Kernel.Attribute;
-using Kernel.Enum;
 using Kernel.Tag;
-using Kernel.Server.OpcUa;
-using Kernel.Server.OpcUa.Base;
-using static Kernel.Script.ScriptBase;
 
 namespace ValroVo.CustomLogic
 {

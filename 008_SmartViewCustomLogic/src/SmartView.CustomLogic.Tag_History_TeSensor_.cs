@@ -1,4 +1,3 @@
-using Entity;
 using Kernel;
 using Kernel.Tag;
 using System.Windows;

@@ -3,7 +3,6 @@
  * array, so both agree that no tags are read.
  */
 using Kernel.Tag;
-using Kernel.Script;
 
 namespace ValroVo.CustomLogic
 {

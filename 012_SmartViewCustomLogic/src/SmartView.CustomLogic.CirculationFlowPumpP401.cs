@@ -3,31 +3,13 @@
  * empty and the evaluation ignores its argument, so no readings shape the result.
  */
 using Kernel.Tag;
-using Kernel.Dsd.Tag;
-using Kernel.Alarm;
 
 using System.Timers;
-using Kernel.Dsd.Asset;
-using Kernel.Model;
 
-using Kernel.Load.Dto;
-using Kernel.Upload.Configuration;
 
-using Kernel.Log;
 using System.Runtime;
-using Kernel.AssetDetail.Model;
-using Kernel.TagHistory;
-using Kernel.Event;
-using Kernel.AlarmHistory;
-using Kernel.Dsd.DsdAlarm;
-using Kernel.Alarm.AlarmManager;
-using Kernel.Script.Core;
-using Kernel.User.Authentication;
-using Kernel.AssetDetail;
 using Kernel;
 
-using Kernel.DataStorage;
-using Kernel.TimeSeries;
 using System.Diagnostics.CodeAnalysis;
 
 

@@ -4,8 +4,6 @@
  */
 using System;
 
-using Kernel.Customlogic;
-using Kernel.Customlogic.Api;
 using Kernel.Tag;
 
 namespace SmartView.CustomLogic

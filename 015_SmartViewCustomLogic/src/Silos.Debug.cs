@@ -2,7 +2,6 @@
 namespace SmartView.CustomLogic
 {
 	using Kernel.Tag;
-	using Kernel.Logic.CustomFunctions;
 
 	public class Silos
 	{

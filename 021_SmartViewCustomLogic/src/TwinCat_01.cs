@@ -1,12 +1,4 @@
-using Kernel.Alarm;
-using Kernel.Databindings.Trending;
-using Kernel.Logging;
-using Kernel.Property;
-using Kernel.Recipe;
 using Kernel.Tag;
-using Kernel.Types;
-using Kernel.Tag.OPC_DA.Items;
-using Kernel.Types.Ranges.GenericRanges;
 
 namespace SmartView.CustomLogic
 {

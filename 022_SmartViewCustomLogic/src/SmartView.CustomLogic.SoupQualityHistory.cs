@@ -3,11 +3,7 @@
  * on its input.
  */
 using Kernel;
-using Unity.Client.View;
 using Kernel.Tag;
-using Unity.Client.View.Forms;
-using Unity.Client.Data.Generated;
-using SmartView.CustomLogic.Interfaces;
 
 namespace SmartView.CustomLogic
 {

@@ -2,7 +2,6 @@ using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
 using Kernel;
 using Kernel.Tag;
-using UnityEngine;
 
 namespace SmartView.CustomLogic
 {

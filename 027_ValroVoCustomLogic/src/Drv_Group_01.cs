@@ -1,6 +1,3 @@
-using Kernel.Component.Runtime.Device;
-using Kernel.Component.Runtime.Driver;
-using Kernel.Misc.Types;
 using Kernel.Tag;
 namespace ValroVo.CustomLogic
 {

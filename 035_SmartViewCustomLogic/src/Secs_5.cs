@@ -1,15 +1,4 @@
-using Kernel.Form;
-using Kernel.Lang;
-using Kernel.Data;
-using Kernel.Attributes;
 using Kernel.Tag;
-using Kernel.Constraint;
-using Kernel.List;
-using Kernel.Space;
-using Kernel.Activity;
-using Kernel.Data.Schedule;
-using Kernel.Data.Schedule.Calendar;
-using DependOn = Kernel.Attributes.DependOnAttribute;
 
 // 外部自定义的库
 using System.Windows.Forms;

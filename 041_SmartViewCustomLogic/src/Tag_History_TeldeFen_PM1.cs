@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using SmartView.Kernel;
 using Kernel;
 using Kernel.Tag;
 using System.Linq.Expressions;
-using SmartView.Global;
 
 namespace SmartView.CustomLogic
 {

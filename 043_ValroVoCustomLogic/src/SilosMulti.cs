@@ -1,6 +1,4 @@
 using Kernel.Tag;
-using Kernel.Folder;
-using Kernel.Data.Calculation;
 
 namespace ValroVo.CustomLogic
 {

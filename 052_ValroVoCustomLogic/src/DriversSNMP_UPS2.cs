@@ -1,14 +1,7 @@
 using System.Windows;
 using Kernel;
-using ValroVo.Authentification;
-using ValroVo.Common.Tag;
-using ValroVo.Common.Event;
 using System.Runtime.CompilerServices;
-using ValroVo.Common.List;
-using ValroVo.Common.Utils;
 using Kernel.Tag;
-using ValroVo.Dossier;
-using ValroVo.CustomLogic.Mathematical;
 
 namespace ValroVo.CustomLogic
 {

@@ -1,11 +1,5 @@
 using Kernel;
 using Kernel.Tag;
-using DatabaseService;
-using Kernel.DataType;
-using WinSCADA.Common.Util;
-using Kernel.MessageQueue.Interface;
-using Kernel.MessageQueue.Implementation;
-using MessageQueue;
 
 namespace ValroVo.CustomLogic
 {

@@ -1,23 +1,6 @@
 using Kernel;
-using Kernel.AccessStrategy;
-using Kernel.Alarm;
-using Kernel.Language;
-using Kernel.ServerCommunication;
-using Kernel.Security.AccessControl;
-using Kernel.Security.Identity;
-using Kernel.Security.Authentication;
 using Kernel.Tag;
-using Kernel.Resource;
-using Kernel.Operation;
-using Kernel.Script;
-using DALProxy.Security;
-using SmartModeling;
-using SmartPSM;
-using SmartTools;
 using System.Net.Sockets;
-using Strix.Dump;
-using Strix.Dump.Dmps;
-using Strix.VT_Service2.MFC.impl;
 
 namespace SmartView.CustomLogic
 {

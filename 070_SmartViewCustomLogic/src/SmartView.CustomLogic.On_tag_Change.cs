@@ -3,9 +3,7 @@
  * new, empty tag array on every call.
  */
 using Kernel;
-using Kernel.UI;
 using Kernel.Tag;
-using Kernel.Interface;
 
 namespace SmartView.CustomLogic
 {    

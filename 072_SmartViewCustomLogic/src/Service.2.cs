@@ -8,13 +8,13 @@ using Kernel.Logic;
 
 namespace SmartView.CustomLogic
 {
-    public class Service
+    public partial class Service
     {
 
         private static bool IsInsideFolder(string baseDir, string path)
         {
-            string fullBase = System.IO.Path.GetFullPath(baseDir).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
-            string fullPath = System.IO.Path.GetFullPath(path);
+            string fullBase = System.IO.Path.GetFullPath(baseDir.Replace('\\', '/')).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            string fullPath = System.IO.Path.GetFullPath(path.Replace('\\', '/'));
             return fullPath.Length > fullBase.Length && fullPath.StartsWith(fullBase, StringComparison.OrdinalIgnoreCase);
         }
 
@@ -234,7 +234,7 @@ namespace SmartView.CustomLogic
             int index = input_path_dir.IndexOf("_-_");
             string path_dir = input_path_dir.Substring(0, index);
             int num_i = Convert.ToInt32(input_path_dir.Substring(index + 3));
-            if (!IsInsideFolder("Graphics\\ScrDashboardsAux", "Graphics\\ScrDashboardsAux\\" + path_dir))
+            if (!IsInsideFolder(SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux", SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux\\" + path_dir))
             {
                 SVApplications.Output("screen name outside ScrDashboardsAux: " + path_dir);
                 ((ITag)TagManager.GetFolder("Reserved/Tags").Get("path_dir", 19, 18879)).GetProperty(0).ValueScript = "";
@@ -243,9 +243,9 @@ namespace SmartView.CustomLogic
             sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
             sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
             SVApplications.Output("screen: " + path_dir);
-            SVFile.Delete("Graphics\\ScrDashboardsAux\\" + path_dir + "\\ScrDashboard.gra");
-            SVFile.Delete("Graphics\\ScrDashboardsAux\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll");
-            SVFile.DeleteDirectory("Graphics\\ScrDashboardsAux\\" + path_dir);
+            SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux\\" + path_dir + "\\ScrDashboard.gra");
+            SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll");
+            SVFile.DeleteDirectory(SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux\\" + path_dir);
             int screens_size = SVTags.DynamicLength("ScrAuxNames");
             SVApplications.Output("ScrAuxNames size: " + screens_size);
             SVApplications.Output("Removing Aux Screen: " + (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("ScrAuxNames", 21, 18879))[num_i])).GetProperty(0).ValueScript);
@@ -359,7 +359,7 @@ namespace SmartView.CustomLogic
             int index = input_path_dir.IndexOf("_-_");
             string path_dir = input_path_dir.Substring(0, index);
             int num_i = Convert.ToInt32(input_path_dir.Substring(index + 3));
-            if (!IsInsideFolder("Graphics\\ScrDashboards", "Graphics\\ScrDashboards\\" + path_dir))
+            if (!IsInsideFolder(SVApplications.ProjectPath() + "Graphics\\ScrDashboards", SVApplications.ProjectPath() + "Graphics\\ScrDashboards\\" + path_dir))
             {
                 SVApplications.Output("screen name outside ScrDashboards: " + path_dir);
                 ((ITag)TagManager.GetFolder("Reserved/Tags").Get("path_dir", 19, 18879)).GetProperty(0).ValueScript = "";
@@ -368,9 +368,9 @@ namespace SmartView.CustomLogic
             sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
             sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
             SVApplications.Output("screen: " + path_dir);
-            SVFile.Delete("Graphics\\ScrDashboards\\" + path_dir + "\\ScrDashboard.gra");
-            SVFile.Delete("Graphics\\ScrDashboards\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll");
-            SVFile.DeleteDirectory("Graphics\\ScrDashboards\\" + path_dir);
+            SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboards\\" + path_dir + "\\ScrDashboard.gra");
+            SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboards\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll");
+            SVFile.DeleteDirectory(SVApplications.ProjectPath() + "Graphics\\ScrDashboards\\" + path_dir);
             int screens_size = SVTags.DynamicLength("ScrNames");
             SVApplications.Output("ScrNames size: " + screens_size);
             SVApplications.Output("Removing new Screen: " + (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("ScrNames", 20, 18879))[num_i])).GetProperty(0).ValueScript);
@@ -781,47 +781,6 @@ namespace SmartView.CustomLogic
         }
         
         public ITagProperty[] GetScreenTagsSleep500()
-        {
-            ITagProperty[] array = new ITagProperty[0];
-            return array;
-        }
-        
-        public object Startup_Enable(ITagProperty[] Dynamic_Tag_Var_For_Script)
-        {
-            return true;
-        }
-
-        public ITagProperty[] GetTagsStartup_Enable()
-        {
-            ITagProperty[] array = new ITagProperty[0];
-            return array;
-        }
-        
-        public object Startup_Condition(ITagProperty[] Dynamic_Tag_Var_For_Script)
-        {
-            return true;
-        }
-        
-        public ITagProperty[] GetTagsStartup_Condition()
-        {
-            ITagProperty[] array = new ITagProperty[0];
-            return array;
-        }
-        
-        public void Startup(ILogicalUnit sender)
-        {
-            SVApplications.Output("Start Startup Service()");
-            GetScreenNames(sender);
-            SVApplications.Output("Finish Startup Service()");
-        }
-        
-        public ITagProperty[] GetTagsStartup()
-        {
-            ITagProperty[] array = new ITagProperty[0];
-            return array;
-        }
-        
-        public ITagProperty[] GetScreenTagsStartup()
         {
             ITagProperty[] array = new ITagProperty[0];
             return array;

@@ -13,17 +13,14 @@
 using System;
 using System.Timers;
 using Kernel;
-using Kernel.Utilities;
 using Kernel.Tag;
-using Kernel.Device;
-using Kernel.SCADA;
 using Kernel.Logic;
 namespace SmartView.CustomLogic{
 	/// <summary>
 	/// Has no fields, so state carries between calls only through tag writes such as
 	/// P401PreviousStrainerDP, M201BearingBaseline and the streak counters.
 	/// </summary>
-	public class Service{
+	public partial class Service{
 		/// <summary>
 		/// Counts consecutive passes on which four conditions hold together, capped at 2, and
 		/// resets to 0 as soon as any one fails. The value read into temperature is element 59 of
@@ -609,33 +606,6 @@ namespace SmartView.CustomLogic{
 			return list;
 		}
 		public ITagProperty[] GetScreenTagsSoupSim_Recover(){
-			ITagProperty[] list=new ITagProperty[0];
-			return list;
-		}
-		public object Startup_Enable(ITagProperty[] Dynamic_Tag_Var_For_Script){
-			return true;
-		}
-		public ITagProperty[] GetTagsStartup_Enable(){
-			ITagProperty[] list=new ITagProperty[0];
-			return list;
-		}
-		public object Startup_Condition(ITagProperty[] Dynamic_Tag_Var_For_Script){
-			return true;
-		}
-		public ITagProperty[] GetTagsStartup_Condition(){
-			ITagProperty[] list=new ITagProperty[0];
-			return list;
-		}
-		/// <summary>
-		/// Startup has an empty body, gates that return true, and no tags.
-		/// </summary>
-		public void Startup(ILogicalUnit sender){
-		}
-		public ITagProperty[] GetTagsStartup(){
-			ITagProperty[] list=new ITagProperty[0];
-			return list;
-		}
-		public ITagProperty[] GetScreenTagsStartup(){
 			ITagProperty[] list=new ITagProperty[0];
 			return list;
 		}

@@ -2,14 +2,7 @@
  * Pairs a script function that always reports true with a tag getter that returns an empty array.
  */
 using System;
-using SmartView.Utils.Property;
-using SmartView.Utils.Mediatory;
-using SmartView.Utils.Database;
 using Kernel.Tag;
-using Kernel.Event;
-using Kernel.Common;
-using Kernel.Alarm;
-using Kernel.Data;
 namespace SmartView.CustomLogic
 {
   public class SoupEquipmentHistory

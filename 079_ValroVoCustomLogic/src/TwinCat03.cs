@@ -1,16 +1,9 @@
 using Kernel.Tag;
 using Kernel;
-using KernelInterface;
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.Data.SqlTypes;
 using System.Numerics;
-using Connectivity;
-using Data.Model;
-using Data.Type;
 using System.Net.NetworkInformation;
-using Pre_Built_Script.Maintenance;
-using System.Text.Json;
 
 namespace ValroVo.CustomLogic
 {

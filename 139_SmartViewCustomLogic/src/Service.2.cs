@@ -2,8 +2,7 @@ namespace SmartView.CustomLogic
 {
     using System;
     using System.Collections.Generic;
-    using SmartView.CustomLogic.UserFunction;
-    using RENRIVANFunctionLibrary.Libs;
+    using PHIFunctionLibrary.Libs;
     using Kernel;
     using Kernel.Logic;
     using Kernel.Tag;

@@ -4,21 +4,11 @@ namespace SmartView.CustomLogic
     using System.Windows;
     using SmartView;
     using Kernel;
-    using Kernel.Alarm;
-    using Kernel.Auth;
-    using Kernel.Control;
-    using Kernel.Log;
     using Kernel.Logic;
-    using Kernel.Misc;
-    using Kernel.Server;
-    using Kernel.ServerMessage;
-    using Kernel.Share;
     using Kernel.Tag;
 
-    using SVFunctionLibrary;
 
     // Namespace cho User Function
-    using SmartView.CustomLogic.UserFunction;
 
     public partial class Service 
     {

@@ -2,18 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 
 using Kernel.Tag;
-using Kernel.Alarm;
-using Kernel.Trend;
-using Kernel.Data.Cache;
 using Kernel.Logic;
-using Kernel.Schedule;
-using Kernel.User;
-using Kernel.Screen;
-using Kernel.Common;
-using Kernel.Translation;
-using Kernel.Reaction;
-using Kernel.Miscellaneous;
-using SVFunctionLibrary.CustomFunction;
 
 namespace SmartView.CustomLogic
 {

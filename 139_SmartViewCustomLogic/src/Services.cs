@@ -4,20 +4,11 @@ namespace SmartView.CustomLogic
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
-	using System.Windows.Controls.DataVisualization;
-	using System.Windows.Controls.DataVisualization.Charting;
-	using System.Windows.Controls.DataVisualization.Charting.Primitives;
-	using Kernel.DataManager;
 	using Kernel.Logic;
-	using Kernel.Misc;
-	using Kernel.Platform;
 	using Kernel.Tag;
-	using Kernel.Variables;
-	using Kernel.Screens;
 	using Tag = Kernel.Tag;
     #region Import namespaces
 
-    using SmartView.CustomLogic.UserFunction.System;
         
     #endregion
 	

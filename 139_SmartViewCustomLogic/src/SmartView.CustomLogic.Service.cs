@@ -2,13 +2,12 @@ using System;
 using Kernel.Logic;
 using Kernel.Tag;
 using PHIFunctionLibrary.Libs;
-using SmartView.CustomLogic.UserFunction;
 using System.IO;
 using System.Collections.Generic;
 
 namespace SmartView.CustomLogic
 {
-    public class Service
+    public partial class Service
     {
         private const int ValueProperty = 0;
         private const int LowLimitProperty = 9;
@@ -182,6 +181,7 @@ namespace SmartView.CustomLogic
         /// </summary>
         public void Startup(ILogicalUnit sender)
         {
+            SVApplications.Output("Start Startup Service()");
 			int i = 0;
 			ArrayTagRead("washingTank", 8, 0, "TankName", 3, 1, ValueProperty).ValueScript = (ScriptVar)"Acid";
 			ArrayTagRead("washingTank", 8, 1, "TankName", 3, 1, ValueProperty).ValueScript = (ScriptVar)"Alkali";
@@ -243,6 +243,8 @@ namespace SmartView.CustomLogic
 			// The report name is cleared so no earlier batch path stays visible before a new batch
 			// ends.
 			TagRead("Tags", "reportFileName", 13, 458, ValueProperty).ValueScript = (ScriptVar)"";
+            GetScreenNames(sender);
+            SVApplications.Output("Finish Startup Service()");
         }
 
         /// <summary>

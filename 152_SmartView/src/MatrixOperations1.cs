@@ -1,4 +1,3 @@
-using PHIFunction;
 using PHIFunctionLibrary.Libs;
 using System;
 

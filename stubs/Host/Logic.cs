@@ -1,0 +1,108 @@
+// Stand-in of the host runtime's logic dispatch (not the real host): finds the project's logic
+// units by name and runs them through their gates, as the host does.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Kernel.Tag;
+
+namespace Kernel.Logic
+{
+    public interface ILogicalUnit
+    {
+        void UpdateRegisteredEvents(object[] parameters, bool register);
+        void UpdateRegisteredScreenTags(object[] parameters, bool register);
+    }
+
+    /// <summary>The sender handed to a unit; keeps what the unit registers.</summary>
+    public class LogicalUnit : ILogicalUnit
+    {
+        public LogicalUnit(string name) { Name = name; }
+
+        public string Name { get; }
+        public List<object[]> RegisteredEvents { get; } = new List<object[]>();
+        public List<object[]> RegisteredScreenTags { get; } = new List<object[]>();
+
+        public void UpdateRegisteredEvents(object[] parameters, bool register) => RegisteredEvents.Add(parameters);
+        public void UpdateRegisteredScreenTags(object[] parameters, bool register) => RegisteredScreenTags.Add(parameters);
+    }
+
+    /// <summary>Runs logic units: a unit X is a method X(ILogicalUnit) of a project class, gated by X_Enable and X_Condition.</summary>
+    public static class LogicEngine
+    {
+        private static readonly Dictionary<Type, object> instances = new Dictionary<Type, object>();
+
+        /// <summary>Whether a unit threw; the host logs a script error and goes on.</summary>
+        public static event Action<string, Exception> Failed;
+
+        public static object Instance(Type type)
+        {
+            if (!instances.TryGetValue(type, out var instance))
+                instances[type] = instance = Activator.CreateInstance(type);
+            return instance;
+        }
+
+        public static void Reset() => instances.Clear();
+
+        /// <summary>Every logic unit of the loaded project assemblies (screens' hooks left out), in declaration order.</summary>
+        public static IEnumerable<MethodInfo> Units() =>
+            ProjectTypes().Where(t => t.GetInterface("IDocumentLogic") == null).SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                .Where(m => m.ReturnType == typeof(void) && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(ILogicalUnit))
+                .OrderBy(m => m.MetadataToken));
+
+        public static IEnumerable<Type> ProjectTypes() =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name == "CustomLogic").SelectMany(a => a.GetTypes()).Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null);
+
+        public static MethodInfo Find(string name)
+        {
+            int dot = name.LastIndexOf('.');
+            string unit = name.Substring(dot + 1), type = dot < 0 ? null : name.Substring(0, dot);
+            return Units().FirstOrDefault(m => m.Name == unit && (type == null || m.DeclaringType.Name == type || m.DeclaringType.FullName == type));
+        }
+
+        /// <summary>A gate's value: X_Enable(GetTagsX_Enable()); a missing gate is true.</summary>
+        public static bool Gate(object target, string gate)
+        {
+            var method = target.GetType().GetMethod(gate, new[] { typeof(ITagProperty[]) });
+            if (method == null) return true;
+            var tags = target.GetType().GetMethod("GetTags" + gate, Type.EmptyTypes)?.Invoke(target, null);
+            return Convert.ToBoolean((object)Plain(method.Invoke(target, new[] { tags })));
+        }
+
+        private static object Plain(object value) => value is ScriptVar variant ? variant.Value : value;
+
+        /// <summary>Runs the unit when its gates are true (a request passes the Enable gate alone: the Condition is
+        /// what starts it on the scan); says whether it ran. A gate or unit that throws is reported.</summary>
+        public static bool Run(MethodInfo unit, bool request = false)
+        {
+            var target = Instance(unit.DeclaringType);
+            bool ran = false;
+            try
+            {
+                if (!Gate(target, unit.Name + "_Enable") || !request && !Gate(target, unit.Name + "_Condition")) return false;
+                ran = true;
+                unit.Invoke(target, new object[] { new LogicalUnit(unit.Name) });
+            }
+            catch (Exception e)
+            {
+                Failed?.Invoke(unit.DeclaringType.Name + "." + unit.Name, e is TargetInvocationException t ? t.InnerException : e);
+            }
+            return ran;
+        }
+
+        public static bool Run(string name, bool request = false)
+        {
+            var unit = Find(name) ?? throw new ArgumentException("no logic unit " + name);
+            return Run(unit, request);
+        }
+    }
+}
+
+namespace Kernel.AppClient
+{
+    public static class RunServiceClientHelper
+    {
+        /// <summary>Runs the logic unit of that name at once, through its Enable gate, as the host does on request.</summary>
+        public static void RunServiceClient(string name) => Kernel.Logic.LogicEngine.Run(name, true);
+    }
+}

@@ -1,0 +1,203 @@
+// Stand-in of the host runtime's tag system (not the real host): one in-memory store that every
+// way of naming a tag reaches, names case-insensitive, folders and numeric positions ignored.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+
+namespace Kernel.Tag
+{
+    public interface ITagProperty
+    {
+        dynamic ValueScript { get; set; }
+    }
+
+    public interface ITag
+    {
+        ITagProperty GetProperty(int property);
+        ITagProperty GetProperty(string property);
+        ITagProperty GetProperty(Attribute_Type property);
+    }
+
+    /// <summary>A tag property's number: 0 the value, 9 and 10 the low and high limits.</summary>
+    public enum Attribute_Type { Value = 0, MinValue = 9, MaxValue = 10 }
+
+    /// <summary>A node of the tag tree: a tag, a struct member or an array element, known by its path.</summary>
+    public class TagManager : ITag
+    {
+        public string Path { get; }
+
+        protected TagManager(string path) { Path = path; }
+
+        public static TagManager GetFolder(string folder) => new Vector1Dim("");
+
+        public TagManager Get(string name, int position, int type) => this[name];
+
+        public TagManager this[string name] => new Vector1Dim(Path.Length == 0 ? TagStore.Normalize(name) : Path + "." + TagStore.Normalize(name));
+
+        public TagManager this[int index] => new Vector1Dim(Path + "[" + index + "]");
+
+        public ITagProperty GetProperty(int property) => TagStore.Property(Path, property);
+
+        public ITagProperty GetProperty(string property) => TagStore.Property(Path, TagStore.PropertyNumber(property));
+
+        public ITagProperty GetProperty(Attribute_Type property) => TagStore.Property(Path, (int)property);
+    }
+
+    /// <summary>Array view of a node; every node can be taken as one.</summary>
+    public class Vector1Dim : TagManager
+    {
+        internal Vector1Dim(string path) : base(path) { }
+    }
+
+    public static class ViewerTagManager
+    {
+        /// <summary>"NAME.MEMBER[i];N": the tag's property N (0 when no ";N" is given).</summary>
+        public static ITagProperty GetTagProperty(string name, bool create)
+        {
+            int semicolon = name.LastIndexOf(';');
+            int property = semicolon < 0 ? 0 : TagStore.PropertyNumber(name.Substring(semicolon + 1));
+            return TagStore.Property(TagStore.Normalize(semicolon < 0 ? name : name.Substring(0, semicolon)), property);
+        }
+    }
+
+    /// <summary>One property of one tag. What is written is read back; a new tag holds null.</summary>
+    public class TagProperty : ITagProperty
+    {
+        private object value;
+
+        internal TagProperty(string path, int property) { Path = path; Property = property; }
+
+        public string Path { get; }
+        public int Property { get; }
+        public string Key => Property == 0 ? Path : Path + ";" + Property;
+
+        public dynamic ValueScript
+        {
+            get => value;
+            set
+            {
+                this.value = value is ScriptVar variant ? variant.Value : (object)value;
+                TagStore.Written(this);
+            }
+        }
+    }
+
+    public static class TagStore
+    {
+        private static readonly Dictionary<string, TagProperty> properties = new Dictionary<string, TagProperty>();
+        private static readonly Dictionary<string, int> lengths = new Dictionary<string, int>();
+
+        /// <summary>Raised after every write, with the property written.</summary>
+        public static event Action<TagProperty> Changed;
+
+        /// <summary>Keys written since the last call of <see cref="TakeChanges"/>, in order.</summary>
+        private static readonly List<string> changes = new List<string>();
+
+        public static string Normalize(string name)
+        {
+            var text = new string(name.Where(c => !char.IsWhiteSpace(c)).ToArray()).ToLowerInvariant();
+            return text.StartsWith("tags.") || text.StartsWith("tags/") ? text.Substring(5) : text;
+        }
+
+        public static int PropertyNumber(string name)
+        {
+            switch (name.Trim().ToLowerInvariant())
+            {
+                case "": case "value": return 0;
+                case "minvalue": return 9;
+                case "maxvalue": return 10;
+                default: return int.Parse(name, CultureInfo.InvariantCulture);
+            }
+        }
+
+        public static TagProperty Property(string path, int property)
+        {
+            string key = path + ";" + property;
+            if (!properties.TryGetValue(key, out var found))
+            {
+                found = new TagProperty(path, property);
+                properties[key] = found;
+            }
+            return found;
+        }
+
+        /// <summary>The value of a tag given by name ("NAME.MEMBER[i];N", property 0 without ";N").</summary>
+        public static object Value(string name) => ViewerTagManager.GetTagProperty(name, true).ValueScript;
+
+        internal static void Written(TagProperty property)
+        {
+            if (!changes.Contains(property.Key)) changes.Add(property.Key);
+            Changed?.Invoke(property);
+        }
+
+        public static List<KeyValuePair<string, object>> TakeChanges()
+        {
+            var list = changes.Select(k => new KeyValuePair<string, object>(k, Find(k))).ToList();
+            changes.Clear();
+            return list;
+        }
+
+        private static object Find(string key)
+        {
+            int semicolon = key.IndexOf(';');
+            return semicolon < 0 ? Property(key, 0).ValueScript : Property(key.Substring(0, semicolon), int.Parse(key.Substring(semicolon + 1))).ValueScript;
+        }
+
+        public static void Clear()
+        {
+            properties.Clear();
+            lengths.Clear();
+            changes.Clear();
+        }
+
+        public static int DynamicLength(string name)
+        {
+            lengths.TryGetValue(Normalize(name), out int length);
+            return length;
+        }
+
+        public static int AddDynamic(string name)
+        {
+            string key = Normalize(name);
+            int length = DynamicLength(key);
+            lengths[key] = length + 1;
+            return length;
+        }
+
+        public static void ClearDynamic(string name)
+        {
+            string key = Normalize(name);
+            foreach (var entry in Elements(key).ToList()) properties.Remove(entry.Key);
+            lengths[key] = 0;
+        }
+
+        /// <summary>Removes element index; the later elements move down one place.</summary>
+        public static void RemoveDynamic(string name, int index)
+        {
+            string key = Normalize(name);
+            int length = DynamicLength(key);
+            if (index < 0 || index >= length) return;
+            var elements = Elements(key).ToList();
+            foreach (var entry in elements) properties.Remove(entry.Key);
+            foreach (var entry in elements)
+            {
+                int element = ElementIndex(key, entry.Value.Path, out string rest);
+                if (element == index) continue;
+                int place = element > index ? element - 1 : element;
+                Property(key + "[" + place + "]" + rest, entry.Value.Property).ValueScript = entry.Value.ValueScript;
+            }
+            lengths[key] = length - 1;
+        }
+
+        private static IEnumerable<KeyValuePair<string, TagProperty>> Elements(string key) =>
+            properties.Where(p => p.Key.StartsWith(key + "[", StringComparison.Ordinal));
+
+        private static int ElementIndex(string key, string path, out string rest)
+        {
+            int close = path.IndexOf(']', key.Length);
+            rest = path.Substring(close + 1);
+            return int.Parse(path.Substring(key.Length + 1, close - key.Length - 1));
+        }
+    }
+}

@@ -1,0 +1,171 @@
+// The example runner: does the host's part (starts the project, sets tags, opens, scans, calls)
+// through the stand-in of stubs/Host. It is not the host.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Kernel.Logic;
+using Kernel.Tag;
+using PHIFunctionLibrary.Libs;
+
+namespace Run
+{
+    public class Runner
+    {
+        private readonly TextWriter output;
+        private object open;
+
+        public Runner(TextWriter output)
+        {
+            this.output = output;
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(SmartView.CustomLogic.Service).Module.ModuleHandle);
+            LogicEngine.Failed += (unit, error) => this.output.WriteLine("error in " + unit + ": " + error.GetType().Name + ": " + error.Message);
+        }
+
+        /// <summary>The host's start: runs Service.Startup.</summary>
+        public void Start() => Execute("run Service.Startup");
+
+        public void Execute(string line)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) return;
+            int space = line.IndexOf(' ');
+            string command = space < 0 ? line : line.Substring(0, space), rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+            try
+            {
+                switch (command)
+                {
+                    case "tag": SetTag(rest); break;
+                    case "open": Open(rest); break;
+                    case "click": Invoke(open, rest.Trim()); break;
+                    case "run": output.WriteLine(rest + (LogicEngine.Run(Unit(rest)) ? ": ran" : ": not run")); break;
+                    case "scan": Scan(rest.Length == 0 ? 1 : int.Parse(rest)); break;
+                    case "call": Call(rest); break;
+                    case "show": Show(); break;
+                    default: output.WriteLine("unknown command: " + command); break;
+                }
+            }
+            catch (Exception e)
+            {
+                var error = e is TargetInvocationException t ? t.InnerException : e;
+                output.WriteLine("error: " + error.GetType().Name + ": " + error.Message);
+            }
+        }
+
+        private static MethodInfo Unit(string name) => LogicEngine.Find(name) ?? throw new ArgumentException("no logic unit " + name);
+
+        private static void SetTag(string assignment)
+        {
+            int equals = assignment.IndexOf('=');
+            ViewerTagManager.GetTagProperty(assignment.Substring(0, equals).Trim(), true).ValueScript = SVRecipe.Value(assignment.Substring(equals + 1));
+        }
+
+        /// <summary>Creates the class; a class that is no screen has its bindings (and gates) evaluated and printed.</summary>
+        private void Open(string text)
+        {
+            string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            open = Activator.CreateInstance(Type(words[0]));
+            foreach (var binding in open.GetType().GetMethods().Where(m => m.Name.StartsWith("Func____") || m.Name.EndsWith("_Enable") || m.Name.EndsWith("_Condition")).OrderBy(m => m.MetadataToken))
+            {
+                var tags = open.GetType().GetMethod("GetTags" + (binding.Name.StartsWith("Func____") ? binding.Name.Substring(8) : binding.Name), System.Type.EmptyTypes)?.Invoke(open, null);
+                try
+                {
+                    if (binding.GetParameters().Length == 1 && binding.GetParameters()[0].ParameterType == typeof(ITagProperty[]))
+                        output.WriteLine(binding.Name + " = " + Format(binding.Invoke(open, new[] { tags })));
+                }
+                catch (TargetInvocationException e)
+                {
+                    output.WriteLine(binding.Name + " = error: " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+                }
+            }
+        }
+
+        private void Scan(int cycles)
+        {
+            for (int cycle = 0; cycle < cycles; cycle++)
+                foreach (var unit in LogicEngine.Units().Where(u => u.Name != "Startup").ToList())
+                    LogicEngine.Run(unit);
+        }
+
+        private void Call(string text)
+        {
+            string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            int dot = words[0].LastIndexOf('.');
+            var type = Type(words[0].Substring(0, dot));
+            var method = type.GetMethods().First(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == words.Length - 1);
+            var arguments = method.GetParameters().Select((p, i) => Argument(words[i + 1], p.ParameterType)).ToArray();
+            var result = method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), arguments);
+            // A method that returns nothing shows the arrays it changed in place.
+            output.WriteLine(method.ReturnType != typeof(void) ? Format(result) : string.Join(" ", arguments.Where(a => a is Array).Select(Format).DefaultIfEmpty(words[0] + ": done")));
+        }
+
+        /// <summary>A word as a parameter's type: "1,2;3,4" is a matrix (rows split by ';'), "1,2" an array, a date in ISO form.</summary>
+        private static object Argument(string word, System.Type type)
+        {
+            if (type == typeof(DateTime)) return DateTime.Parse(word, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+            if (!type.IsArray) return Convert.ChangeType(SVRecipe.Value(word), type, CultureInfo.InvariantCulture);
+            var element = type.GetElementType();
+            string[][] rows = word.Split(';').Select(r => r.Split(',')).ToArray();
+            var array = type.GetArrayRank() == 2 ? Array.CreateInstance(element, rows.Length, rows[0].Length) : Array.CreateInstance(element, rows[0].Length);
+            for (int i = 0; i < rows.Length; i++)
+                for (int j = 0; j < rows[i].Length; j++)
+                {
+                    var value = Convert.ChangeType(SVRecipe.Value(rows[i][j]), element, CultureInfo.InvariantCulture);
+                    if (array.Rank == 2) array.SetValue(value, i, j); else array.SetValue(value, j);
+                }
+            return array;
+        }
+
+        private void Invoke(object target, string method)
+        {
+            if (target == null) throw new InvalidOperationException("nothing is open");
+            var handler = target.GetType().GetMethod(method);
+            handler.Invoke(target, new object[handler.GetParameters().Length]);
+        }
+
+        private void Show()
+        {
+            foreach (var change in TagStore.TakeChanges()) output.WriteLine(change.Key + " = " + Format(change.Value));
+            foreach (var record in HostRecords.Take()) output.WriteLine(record);
+        }
+
+        public static System.Type Type(string name) =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name == "CustomLogic" || a.GetName().Name == "Host")
+                .SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.FullName == name || t.Name == name)
+            ?? throw new ArgumentException("no class " + name);
+
+        public static string Format(object value)
+        {
+            switch (value)
+            {
+                case null: return "null";
+                case string text: return text;
+                case Array matrix when matrix.Rank == 2:
+                    return "[" + string.Join(", ", Enumerable.Range(0, matrix.GetLength(0)).Select(i => "[" + string.Join(", ", Enumerable.Range(0, matrix.GetLength(1)).Select(j => Format(matrix.GetValue(i, j)))) + "]")) + "]";
+                case Array array: return "[" + string.Join(", ", array.Cast<object>().Select(Format)) + "]";
+                case System.Collections.IEnumerable list: return "[" + string.Join(", ", list.Cast<object>().Select(Format)) + "]";
+                case IFormattable formattable: return formattable.ToString(null, CultureInfo.InvariantCulture);
+                default: return value.ToString();
+            }
+        }
+    }
+
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            var runner = new Runner(Console.Out);
+            runner.Start();
+            IEnumerable<string> lines = args.Length > 0 ? args : ReadLines(Console.In);
+            foreach (string line in lines) runner.Execute(line);
+        }
+
+        private static IEnumerable<string> ReadLines(TextReader input)
+        {
+            string line;
+            while ((line = input.ReadLine()) != null) yield return line;
+        }
+    }
+}
