@@ -12,13 +12,10 @@ using System.Linq;
 
 using Graphics;
 using Graphics.Objects;
-using Graphics.Objects.Charting;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.AppClient;
 using Kernel.Logic;
-using Kernel.Search;
-using Kernel.Security;
 using Kernel.Tag;
 
 namespace SmartView.CustomLogic

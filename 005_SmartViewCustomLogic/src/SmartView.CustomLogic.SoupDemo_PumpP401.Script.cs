@@ -8,19 +8,13 @@
  */
 using System;
 using System.Diagnostics;
-using PHI.BaseClasses;
 using Kernel;
 using Kernel.AppClient;
-using Kernel.Config;
-using Kernel.FunctionLibraries;
 using Kernel.Tag;
 using Kernel.Logic;
-using PHIFormula = Kernel.Tag.PHIFormula;
 using Graphics;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Objects.GraphicalObjects;
-using Kernel.Simulation.Interfaces;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows;

@@ -5,12 +5,8 @@
  */
 using System;
 using System.Xml.XPath;
-using Kernel.Graph;
 using Kernel.Tag;
-using Kernel.Exception;
-using Kernel.Tag.Group;
 using Kernel.Logic;
-using PHIFunctionLibrary.Points;
 using PHIFunctionLibrary.Libs;
 
 

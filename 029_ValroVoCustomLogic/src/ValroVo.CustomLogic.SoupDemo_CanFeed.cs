@@ -16,19 +16,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Object = System.Object;
 using Kernel.AppClient;
-using Kernel.Diagnostics;
-using Kernel.Globalization;
-using Kernel.Graphics;
-using Kernel.KernelUIBase;
 using Kernel.Logic;
-using Kernel.Runtime;
-using Kernel.ScriptAPI.GetTag;
-using Kernel.Security;
-using Kernel.SOE;
 using Kernel.Tag;
-using Kernel.Utilities.Updates;
-using Kernel.Library.String.Script;
-using Kernel.ScreenTag.ScriptAPI.SaveTag;
 
 namespace ValroVo.CustomLogic
 {

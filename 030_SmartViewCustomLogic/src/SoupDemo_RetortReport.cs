@@ -10,7 +10,6 @@
 using System;
 using System.Linq;
 using Graphics;
-using Graphics.Commands;
 using Graphics.Objects.ScriptObjects;
 using Kernel.AppClient;
 using Kernel.Logic;

@@ -7,7 +7,6 @@ using Kernel;
 using Kernel.Logic;
 using Kernel.Tag;
 using PHIFunctionLibrary.Libs;
-using PHIFunctionLibrary.API;
 
 
 namespace SmartView.CustomLogic

@@ -10,7 +10,7 @@ using Kernel.Tag;
 namespace PHIFunctionLibrary.Libs
 {
     /// <summary>What the host did that has no tag: outputs, events, reports, recipes loaded.</summary>
-    public static class HostRecords
+    public static partial class HostRecords
     {
         public static List<string> Changes { get; } = new List<string>();
 
@@ -27,7 +27,7 @@ namespace PHIFunctionLibrary.Libs
         public static string LocalPath(string path) => path.Replace('\\', '/');
     }
 
-    public static class SVApplications
+    public static partial class SVApplications
     {
         /// <summary>The project folder, with a separator at its end: the setting CUSTOMLOGIC_PROJECT_PATH, else the current folder.</summary>
         public static string ProjectFolder { get; set; } = Environment.GetEnvironmentVariable("CUSTOMLOGIC_PROJECT_PATH");
@@ -43,12 +43,14 @@ namespace PHIFunctionLibrary.Libs
         public static void Sleep(int milliseconds) => System.Threading.Thread.Sleep(milliseconds);
     }
 
-    public static class SVEvent
+    public static partial class SVEvent
     {
         public static void Send(string text) => HostRecords.Add("event", text);
+
+        public static void Send(string category, string text) => HostRecords.Add("event", category + ": " + text);
     }
 
-    public static class SVTags
+    public static partial class SVTags
     {
         public static int DynamicLength(string name) => TagStore.DynamicLength(name);
 
@@ -77,7 +79,7 @@ namespace PHIFunctionLibrary.Libs
         }
     }
 
-    public static class SVFile
+    public static partial class SVFile
     {
         private static string Joined(string folder, string name) => folder.TrimEnd('\\', '/') + "\\" + name;
 
@@ -102,7 +104,7 @@ namespace PHIFunctionLibrary.Libs
             File.Copy(HostRecords.LocalPath(source), HostRecords.LocalPath(target), overwrite);
     }
 
-    public static class SVRecipe
+    public static partial class SVRecipe
     {
         /// <summary>Sets the tags of a recipe file (".rcp" when the name has no extension): one "TAG=VALUE" a line, the stand-in's format.</summary>
         public static void Load(string recipe, string file)
@@ -128,7 +130,7 @@ namespace PHIFunctionLibrary.Libs
         }
     }
 
-    public static class SVReport
+    public static partial class SVReport
     {
         /// <summary>Writes the file it is given, holding the report's name (the stand-in lays out no report).</summary>
         public static void SaveFile(string report, string file)

@@ -8,7 +8,7 @@ using Kernel.Tag;
 
 namespace Kernel.Logic
 {
-    public interface ILogicalUnit
+    public partial interface ILogicalUnit
     {
         void UpdateRegisteredEvents(object[] parameters, bool register);
         void UpdateRegisteredScreenTags(object[] parameters, bool register);
@@ -44,10 +44,12 @@ namespace Kernel.Logic
 
         public static void Reset() => instances.Clear();
 
-        /// <summary>Every logic unit of the loaded project assemblies (screens' hooks left out), in declaration order.</summary>
+        /// <summary>Every logic unit of the loaded project assemblies (screens' hooks left out), in declaration order:
+        /// X(ILogicalUnit), and the rule bodies X(object facts, ILogicalUnit), which have no gates.</summary>
         public static IEnumerable<MethodInfo> Units() =>
             ProjectTypes().Where(t => t.GetInterface("IDocumentLogic") == null).SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-                .Where(m => m.ReturnType == typeof(void) && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(ILogicalUnit))
+                .Where(m => m.ReturnType == typeof(void) && m.GetParameters().Length >= 1 && m.GetParameters().Length <= 2 && m.GetParameters().Last().ParameterType == typeof(ILogicalUnit)
+                    && (m.GetParameters().Length == 1 || m.GetParameters()[0].ParameterType == typeof(object)))
                 .OrderBy(m => m.MetadataToken));
 
         public static IEnumerable<Type> ProjectTypes() =>
@@ -76,12 +78,12 @@ namespace Kernel.Logic
         public static bool Run(MethodInfo unit, bool request = false)
         {
             var target = Instance(unit.DeclaringType);
-            bool ran = false;
+            bool ran = false, rule = unit.GetParameters().Length == 2;
             try
             {
-                if (!Gate(target, unit.Name + "_Enable") || !request && !Gate(target, unit.Name + "_Condition")) return false;
+                if (!rule && (!Gate(target, unit.Name + "_Enable") || !request && !Gate(target, unit.Name + "_Condition"))) return false;
                 ran = true;
-                unit.Invoke(target, new object[] { new LogicalUnit(unit.Name) });
+                unit.Invoke(target, rule ? new object[] { null, new LogicalUnit(unit.Name) } : new object[] { new LogicalUnit(unit.Name) });
             }
             catch (Exception e)
             {

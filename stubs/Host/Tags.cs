@@ -5,14 +5,22 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
+/// <summary>The host's names for a tag's kind, group and properties.</summary>
+public static class PHIDomainTypes
+{
+    public enum TagType { INTERNAL }
+    public enum TagGroupType { CALC }
+    public enum TagPropertyTypes { VALUE = 0 }
+}
+
 namespace Kernel.Tag
 {
-    public interface ITagProperty
+    public partial interface ITagProperty
     {
         dynamic ValueScript { get; set; }
     }
 
-    public interface ITag
+    public partial interface ITag
     {
         ITagProperty GetProperty(int property);
         ITagProperty GetProperty(string property);
@@ -23,7 +31,7 @@ namespace Kernel.Tag
     public enum Attribute_Type { Value = 0, MinValue = 9, MaxValue = 10 }
 
     /// <summary>A node of the tag tree: a tag, a struct member or an array element, known by its path.</summary>
-    public class TagManager : ITag
+    public partial class TagManager : ITag
     {
         public string Path { get; }
 
@@ -32,6 +40,10 @@ namespace Kernel.Tag
         public static TagManager GetFolder(string folder) => new Vector1Dim("");
 
         public TagManager Get(string name, int position, int type) => this[name];
+
+        public TagManager Get(string name) => this[name];
+
+        public TagManager Get(string name, PHIDomainTypes.TagType type, PHIDomainTypes.TagGroupType group) => this[name];
 
         public TagManager this[string name] => new Vector1Dim(Path.Length == 0 ? TagStore.Normalize(name) : Path + "." + TagStore.Normalize(name));
 
@@ -42,6 +54,8 @@ namespace Kernel.Tag
         public ITagProperty GetProperty(string property) => TagStore.Property(Path, TagStore.PropertyNumber(property));
 
         public ITagProperty GetProperty(Attribute_Type property) => TagStore.Property(Path, (int)property);
+
+        public ITagProperty GetProperty(PHIDomainTypes.TagPropertyTypes property) => TagStore.Property(Path, (int)property);
     }
 
     /// <summary>Array view of a node; every node can be taken as one.</summary>
@@ -198,6 +212,31 @@ namespace Kernel.Tag
             int close = path.IndexOf(']', key.Length);
             rest = path.Substring(close + 1);
             return int.Parse(path.Substring(key.Length + 1, close - key.Length - 1));
+        }
+    }
+
+    /// <summary>A screen tag: the name of the tag that the host bound to a screen's variable.</summary>
+    public class ScriptTagWrapper
+    {
+        public ScriptTagWrapper(string name) { _Name = name; }
+
+        /// <summary>Bound to nothing.</summary>
+        public static ScriptTagWrapper Default => new ScriptTagWrapper("");
+
+        public string _Name { get; }
+
+        /// <summary>The bound tag's value property.</summary>
+        public ITagProperty GetSubscribedProperty() => ViewerTagManager.GetTagProperty(_Name, true);
+    }
+
+    public static class ScreenTagItem
+    {
+        /// <summary>The value that a runtime call such as "Lot.Value" names.</summary>
+        public static object NormalizeRuntimeCall(string call)
+        {
+            int dot = call.LastIndexOf('.');
+            bool property = dot > 0 && call.Substring(dot + 1).Equals("Value", StringComparison.OrdinalIgnoreCase);
+            return ViewerTagManager.GetTagProperty(property ? call.Substring(0, dot) : call, true).ValueScript;
         }
     }
 }

@@ -16,12 +16,17 @@ namespace Run
     {
         private readonly TextWriter output;
         private object open;
+        private Graphics.ScreenDocument document;
+        private bool closed;
+        private readonly List<Graphics.Objects.ScriptObjects.ScreenObject> changedObjects = new List<Graphics.Objects.ScriptObjects.ScreenObject>();
 
         public Runner(TextWriter output)
         {
             this.output = output;
             System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(SmartView.CustomLogic.Service).Module.ModuleHandle);
             LogicEngine.Failed += (unit, error) => this.output.WriteLine("error in " + unit + ": " + error.GetType().Name + ": " + error.Message);
+            Graphics.Objects.ScriptObjects.ScreenObject.Changed += (screenObject, property) => { if (!changedObjects.Contains(screenObject)) changedObjects.Add(screenObject); };
+            SVGraphics.Closed += screen => closed |= screen == null || document != null && string.Equals(screen, document.Name, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>The host's start: runs Service.Startup.</summary>
@@ -39,7 +44,8 @@ namespace Run
                 {
                     case "tag": SetTag(rest); break;
                     case "open": Open(rest); break;
-                    case "click": Invoke(open, rest.Trim()); break;
+                    case "set": SetObject(rest); break;
+                    case "click": Handler(rest.Trim()); break;
                     case "run": output.WriteLine(rest + (LogicEngine.Run(Unit(rest)) ? ": ran" : ": not run")); break;
                     case "scan": Scan(rest.Length == 0 ? 1 : int.Parse(rest)); break;
                     case "call": Call(rest); break;
@@ -52,6 +58,18 @@ namespace Run
                 var error = e is TargetInvocationException t ? t.InnerException : e;
                 output.WriteLine("error: " + error.GetType().Name + ": " + error.Message);
             }
+            if (closed) CloseScreen();
+        }
+
+        /// <summary>The open screen closed itself: its OnClose runs and it is no longer open.</summary>
+        private void CloseScreen()
+        {
+            closed = false;
+            if (open == null) return;
+            if (open.GetType().GetMethod("OnClose") != null) Handler("OnClose");
+            output.WriteLine("closed " + open.GetType().Name);
+            open = null;
+            document = null;
         }
 
         private static MethodInfo Unit(string name) => LogicEngine.Find(name) ?? throw new ArgumentException("no logic unit " + name);
@@ -67,6 +85,18 @@ namespace Run
         {
             string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             open = Activator.CreateInstance(Type(words[0]));
+            document = null;
+            if (open is Graphics.IDocumentLogic screen)
+            {
+                foreach (string word in words.Skip(1))
+                {
+                    int equals = word.IndexOf('=');
+                    open.GetType().GetMethod("setScreenTag")?.Invoke(open, new object[] { word.Substring(0, equals), new ScriptTagWrapper(word.Substring(equals + 1)) });
+                }
+                screen.Document = document = new Graphics.ScreenDocument(open.GetType().Name);
+                foreach (string handler in new[] { "OnOpen", "OnOpenLogic" })
+                    if (open.GetType().GetMethod(handler) != null) Handler(handler);
+            }
             foreach (var binding in open.GetType().GetMethods().Where(m => m.Name.StartsWith("Func____") || m.Name.EndsWith("_Enable") || m.Name.EndsWith("_Condition")).OrderBy(m => m.MetadataToken))
             {
                 var tags = open.GetType().GetMethod("GetTags" + (binding.Name.StartsWith("Func____") ? binding.Name.Substring(8) : binding.Name), System.Type.EmptyTypes)?.Invoke(open, null);
@@ -85,8 +115,37 @@ namespace Run
         private void Scan(int cycles)
         {
             for (int cycle = 0; cycle < cycles; cycle++)
-                foreach (var unit in LogicEngine.Units().Where(u => u.Name != "Startup").ToList())
+            {
+                foreach (var unit in LogicEngine.Units().Where(u => u.Name != "Startup" && u.GetParameters().Length == 1).ToList())
                     LogicEngine.Run(unit);
+                if (open?.GetType().GetMethod("OnWhile") != null) Handler("OnWhile");
+                if (closed) CloseScreen();
+            }
+        }
+
+        /// <summary>"OBJECT.PROPERTY=VALUE" on the open screen: what a user types or picks.</summary>
+        private void SetObject(string assignment)
+        {
+            if (document == null) throw new InvalidOperationException("no screen is open");
+            int equals = assignment.IndexOf('='), dot = assignment.LastIndexOf('.', equals);
+            var target = document.getScriptGraphicObjectByName(assignment.Substring(0, dot));
+            var property = target.GetType().GetProperty(assignment.Substring(dot + 1, equals - dot - 1));
+            property.SetValue(target, Argument(assignment.Substring(equals + 1), property.PropertyType == typeof(object) ? typeof(string) : property.PropertyType));
+        }
+
+        /// <summary>Calls a handler of the open class, as the host does on a user's action; one that throws is reported.</summary>
+        private void Handler(string name)
+        {
+            if (open == null) throw new InvalidOperationException("nothing is open");
+            var handler = open.GetType().GetMethod(name) ?? throw new ArgumentException("no handler " + name);
+            try
+            {
+                handler.Invoke(open, handler.GetParameters().Select(p => p.ParameterType == typeof(ILogicalUnit) ? new LogicalUnit(name) : null).ToArray());
+            }
+            catch (TargetInvocationException e)
+            {
+                output.WriteLine("error in " + open.GetType().Name + "." + name + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+            }
         }
 
         private void Call(string text)
@@ -118,17 +177,13 @@ namespace Run
             return array;
         }
 
-        private void Invoke(object target, string method)
-        {
-            if (target == null) throw new InvalidOperationException("nothing is open");
-            var handler = target.GetType().GetMethod(method);
-            handler.Invoke(target, new object[handler.GetParameters().Length]);
-        }
-
         private void Show()
         {
             foreach (var change in TagStore.TakeChanges()) output.WriteLine(change.Key + " = " + Format(change.Value));
             foreach (var record in HostRecords.Take()) output.WriteLine(record);
+            foreach (var screenObject in changedObjects)
+                foreach (var property in screenObject.Properties) output.WriteLine(screenObject.Name + "." + property.Key + " = " + Format(property.Value));
+            changedObjects.Clear();
         }
 
         public static System.Type Type(string name) =>
