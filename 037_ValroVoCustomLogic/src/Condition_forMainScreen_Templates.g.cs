@@ -8,22 +8,14 @@ using System.Linq;
 using Kernel;
 using Kernel.Tag;
 using Kernel.Logic;
-using Kernel.Logic.Script;
-using Kernel.Logic.Data.Static;
 
-using DispatcherTimer = Kernel.Threading.DispatcherTimer;
 using DateTime = System.DateTime;
 using Math = System.Math;
 using Console = System.Console;
 
 using Graphics;
-using Graphics.Base;
-using Graphics.Factories;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Animation.ScriptAnimations;
-using Graphics.Objects.ScriptObjects.Controls;
 
-using ScriptExtensions = Graphics.ScriptExtensions;
 namespace ValroVo.CustomLogic
 {
     public class Condition_forMainScreen_Templates : IDocumentLogic, System.IDisposable

@@ -222,8 +222,6 @@ namespace SmartView.CustomLogic
         ///</summary>
         public ITagProperty[] GetTags9dcf7c17_069a_418f_b79f_8edafb5c1e3b()
         {
-            // This and the other pass-through Status getters all bind UPS[0], including the one
-            // for the fourth unit; the mapped getters read their own unit.
             return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 0).ToString() + "].Status;0", true) };
         }
 
@@ -327,7 +325,7 @@ namespace SmartView.CustomLogic
         ///</summary>
         public ITagProperty[] GetTags0e0a568f_9db4_4213_8c38_c4795ebc0c0d()
         {
-            return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 0).ToString() + "].Status;0", true) };
+            return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 1).ToString() + "].Status;0", true) };
         }
 
         /// <summary>
@@ -428,7 +426,7 @@ namespace SmartView.CustomLogic
         ///</summary>
         public ITagProperty[] GetTagsd6700d41_eb18_4ca2_b2a4_83e39f0bfa4c()
         {
-            return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 0).ToString() + "].Status;0", true) };
+            return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 2).ToString() + "].Status;0", true) };
         }
 
         /// <summary>
@@ -529,7 +527,7 @@ namespace SmartView.CustomLogic
         ///</summary>
         public ITagProperty[] GetTags2b2c210a_6289_430e_8a1d_caf85e353f72()
         {
-            return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 0).ToString() + "].Status;0", true) };
+            return new ITagProperty[] { ViewerTagManager.GetTagProperty("UPS[" + (0 + 3).ToString() + "].Status;0", true) };
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Graphics;
 using Kernel;
 using Kernel.Tag;
-using OpenSmartView;
 using Graphics.Objects;
 namespace SmartView.CustomLogic
 {

@@ -5,7 +5,6 @@ namespace SmartView.CustomLogic
     using System.Linq;
     using System.Net.Sockets;
     using System.Runtime.CompilerServices;
-    using System.Drawing;
     using System.Resources;
     using System.Windows.Controls;
     using System.Windows.Documents.Serialization;
@@ -16,17 +15,13 @@ namespace SmartView.CustomLogic
     using System.Windows.Controls.Primitives;
     using Graphics.Objects;
     using Graphics.Objects.ScriptObjects;
-    using Kernel.Connection;
     using Kernel.Logic;
-    using Kernel.GlobalConstants;
     using Kernel.Tag;
     using Graphics;
     using Kernel;
 
     using PHIFunctionLibrary.Libs;
-    using Kernel.Tag.Alarms;
     using Kernel.AppClient;
-    using Kernel.Utils;
 
     public class UPS_forMainScreen_Templates : Graphics.IDocumentLogic, IDisposable
     {

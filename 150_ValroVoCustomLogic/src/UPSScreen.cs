@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Kernel.Tag;
-using Kernel.Serialization;
 
 namespace ValroVo.CustomLogic
 {
@@ -786,12 +785,12 @@ namespace ValroVo.CustomLogic
         public object Func____218b0a5f_d95d_421f_8c05_466ef64c99b3(Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script) { return Dynamic_Tag_Var_For_Script[0].ValueScript; }
 
         /// <summary>
-        /// U3_Out of the unit selected by INDSCR; element 0 is the value shown.
+        /// U2_Out of the unit selected by INDSCR; element 0 is the value shown.
         /// </summary>
         public Kernel.Tag.ITagProperty[] GetTags218b0a5f_d95d_421f_8c05_466ef64c99b3()
         {
             return new Kernel.Tag.ITagProperty[]{
-                    Kernel.Tag.ViewerTagManager.GetTagProperty((string)(@"UPS[" + Kernel.Tag.ViewerTagManager.GetTagProperty(@"INDSCR" + ";" + 0, true).ValueScript + "].U3_Out;0"), true), 
+                    Kernel.Tag.ViewerTagManager.GetTagProperty((string)(@"UPS[" + Kernel.Tag.ViewerTagManager.GetTagProperty(@"INDSCR" + ";" + 0, true).ValueScript + "].U2_Out;0"), true), 
                     Kernel.Tag.ViewerTagManager.GetTagProperty(@"INDSCR" + ";" + 0, true), 
                     };
         }
