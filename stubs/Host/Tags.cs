@@ -111,7 +111,8 @@ namespace Kernel.Tag
         public static string Normalize(string name)
         {
             var text = new string(name.Where(c => !char.IsWhiteSpace(c)).ToArray()).ToLowerInvariant();
-            return text.StartsWith("tags.") || text.StartsWith("tags/") ? text.Substring(5) : text;
+            text = text.Substring(text.LastIndexOf('/') + 1);
+            return text.StartsWith("tags.") ? text.Substring(5) : text;
         }
 
         public static int PropertyNumber(string name)
