@@ -1,18 +1,12 @@
 using Graphics;
-using Graphics.BaseArea;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.AppClient;
-using Kernel.Language;
 using Kernel.Logic;
-using Kernel.ServiceManager;
 using Kernel.Tag;
-using Kernel.ViewModel;
 using PHIFunctionLibrary.Libs;
 using System;
 using System.Linq;
-using static Kernel.ServiceManager.ServiceManager;
-using static PHIFunctionLibrary.Libs.SVAPP;
 using static PHIFunctionLibrary.Libs.SVGraphics;
 namespace SmartView.CustomLogic{
     public class ProcessRestart : IDocumentLogic {
@@ -233,7 +227,7 @@ namespace SmartView.CustomLogic{
         }
 
         public void ButtonCancel_MouseUp ( ILogicalUnit sender ) {
-            SVGraphics.Close("Processrestart");
+            SVGraphics.Close("ProcessRestart");
         }
 
         /// <summary>

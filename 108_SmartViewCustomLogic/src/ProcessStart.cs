@@ -4,23 +4,15 @@ using Kernel.Logic;
 using Kernel;
 using Graphics;
 using Kernel.Tag;
-using Kernel.Aggregate.Internal;
 using Graphics.Objects;
 using System.Collections.Concurrent;
 using System.Timers;
-using System.Drawing;
-using Kernel.Utils;
-using Kernel.Model.Struct;
 
 using Microsoft.CSharp;
 
-using HtmlAgilityPack;
 using PHIFunctionLibrary.Libs;
 using PHIFunctionLibrary;
-using Kernel.SecondaryIF.SSSIFClientBase;
-using Kernel.Data.DataSource;
 
-using Kernel.Runtime.Environment;
 
 namespace SmartView.CustomLogic
 {

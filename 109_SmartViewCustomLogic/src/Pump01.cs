@@ -1,12 +1,10 @@
 using Graphics;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Kernel.Dbs;
-using Kernel.Logging;
-using Kernel.Logging.Enums;
 using Kernel.Logic;
 using Kernel.Tag;
 using System;
+using System.Linq;
 using Kernel.AppClient;
 namespace SmartView.CustomLogic
 {
@@ -160,7 +158,7 @@ namespace SmartView.CustomLogic
 				
 				// Drops '#' from the first segment and keeps only the text after the last '/' of
 				// the bound tag name, e.g. "a/b/Pump" with "#pumpStatus.Value" gives "Pump.Value".
-				string varName = getScreenTag(vars[0].Replace('#'.ToString(), ""))._Name.Split('/')[^1]; 
+				string varName = getScreenTag(vars[0].Replace('#'.ToString(), ""))._Name.Split('/').Last(); 
 				if (vars.Length > 1)
 				{
 					for (int i = 1; i < vars.Length; i++)

@@ -417,8 +417,8 @@ namespace SmartView.CustomLogic
 		{
 			var recipeFolder = SVApplications.ProjectPath() + "RecipesFood\\";
 			var filePath = recipeFolder + recipeName;
-			var fullFolder = System.IO.Path.GetFullPath(recipeFolder);
-			var fullPath = System.IO.Path.GetFullPath(filePath);
+			var fullFolder = System.IO.Path.GetFullPath(recipeFolder.Replace('\\', '/'));
+			var fullPath = System.IO.Path.GetFullPath(filePath.Replace('\\', '/'));
 			// The resolved path must lie under the recipe folder and be longer than it, so names
 			// like "..\x" that climb out of the folder, and an empty name that resolves to the
 			// folder itself, both give null and no file is touched.

@@ -15,12 +15,7 @@ using Kernel.Tag;
 using Kernel.Logic;
 using Graphics;
 using Graphics.Objects.ScriptObjects;
-using Kernel.Devices;
-using Kernel.Devices.OPCClient;
 using LanguageEditor;
-using Kernel.Messages;
-using Kernel.Messages.Presentation;
-using Graphics.Animations.ScriptObjects;
 using Kernel.AppClient;
 
 namespace SmartView.CustomLogic

@@ -305,7 +305,7 @@ namespace SmartView.CustomLogic
                         v = v + "."+splitExpr[i];
                     }
                 }
-                return SmartView.Kernel.Tag.ScreenTagItem.NormalizeRuntimeCall(v);
+                return Kernel.Tag.ScreenTagItem.NormalizeRuntimeCall(v);
             }
             catch
             {
@@ -434,7 +434,7 @@ namespace SmartView.CustomLogic
         /// <summary>
         /// Supplies the displayed value for the tank name; the parameter array is not used.
         /// </summary>
-        public object Func____e864e7cf_4733_4fc9_a1ac_f80b03c90db6(SmartView.Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script)
+        public object Func____e864e7cf_4733_4fc9_a1ac_f80b03c90db6(Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script)
         {
             return TankName.Value;
         }
@@ -456,7 +456,7 @@ namespace SmartView.CustomLogic
         /// <summary>
         /// Supplies the displayed value for the tank level; the parameter array is not used.
         /// </summary>
-        public object Func____b6c9a57c_4b49_4708_a4a6_4be557eecdff(SmartView.Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script)
+        public object Func____b6c9a57c_4b49_4708_a4a6_4be557eecdff(Kernel.Tag.ITagProperty[] Dynamic_Tag_Var_For_Script)
         {
             return TankLevel.Value;
         }
@@ -480,17 +480,17 @@ namespace SmartView.CustomLogic
         /// </summary>
         public void Services_EmergencyStop(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_EmergencyStop");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_EmergencyStop");
         }
         
         public void Services_ProcessWashing(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_ProcessWashing");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_ProcessWashing");
         }
         
         public void Services_ResetTagValue(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_ResetTagValue");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_ResetTagValue");
         }
         
         /// <summary>
@@ -499,42 +499,42 @@ namespace SmartView.CustomLogic
         /// </summary>
         public void Services_Step1_ProcessStart(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step1_ProcessStart");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step1_ProcessStart");
         }
         
         public void Services_Step2_ProcessLoadTank1(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step2_ProcessLoadTank1");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step2_ProcessLoadTank1");
         }
         
         public void Services_Step3_ProcessMixingTank1(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step3_ProcessMixingTank1");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step3_ProcessMixingTank1");
         }
         
         public void Services_Step4_ProcessLoadTank2(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step4_ProcessLoadTank2");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step4_ProcessLoadTank2");
         }
         
         public void Services_Step5_ProcessMixingTank2(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step5_ProcessMixingTank2");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step5_ProcessMixingTank2");
         }
         
         public void Services_Step6_ProcessLoadTank3(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step6_ProcessLoadTank3");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step6_ProcessLoadTank3");
         }
         
         public void Services_Step7_ProcessLoadTank4(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step7_ProcessLoadTank4");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Services_Step7_ProcessLoadTank4");
         }
         
         public void Startup(ILogicalUnit sender)
         {
-            SmartView.Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Startup");
+            Kernel.AppClient.RunServiceClientHelper.RunServiceClient("Startup");
         }
     }
 }

@@ -1,27 +1,15 @@
 using System;
 using Graphics;
-using Graphics.Actions;
-using Graphics.Activities;
-using Graphics.Enums;
-using Graphics.GMacros;
-using Graphics.GObjects;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.Logic;
-using Kernel.CommandLanguage;
-using Kernel.CodeDom;
-using Kernel.Common;
-using Kernel.Data;
-using Kernel.Diagnostics;
-using Kernel.Resources;
 using Kernel.Tag;
-using Kernel.Util;
+using AppClient = Kernel.AppClient;
 
 using System.Linq;
 using System;
 using System.Dynamic;
 using System.Linq;
-using System.Net.Http;
 using System.Windows;
 
 namespace SmartView.CustomLogic

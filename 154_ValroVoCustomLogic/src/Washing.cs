@@ -1,25 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using GrapGsSDK.Processor;
-using Util;
 using Graphics;
 using Graphics.Objects.ScriptObjects;
 using Graphics.Objects;
-using Schema;
 using Kernel;
 using Kernel.Logic;
-using Kernel.Preference;
-using Kernel.Task;
 using Kernel.Tag;
-using Kernel.Client;
-using Kernel.Define;
-using Kernel.Graph;
-using SecurityServer;
-using Mail;
 using System.Data;
-using ValroVo.Runtime;
-using ReportAddinView.Runtime;
 using LanguageEditor;
 
 namespace ValroVo.CustomLogic

@@ -64,7 +64,7 @@ namespace Kernel.Tag
         internal Vector1Dim(string path) : base(path) { }
     }
 
-    public static class ViewerTagManager
+    public static partial class ViewerTagManager
     {
         /// <summary>"NAME.MEMBER[i];N": the tag's property N (0 when no ";N" is given).</summary>
         public static ITagProperty GetTagProperty(string name, bool create)
@@ -216,7 +216,7 @@ namespace Kernel.Tag
     }
 
     /// <summary>A screen tag: the name of the tag that the host bound to a screen's variable.</summary>
-    public class ScriptTagWrapper
+    public partial class ScriptTagWrapper
     {
         public ScriptTagWrapper(string name) { _Name = name; }
 
