@@ -64,7 +64,7 @@ namespace Kernel.Tag
         internal Vector1Dim(string path) : base(path) { }
     }
 
-    public static class ViewerTagManager
+    public static partial class ViewerTagManager
     {
         /// <summary>"NAME.MEMBER[i];N": the tag's property N (0 when no ";N" is given).</summary>
         public static ITagProperty GetTagProperty(string name, bool create)
@@ -228,6 +228,31 @@ namespace Kernel.Tag
 
         /// <summary>The bound tag's value property.</summary>
         public ITagProperty GetSubscribedProperty() => ViewerTagManager.GetTagProperty(_Name, true);
+
+        /// <summary>Property N of the bound tag (0 the value).</summary>
+        public ITagProperty GetSubscribedProperty(int property) => ViewerTagManager.GetTagProperty(_Name + ";" + property, true);
+
+        /// <summary>The bound tag's value; writing it writes the tag.</summary>
+        public dynamic Value
+        {
+            get => this is ScriptTagName name ? name.Tag : GetSubscribedProperty().ValueScript;
+            set => GetSubscribedProperty().ValueScript = value;
+        }
+
+        /// <summary>Property N of the bound tag, as a screen tag of its own.</summary>
+        public ScriptTagWrapper GetProp(int property) => new ScriptTagWrapper(_Name + ";" + property);
+
+        /// <summary>A member of the bound tag as a screen tag of its own (".fan" of "condition[2]" is "condition[2].fan"); ".Name" gives the tag's name.</summary>
+        public ScriptTagWrapper GetMember(string member) =>
+            member.TrimStart('.').Equals("Name", StringComparison.OrdinalIgnoreCase) ? new ScriptTagName(_Name) : new ScriptTagWrapper(_Name + "." + member.TrimStart('.'));
+    }
+
+    /// <summary>The ".Name" member of a screen tag: its value is the name of the tag bound.</summary>
+    public class ScriptTagName : ScriptTagWrapper
+    {
+        public ScriptTagName(string tag) : base(tag + ".Name") { Tag = tag; }
+
+        public string Tag { get; }
     }
 
     public static class ScreenTagItem
