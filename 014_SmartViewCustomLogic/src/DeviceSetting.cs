@@ -10,21 +10,10 @@
 using System;
 using System.Linq;
 using Kernel.Logic;
-using Kernel.FunctionExtensionMethods;
 using Kernel.Tag;
-using Kernel.EnumType;
-using Kernel.DataSpace;
-using Kernel.CodeDom.Expressions;
-using Kernel.Group;
 using Kernel.AppClient;
-using Kernel.AppClient.ServiceObjects.Security;
-using Kernel.AppClient.ServiceObjects.Task;
-using Kernel.AppClient.ServiceObjects.CommandTaskService;
-using Kernel.AppClient.ServiceObjects.Trends.ManageTrendsService;
-using Kernel.RuntimeMode.Browser;
 using Graphics;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Elements;
 
 namespace SmartView.CustomLogic
 {

@@ -1,19 +1,10 @@
 using System;
-using DA;
 using Kernel;
 using Kernel.Logic;
-using Kernel.PropertyPage;
 using Kernel.Tag;
-using Kernel.Types;
-using DataAccess;
-using Kernel.PropertyPage.ResourceManagement;
 using System.Linq;
 using Graphics.Objects;
 using Kernel.AppClient;
-using Kernel.SpecialProperties;
-using Kernel.UnitServices;
-using Kernel.Logging;
-using Kernel.CustomControls;
 using static Kernel.Tag.TagProperty;
 
 namespace ValroVo.CustomLogic {

@@ -2,21 +2,11 @@ using Graphics;
 using System;
 using System.Linq;
 using System.Net.Sockets;
-using Graphics.Script;
 using Kernel.Tag;
-using Graphics.Video;
 using Kernel;
 using Kernel.Logic;
-using Graphics.Messaging;
-using Graphics.Logic;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Security;
-using Kernel.DataSource;
 using Kernel.AppClient;
-using Kernel.Tag.TagPool;
-using Graphics.Factory;
-using Graphics.CNCClient;
-using Graphics.CNCClient.Object;
 
 namespace ValroVo.CustomLogic
 {

@@ -2385,7 +2385,7 @@ namespace SmartView.CustomLogic
         {
             Kernel.Tag.ITagProperty[] ss = new Kernel.Tag.ITagProperty[1];
             ss[0] = Kernel.Tag.ViewerTagManager.GetTagProperty(("UPS[" 
-                            + (0.ToString() + "].totalAlarm;0")), true);
+                            + (1.ToString() + "].totalAlarm;0")), true);
             return ss;
         }
         
@@ -2533,7 +2533,7 @@ namespace SmartView.CustomLogic
         {
             Kernel.Tag.ITagProperty[] ss = new Kernel.Tag.ITagProperty[1];
             ss[0] = Kernel.Tag.ViewerTagManager.GetTagProperty(("UPS[" 
-                            + (0.ToString() + "].totalAlarm;0")), true);
+                            + (3.ToString() + "].totalAlarm;0")), true);
             return ss;
         }
         
@@ -2786,7 +2786,7 @@ namespace SmartView.CustomLogic
         {
             Kernel.Tag.ITagProperty[] ss = new Kernel.Tag.ITagProperty[1];
             ss[0] = Kernel.Tag.ViewerTagManager.GetTagProperty(("UPS[" 
-                            + (0.ToString() + "].totalAlarm;0")), true);
+                            + (2.ToString() + "].totalAlarm;0")), true);
             return ss;
         }
         

@@ -9,7 +9,6 @@ using Kernel.Logic;
 using SmartView.CustomLogic;
 using Graphics;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Client;
 
 namespace SmartView.CustomLogic
 {

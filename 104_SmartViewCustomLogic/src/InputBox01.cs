@@ -7,11 +7,9 @@ using Graphics;
 using System.Windows.Media.Animation;
 using Kernel;
 using Kernel.Logic;
-using Kernel.Enumerators;
 using Kernel.Tag;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Kernel.Models.ParamsModels;
 
 namespace SmartView.CustomLogic
 {
@@ -147,7 +145,7 @@ namespace SmartView.CustomLogic
 				string[] pathParts = new string[]{screenTagExpr};
 				if (screenTagExpr.Contains('.'))
 				{
-					pathParts = screenTagExpr.Split('.', StringSplitOptions.None);
+					pathParts = screenTagExpr.Split('.');
 				}
 				string screenTagName = ((Kernel.Tag.ScriptTagWrapper)getScreenTag(pathParts[0].Replace("#","")))._Name.Split('/').Last();
 				

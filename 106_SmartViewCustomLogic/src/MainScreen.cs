@@ -3,10 +3,8 @@ using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.Util;
 using System;
 using System.Linq;
-using Kernel.Events.ClientEvent;
 using PHIFunctionLibrary.Libs;
 namespace SmartView.CustomLogic {
   public class MainScreen: IDocumentLogic {

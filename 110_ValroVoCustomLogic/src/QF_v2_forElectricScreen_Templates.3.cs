@@ -1,8 +1,6 @@
 using Kernel;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.Alarms;
-using Kernel.Runtime;
 using Kernel.AppClient;
 using Graphics;
 

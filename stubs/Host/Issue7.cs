@@ -1,0 +1,78 @@
+// Part of the stand-in of the host runtime (not the real host): the screen-tag value, the group
+// screen's content, the alarm viewer's acknowledge, the login window and the language texts that
+// the electricity screens use.
+using Graphics.Objects.ScriptObjects;
+using Kernel.Tag;
+using PHIFunctionLibrary.Libs;
+
+namespace Kernel.Tag
+{
+    public static partial class ScriptTagWrapperMembers
+    {
+        extension(ScriptTagWrapper tag)
+        {
+            /// <summary>The bound tag's value.</summary>
+            public dynamic Value => tag.GetSubscribedProperty().ValueScript;
+
+            /// <summary>Property N of the bound tag.</summary>
+            public ITagProperty GetSubscribedProperty(int property) => ViewerTagManager.GetTagProperty(tag._Name + ";" + property, true);
+        }
+    }
+}
+
+namespace Graphics.Objects.ScriptObjects
+{
+    public partial interface IGroupScreen
+    {
+        /// <summary>The screen shown inside ("" when cleared).</summary>
+        string Screen { get; set; }
+    }
+
+    public partial interface IGAlarmViewer
+    {
+        void Ack();
+        void AckAll();
+    }
+
+    public partial class ScreenObject
+    {
+        public string Screen { get => Get<string>(nameof(Screen)); set => Put(nameof(Screen), value); }
+
+        public void Ack() => HostRecords.Add("alarms", Name + ": selected alarm acknowledged");
+
+        public void AckAll() => HostRecords.Add("alarms", Name + ": all alarms acknowledged");
+    }
+}
+
+namespace PHIFunctionLibrary.Libs
+{
+    public static partial class SVGraphics
+    {
+        public static void ClearScreen(IGroupScreen host) => host.Screen = "";
+
+        public static void SetScreen(IGroupScreen host, string screen) => host.Screen = screen;
+    }
+
+    public static partial class SVSecurity
+    {
+        /// <summary>The host's login window. The stand-in has no window to type a login into and no user
+        /// until the code adds one, so no login passes its check and nobody is logged in.</summary>
+        public static void Login() => HostRecords.Add("security", "login window: no user logged in");
+
+        /// <summary>Logs the current user off: the host's CURRENTUSER tag is emptied.</summary>
+        public static void Logoff()
+        {
+            HostRecords.Add("security", "logged off " + ViewerTagManager.GetTagProperty("CURRENTUSER", true).ValueScript);
+            ViewerTagManager.GetTagProperty("CURRENTUSER", true).ValueScript = "";
+        }
+    }
+}
+
+namespace LanguageEditor
+{
+    public static partial class LanguageRuntime
+    {
+        /// <summary>The text in the current language; the stand-in holds no translations, so a text shows as written.</summary>
+        public static string GetValue(string text) => text;
+    }
+}
