@@ -3,20 +3,14 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using PHIFunctionLibrary.Libs;
-using SmartView.Function;
 using Kernel;
 using Kernel.AppClient;
 using Kernel.Tag;
-using Kernel.Trigger;
-using Kernel.Util;
-using Kernel.DataManager;
 using Kernel.Logic;
 using Graphics;
-using Graphics.Chart;
 using Graphics.Objects.ScriptObjects;
 using Graphics.Objects;
 using LanguageEditor;
-using LanguageEditor.Controller.Interfaces.Window;
 
 namespace SmartView.CustomLogic
 {

@@ -9,16 +9,9 @@
 using Graphics;
 using System.Linq;
 using PHIFunctionLibrary.Libs;
-using Kernel.Enums;
-using Kernel.Log;
-using static Kernel.Util.MiscUtil;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.License;
 using Graphics.Objects.ScriptObjects;
-using GFX = Graphics;
-using static GFX.CustomLogic.Gfx;
-using static GFX.General.GFXCore;
 using System;
 using Kernel.AppClient;
 using PHIFunctionLibrary;

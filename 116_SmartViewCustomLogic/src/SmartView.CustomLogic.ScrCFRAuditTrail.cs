@@ -3,17 +3,10 @@
 // **********************************************************************
 using System;
 using System.Linq;
-using PHOENIXTypes.Types;
-using PHOENIXCommunications;
-using SVConfiguration;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
 using Kernel.Tag;
-using Kernel.Language;
-using Kernel.DataBase;
 using Kernel.Logic;
-using PHIDataStoreLib;
-using PHIDataStore.Interface;
 
 namespace SmartView.CustomLogic
 {
@@ -427,9 +420,8 @@ namespace SmartView.CustomLogic
 
                 ComboBox3.SelectedIndex = (int) ViewerTagManager.GetTagProperty("HOUR24;0", true).ValueScript;
                 // The end minute is one past the current minute so records from the present minute
-                // fall inside the half-open range; at minute 59 this yields index 60, past the
-                // 0–59 items inserted above.
-                ComboBox4.SelectedIndex = (int) ViewerTagManager.GetTagProperty("MINUTE;0", true).ValueScript+1; 
+                // fall inside the half-open range; at minute 59 it stays at the last item, 59.
+                ComboBox4.SelectedIndex = Math.Min((int) ViewerTagManager.GetTagProperty("MINUTE;0", true).ValueScript+1, 59); 
                 
                 
                 // Each of these calls reads the DATE, HOUR24 and MINUTE tags again; a minute or

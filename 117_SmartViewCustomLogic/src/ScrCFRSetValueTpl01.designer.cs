@@ -4,8 +4,6 @@ using Graphics;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.Tag;
-using Kernel.Recipe;
-using Kernel.DataLogger;
 using PHIFunctionLibrary.Libs;
 namespace SmartView.CustomLogic
 {

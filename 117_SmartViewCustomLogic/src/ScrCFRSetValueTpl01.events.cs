@@ -3,8 +3,7 @@ using Graphics;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.Tag;
-using Kernel.Recipe;
-using Kernel.DataLogger;
+using Kernel.Logic;
 using PHIFunctionLibrary.Libs;
 namespace SmartView.CustomLogic
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using PH = PHIFunctionLibrary;
 
 using Graphics.Objects.ScriptObjects;
-using Graphics.Objects.GraphicDevices;
 using LanguageEditor;
 
 using Kernel.Tag;

@@ -2,28 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Kernel.Tag;
-using Kernel.Graphics;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Primitives;
-using Graphics.Alarms;
 using Kernel.Logic;
 using Kernel;
 using System.Linq.Expressions;
 using Threading=System.Threading;
-using Kernel.Common;
 using Kernel.AppClient;
-using Kernel.Logic.Functions;
 using Graphics;
-using Kernel.Logic.Interface;
-using Kernel.Tag.Resource;
 using System.Xml.Serialization;
-using Kernel.Tag.Resource.Storage;
 using LanguageEditor;
 using PHIFunctionLibrary;
 using PHIFunctionLibrary.Libs;
 namespace SmartView.CustomLogic
 {
-public class ScrCreateUserTpl02 : Graphics.IDocumentLogic, IDisposable
+public partial class ScrCreateUserTpl02 : Graphics.IDocumentLogic, IDisposable
 {
 /// <summary>
 /// Binds the designer objects by their names; a renamed object yields null and later use of that

@@ -6,8 +6,6 @@ using Graphics;
 
 using Kernel;
 using Kernel.Logic;
-using Kernel.Security;
-using Kernel.Context;
 using Kernel.AppClient;
 using PHIFunctionLibrary.Libs; //Includes all functions //
 namespace SmartView.CustomLogic
@@ -15,7 +13,7 @@ namespace SmartView.CustomLogic
 	/// <summary>
     /// Screen login.
     /// </summary>
-    public class ScrLoginTpl02 : IDocumentLogic, IDisposable
+    public partial class ScrLoginTpl02 : IDocumentLogic, IDisposable
     {
 		
 		#region Protected Atributes

@@ -216,7 +216,7 @@ namespace Kernel.Tag
     }
 
     /// <summary>A screen tag: the name of the tag that the host bound to a screen's variable.</summary>
-    public class ScriptTagWrapper
+    public partial class ScriptTagWrapper
     {
         public ScriptTagWrapper(string name) { _Name = name; }
 
