@@ -42,12 +42,5 @@ namespace PHIFunctionLibrary.Libs
         /// <summary>The host's login window. The stand-in has no window to type a login into and no user
         /// until the code adds one, so no login passes its check and nobody is logged in.</summary>
         public static void Login() => HostRecords.Add("security", "login window: no user logged in");
-
-        /// <summary>Logs the current user off: the host's CURRENTUSER tag is emptied.</summary>
-        public static void Logoff()
-        {
-            HostRecords.Add("security", "logged off " + ViewerTagManager.GetTagProperty("CURRENTUSER", true).ValueScript);
-            ViewerTagManager.GetTagProperty("CURRENTUSER", true).ValueScript = "";
-        }
     }
 }
