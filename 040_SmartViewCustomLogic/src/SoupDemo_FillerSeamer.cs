@@ -11,11 +11,7 @@ using System.Linq;
 using Kernel.Tag;
 using Kernel.Logic;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Enums;
 using Graphics.Objects;
-using Graphics.ScriptMath;
-using Kernel.Server;
-using Kernel.Logging;
 
 namespace SmartView.CustomLogic
 {

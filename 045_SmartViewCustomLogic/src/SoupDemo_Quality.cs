@@ -11,10 +11,10 @@ using Graphics.Objects.ScriptObjects;
 using Graphics;
 using Graphics.Objects;
 using PHIFunctionLibrary.Libs;
-using Graphics.Client.Utility;
 using Kernel.Logic;
 using Kernel.Tag;
 using Kernel;
+using AppClient=Kernel.AppClient;
 using System.Linq;
 
 namespace SmartView.CustomLogic

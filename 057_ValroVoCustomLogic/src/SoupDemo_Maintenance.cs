@@ -13,19 +13,13 @@ using System.Linq;
 using Graphics;
 using Graphics.Objects.ScriptObjects;
 using Graphics.Objects;
-using Graphics.Events;
 using Kernel;
 using Kernel.AppClient;
-using Graphics.Primitives;
-using Graphics.Primitives.Enums;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.DataBase;
-using Kernel.DataBase.Enums;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows;
-using Kernel.DataBase.Tables;
 
 namespace ValroVo.CustomLogic
 {

@@ -14,19 +14,10 @@ namespace SmartView.CustomLogic
 	using Graphics;
 	using Graphics.Objects;
 	using Graphics.Objects.ScriptObjects;
-	using Graphics.Tags.RolesAndPermissions;
 	using Kernel;
-	using Kernel.Messaging;
 	using Kernel.Tag;
 	using Kernel.Logic;
-	using Kernel.ToolBox;
 	using System.Linq;
-	using Kernel.Datalog;
-	using Kernel.SimTime;
-	using Graphics.Objects.Components;
-	using Graphics.Objects.Converters;
-	using Graphics.Objects.TrendFacets;
-	using Kernel.Licensing;
 	using Kernel.AppClient;
 	
 	/// <summary>
@@ -999,7 +990,7 @@ namespace SmartView.CustomLogic
 
 
 		/// <summary>
-		/// True only when both DRYERC101ADVISORY and BLINK750 are true; &amp;&amp; skips the second
+		/// True only when both CONVEYORM201ADVISORY and BLINK750 are true; &amp;&amp; skips the second
 		/// cast when the first value is false. With the advisory off the result stays false, and
 		/// with it on the result follows BLINK750.
 		/// </summary>
@@ -1015,7 +1006,7 @@ namespace SmartView.CustomLogic
 		public ITagProperty[] GetTagsa9f55483_5d33_4714_aa9b_f11f87673a35()
 		{
 			var retVal = new ITagProperty[2];
-			retVal[0] = ViewerTagManager.GetTagProperty("DRYERC101ADVISORY;0", true);
+			retVal[0] = ViewerTagManager.GetTagProperty("CONVEYORM201ADVISORY;0", true);
 			retVal[1] = ViewerTagManager.GetTagProperty("BLINK750;0", true);
 			return retVal;
 		}

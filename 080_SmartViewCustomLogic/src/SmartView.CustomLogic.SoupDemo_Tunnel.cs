@@ -12,13 +12,9 @@ using Graphics.Objects.ScriptObjects;
 using Kernel.Tag;
 using System;
 using System.Linq;
-using Kernel.Logging;
 using Kernel.Logic;
 using Kernel.AppClient;
-using Kernel.Util;
 using PHIFunctionLibrary.Libs;
-using static Kernel.Logging.LoggerLogic;
-using Kernel.ClientApi;
 
 namespace SmartView.CustomLogic
 {
