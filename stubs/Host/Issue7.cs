@@ -14,15 +14,12 @@ namespace Graphics.Objects.ScriptObjects
 
     public partial interface IGAlarmViewer
     {
-        void Ack();
         void AckAll();
     }
 
     public partial class ScreenObject
     {
         public string Screen { get => Get<string>(nameof(Screen)); set => Put(nameof(Screen), value); }
-
-        public void Ack() => HostRecords.Add("alarms", Name + ": selected alarm acknowledged");
 
         public void AckAll() => HostRecords.Add("alarms", Name + ": all alarms acknowledged");
     }

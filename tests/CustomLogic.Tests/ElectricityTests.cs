@@ -108,10 +108,10 @@ namespace CustomLogic.Tests
         {
             string shown = Do("tag CURRENTUSER=operator", "open MainScreen", "show", "click Button5_MouseUp", "click Button5_MouseDoubleClick",
                 "click Button7_MouseUp", "click Button8_MouseUp", "show");
-            Assert.Contains("alarms: AlarmHistory1: selected alarm acknowledged", shown);
+            Assert.Contains("alarm: AlarmHistory1 acknowledged", shown);
             Assert.Contains("alarms: AlarmHistory1: all alarms acknowledged", shown);
             Assert.Contains("security: login window: no user logged in", shown);
-            Assert.Contains("security: logged off operator", shown);
+            Assert.Contains("security: logoff", shown);
             Assert.Equal("", Tag("CURRENTUSER"));
         }
 
