@@ -4,21 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Kernel;
-using Kernel.DataSource;
-using Kernel.DataSource.Filter;
-using Kernel.Permitting;
-using Kernel.Security;
-using Kernel.Source;
 using Kernel.Tag;
-using Kernel.Data;
 using Kernel.AppClient;
-using Kernel.Alarm;
-using Kernel.Log;
 using Kernel.Logic;
-using Kernel.DataSource.MXD;
 using Graphics;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Collection;
 
 namespace SmartView.CustomLogic
 {

@@ -5,7 +5,6 @@ using Kernel;
 using Kernel.Tag;
 using Kernel.Logic;
 using Graphics.Objects.ScriptObjects;
-using Kernel.ErrorManager;
 using Kernel.AppClient;
 
 namespace SmartView.CustomLogic

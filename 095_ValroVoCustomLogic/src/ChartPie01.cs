@@ -1,19 +1,11 @@
 using System;
 using System.Linq;
 using Graphics;
-using Graphics.Logic;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Tag;
 using Kernel;
-using Kernel.Alarm;
 using Kernel.AppClient;
-using Kernel.DB.Query;
-using Kernel.DB.VQT;
 using Kernel.Logic;
-using Kernel.Recipe;
-using Kernel.Scheduled;
 using Kernel.Tag;
-using Kernel.Tag.Building;
 namespace ValroVo.CustomLogic
 {
 	// tag:0c027246-da25-47a1-afe5-23dcb8b75bfc, ref:, value:tTitle.Value

@@ -1,31 +1,26 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PHDataServer;
-using PhdDataAccess;
 #region UsingFor_AdditionalClasses_Start_And_CustomUsing
 #endregion
 using Graphics;
 
 using Kernel.AppClient;
 
-using Kernel.CopyCfg;
 
 
 using Graphics.Objects.ScriptObjects;
 
 using PHIFunctionLibrary.Libs;
 
-using Kernel.Enum;
 
 using Kernel;
 
-using Kernel.FieldLibrary;
 
 using Kernel.Tag;
 namespace ValroVo.CustomLogic
 {
-    public class Dash05b: IDocumentLogic, IDisposable
+    public partial class Dash05b: IDocumentLogic, IDisposable
 
     {
         #region Properties

@@ -2,19 +2,15 @@ using System;
 using System.Linq;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.AppServer;
 using Kernel.AppClient;
-using Kernel.Tracer;
-using Kernel.Userrole;
 using Graphics;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Kernel.Windows;
 using LanguageEditor;
 
 namespace SmartView.CustomLogic 
 {
-    public class Main:IDocumentLogic,IDisposable
+    public partial class Main:IDocumentLogic,IDisposable
     {
         private static IGWindow m_oWindow;
         private static bool IsRunningWeb;

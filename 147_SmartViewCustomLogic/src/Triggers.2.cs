@@ -9,12 +9,9 @@
  * "Tags" folder, then the breaker vector, then element i, then a named child tag, then property 0.
  */
 using System;
-using VectorScript;
 using Kernel;
-using Kernel.Script;
 using Kernel.Tag;
 using Kernel.Logic;
-using Kernel.UnitEditor;
 using System.Reflection;
 using System.Windows.Forms;
 

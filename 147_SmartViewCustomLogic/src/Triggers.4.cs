@@ -1,6 +1,5 @@
 namespace SmartView.CustomLogic {
   using System;
-  using Kernel.Script;
   using Kernel.Tag;
   using Kernel.Logic;
   using PHIFunctionLibrary.Libs;
@@ -11,7 +10,7 @@ namespace SmartView.CustomLogic {
   /// fixed index 4 or 5 into the "condition" vector, so reordering that vector silently retargets
   /// every trigger here.
   /// </summary>
-  public class Triggers {
+  public partial class Triggers {
     /// <summary>
     /// Returns an empty array, so this expression registers no screen tags of its own.
     /// </summary>
@@ -47,9 +46,9 @@ namespace SmartView.CustomLogic {
       // again inside each branch, so both are refreshed twice per call.
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The direct (bool) cast throws InvalidCastException if ValueScript is null or not a boxed
-      // bool, and then no event is sent.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("compressor2", 8, 7)).GetProperty(0).ValueScript))) == true) {
+      // The (bool) cast throws if ValueScript is null,
+      // and then no event is sent.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("compressor2", 8, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         // Message is the unit's "name_" value plus a fixed suffix, e.g. a name of "Unit A" yields
@@ -104,8 +103,8 @@ namespace SmartView.CustomLogic {
       int _i = 4;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws if the heating value is null or not a bool, skipping the event.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("heating", 14, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws if the heating value is null, skipping the event.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("heating", 14, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         SVEvent.Send((((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("name_", 15, 7)).GetProperty(0).ValueScript)+(" - Heater Status: ON"));
@@ -153,8 +152,8 @@ namespace SmartView.CustomLogic {
       int _i = 4;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws on a non-bool or null humidifier value.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("humidifier", 13, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws on a null humidifier value.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("humidifier", 13, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         SVEvent.Send((((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("name_", 15, 7)).GetProperty(0).ValueScript)+(" - Humidifier Status: ON"));
@@ -202,8 +201,8 @@ namespace SmartView.CustomLogic {
       int _i = 5;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws on a non-bool or null fan value.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("fan", 16, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws on a null fan value.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("fan", 16, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         // Unlike the other expressions, the fan message has no device label: with a name of "Unit
@@ -254,8 +253,8 @@ namespace SmartView.CustomLogic {
       int _i = 5;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws on a non-bool or null compressor 1 value.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("compressor1", 7, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws on a null compressor 1 value.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("compressor1", 7, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         SVEvent.Send((((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("name_", 15, 7)).GetProperty(0).ValueScript)+(" - Compressor 1 Status: ON"));
@@ -304,8 +303,8 @@ namespace SmartView.CustomLogic {
       int _i = 5;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws on a non-bool or null compressor 2 value.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("compressor2", 8, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws on a null compressor 2 value.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("compressor2", 8, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         SVEvent.Send((((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("name_", 15, 7)).GetProperty(0).ValueScript)+(" - Compressor 2 Status: ON"));
@@ -353,8 +352,8 @@ namespace SmartView.CustomLogic {
       int _i = 5;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws on a non-bool or null heating value.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("heating", 14, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws on a null heating value.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("heating", 14, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         SVEvent.Send((((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("name_", 15, 7)).GetProperty(0).ValueScript)+(" - Heater Status: ON"));
@@ -402,8 +401,8 @@ namespace SmartView.CustomLogic {
       int _i = 5;
       sender.UpdateRegisteredEvents(new Object[] {_i}, true);
       sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
-      // The cast throws on a non-bool or null humidifier value.
-      if ((((bool)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("humidifier", 13, 7)).GetProperty(0).ValueScript))) == true) {
+      // The cast throws on a null humidifier value.
+      if ((((bool)(ScriptVar)(((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("humidifier", 13, 7)).GetProperty(0).ValueScript))) == true) {
         sender.UpdateRegisteredEvents(new Object[] {_i}, true);
         sender.UpdateRegisteredScreenTags(new Object[] {_i}, true);
         SVEvent.Send((((ITag)((TagManager)((Vector1Dim)TagManager.GetFolder("Tags").Get("condition", 2, 0x0068))[_i]).Get("name_", 15, 7)).GetProperty(0).ValueScript)+(" - Humidifier Status: ON"));

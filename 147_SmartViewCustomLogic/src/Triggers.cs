@@ -1,9 +1,6 @@
 using System;
 using Kernel;
 using Kernel.Tag;
-using Kernel.History;
-using Kernel.Message;
-using Kernel.Log;
 using Kernel.Logic;
 using PHIFunctionLibrary.Libs;
 

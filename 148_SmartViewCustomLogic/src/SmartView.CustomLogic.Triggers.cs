@@ -1,15 +1,12 @@
 using System;
 using System.Windows;
-using Kernel.Base;
 using PHIFunctionLibrary.Libs;
-using Kernel.History;
 using Kernel.Tag;
 using Kernel.Logic;
-using Kernel.Recipe;
 
 namespace SmartView.CustomLogic
 {
-	public class Triggers
+	public partial class Triggers
 	{																							
 		public object newTrg_Enable(ITagProperty[] Dynamic_Tag_Var_For_Script)
 		{
@@ -468,7 +465,7 @@ namespace SmartView.CustomLogic
 				
 				sender.UpdateRegisteredEvents(new object[] {i}, true);
 				sender.UpdateRegisteredScreenTags(new object[] {i}, true);
-					TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Level",0,6).GetProperty(0).ValueScript =    (TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance3",4,6).GetProperty(0).ValueScript -  TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance1",2,6).GetProperty(0).ValueScript) / ( TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance3",4,6).GetProperty(0).ValueScript - TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance2",3,6).GetProperty(0).ValueScript) *100;
+					TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Level",0,6).GetProperty(0).ValueScript =    1.0*(TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance3",4,6).GetProperty(0).ValueScript -  TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance1",2,6).GetProperty(0).ValueScript) / ( TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance3",4,6).GetProperty(0).ValueScript - TagManager.GetFolder("Tags").Get( "Silo",48,1952 )[i].Get("Distance2",3,6).GetProperty(0).ValueScript) *100;
 				}		
 		
 		}						

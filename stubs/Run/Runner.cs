@@ -42,7 +42,7 @@ namespace Run
             {
                 switch (command)
                 {
-                    case "tag": SetTag(rest); break;
+                    case "tag": foreach (string error in TriggerEngine.Changed(SetTag(rest))) output.WriteLine(error); break;
                     case "open": Open(rest); break;
                     case "set": SetObject(rest); break;
                     case "click": Handler(rest.Trim()); break;
@@ -74,10 +74,12 @@ namespace Run
 
         private static MethodInfo Unit(string name) => LogicEngine.Find(name) ?? throw new ArgumentException("no logic unit " + name);
 
-        private static void SetTag(string assignment)
+        private static ITagProperty SetTag(string assignment)
         {
             int equals = assignment.IndexOf('=');
-            ViewerTagManager.GetTagProperty(assignment.Substring(0, equals).Trim(), true).ValueScript = SVRecipe.Value(assignment.Substring(equals + 1));
+            var property = ViewerTagManager.GetTagProperty(assignment.Substring(0, equals).Trim(), true);
+            property.ValueScript = SVRecipe.Value(assignment.Substring(equals + 1));
+            return property;
         }
 
         /// <summary>Creates the class; a class that is no screen has its bindings (and gates) evaluated and printed.</summary>
