@@ -174,6 +174,22 @@ namespace SmartView.CustomLogic
 		}
 
         #endregion
+        #region CalculateIndicators
+        /// <summary>On request (its condition is false, so not on the scan): AVAILABILITY, PERFORMANCE, QUALITY and OEE from the production counters.</summary>
+        public object CalculateIndicators_Condition(ITagProperty[] Dynamic_Tag_Var_For_Script) => false;
+
+        public void CalculateIndicators(ILogicalUnit sender)
+        {
+            Func<string, int> counter = name => (int)ViewerTagManager.GetTagProperty(name + ";0", true).ValueScript;
+            float availability = SmartView.OEEFunctions.CalculateAvailability(counter("PRODTIME"), counter("AVAILTIME"));
+            float performance = SmartView.OEEFunctions.CalculatePerformance(counter("GOODPRODUCTION"), counter("WASTEPRODUCTION"), counter("EXPECTEDPRODUCTION"));
+            float quality = SmartView.OEEFunctions.CalculateQuality(counter("GOODPRODUCTION"), counter("WASTEPRODUCTION"));
+            ViewerTagManager.GetTagProperty("AVAILABILITY;0", true).ValueScript = availability;
+            ViewerTagManager.GetTagProperty("PERFORMANCE;0", true).ValueScript = performance;
+            ViewerTagManager.GetTagProperty("QUALITY;0", true).ValueScript = quality;
+            ViewerTagManager.GetTagProperty("OEE;0", true).ValueScript = SmartView.OEEFunctions.CalculateOEE(availability, performance, quality);
+        }
+        #endregion
         #region UDC Startup
         /// <summary>
         /// Startup resets the process state and limits, makes sure the recipe and report folders
