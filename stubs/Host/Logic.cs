@@ -49,11 +49,19 @@ namespace Kernel.Logic
         public static IEnumerable<MethodInfo> Units() =>
             ProjectTypes().Where(t => t.GetInterface("IDocumentLogic") == null).SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
                 .Where(m => m.ReturnType == typeof(void) && m.GetParameters().Length >= 1 && m.GetParameters().Length <= 2 && m.GetParameters().Last().ParameterType == typeof(ILogicalUnit)
-                    && (m.GetParameters().Length == 1 || m.GetParameters()[0].ParameterType == typeof(object)))
+                    && (m.GetParameters().Length == 1 || m.GetParameters()[0].ParameterType == typeof(object))
+                    && !IsTriggerExpression(m))
                 .OrderBy(m => m.MetadataToken));
 
         public static IEnumerable<Type> ProjectTypes() =>
             AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name == "CustomLogic").SelectMany(a => a.GetTypes()).Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null);
+
+        /// <summary>X_ExpressionN of a trigger unit runs when a tag that X_TriggerN lists changes, not as a unit of its own.</summary>
+        private static bool IsTriggerExpression(MethodInfo method)
+        {
+            var match = System.Text.RegularExpressions.Regex.Match(method.Name, @"^(.*)_Expression(\d+)$");
+            return match.Success && method.DeclaringType.GetMethod(match.Groups[1].Value + "_Trigger" + match.Groups[2].Value) != null;
+        }
 
         public static MethodInfo Find(string name)
         {

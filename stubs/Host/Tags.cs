@@ -242,9 +242,15 @@ namespace Kernel.Tag
         /// <summary>Property N of the bound tag, as a screen tag of its own.</summary>
         public ScriptTagWrapper GetProp(int property) => new ScriptTagWrapper(_Name + ";" + property);
 
-        /// <summary>A member of the bound tag as a screen tag of its own (".fan" of "condition[2]" is "condition[2].fan"); ".Name" gives the tag's name.</summary>
-        public ScriptTagWrapper GetMember(string member) =>
-            member.TrimStart('.').Equals("Name", StringComparison.OrdinalIgnoreCase) ? new ScriptTagName(_Name) : new ScriptTagWrapper(_Name + "." + member.TrimStart('.'));
+        /// <summary>A member of the bound tag as a screen tag of its own (".fan" of "condition[2]" is "condition[2].fan");
+        /// ".Value", ".MinValue" and ".MaxValue" name a property of the tag (0, 9, 10); ".Name" gives the tag's name.</summary>
+        public ScriptTagWrapper GetMember(string member)
+        {
+            string name = member.TrimStart('.');
+            if (name.Equals("Name", StringComparison.OrdinalIgnoreCase)) return new ScriptTagName(_Name);
+            bool property = name.Equals("Value", StringComparison.OrdinalIgnoreCase) || name.Equals("MinValue", StringComparison.OrdinalIgnoreCase) || name.Equals("MaxValue", StringComparison.OrdinalIgnoreCase);
+            return new ScriptTagWrapper(_Name + (property ? ";" : ".") + name);
+        }
     }
 
     /// <summary>The ".Name" member of a screen tag: its value is the name of the tag bound.</summary>
