@@ -130,7 +130,7 @@ namespace SmartView
 
             int dotPos = sfVal.IndexOf(",");
 
-            uint integerfVal = (uint)Math.Log(fVal, 2);
+            uint integerfVal = (uint)(int)Math.Floor(Math.Log(fVal, 2));
 
             double decfVal = fVal - Math.Truncate(fVal);
 

@@ -31,17 +31,18 @@ namespace SmartView
         public static bool DeleteFromRecipe(string tagName)
         {
             string[] files = SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Recipe", null);
+            bool removed = false;
 
             foreach (string fileName in files)
             {
                 if(fileName.IndexOf(".rcp")>0)
                 {
                     SVApplications.Output(fileName);
-                    SVRecipe.RemoveTagsFromRecipe(fileName, tagName);
+                    removed |= SVRecipe.RemoveTagsFromRecipe(fileName, tagName);
                 }
             }
 
-            return false;
+            return removed;
         }
 
         public static bool IsNumeric(string tagName)
@@ -138,7 +139,7 @@ namespace SmartView
                 auxName = tagName.Substring(0, remPos);
             }
 
-            remPos = tagName.IndexOf("[");
+            remPos = auxName.IndexOf("[");
             if (remPos > 0)
             {
                 auxName = tagName.Substring(0, remPos);

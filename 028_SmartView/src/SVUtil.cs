@@ -58,7 +58,7 @@ namespace SmartView
                 limit = Convert.ToDouble(result[1]);
                 if (tagval < limit)
                 {
-                    if (SVApplications.SendEmail(email, pass, subject, emailTo, result[2] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (LoLo): " + limit.ToString() + "\nMessage: " + result[2] + "\nPriority: " + result[3] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
+                    if (SVApplications.SendEmail(email, pass, email, emailTo, subject + ": " + result[2] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (LoLo): " + limit.ToString() + "\nMessage: " + result[2] + "\nPriority: " + result[3] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
                     {
                         msg = msg + " LoLo";
                     }
@@ -70,7 +70,7 @@ namespace SmartView
                 limit = Convert.ToDouble(result[5]);
                 if (tagval < limit)
                 {
-                    if (SVApplications.SendEmail(email, pass, subject, emailTo, result[6] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (Lo): " + limit.ToString() + "\nMessage: " + result[6] + "\nPriority: " + result[7] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
+                    if (SVApplications.SendEmail(email, pass, email, emailTo, subject + ": " + result[6] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (Lo): " + limit.ToString() + "\nMessage: " + result[6] + "\nPriority: " + result[7] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
                     {
                         msg = msg + " Lo";
                     }
@@ -82,7 +82,7 @@ namespace SmartView
                 limit = Convert.ToDouble(result[9]);
                 if (tagval > limit)
                 {
-                    if (SVApplications.SendEmail(email, pass, subject, emailTo, result[10] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (Hi): " + limit.ToString() + "\nMessage: " + result[10] + "\nPriority: " + result[11] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
+                    if (SVApplications.SendEmail(email, pass, email, emailTo, subject + ": " + result[10] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (Hi): " + limit.ToString() + "\nMessage: " + result[10] + "\nPriority: " + result[11] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
                     {
                         msg = msg + " Hi";
                     }
@@ -94,7 +94,7 @@ namespace SmartView
                 limit = Convert.ToDouble(result[13]);
                 if (tagval > limit)
                 {
-                    if (SVApplications.SendEmail(email, pass, subject, emailTo, result[14] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (HiHi): " + limit.ToString() + "\nMessage: " + result[14] + "\nPriority: " + result[15] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
+                    if (SVApplications.SendEmail(email, pass, email, emailTo, subject + ": " + result[14] + " - Val: " + tagval.ToString(), "Tag: " + SVTagsUF.GetSingleName(name) + "\nValue: " + tagval.ToString() + "\nLimit (HiHi): " + limit.ToString() + "\nMessage: " + result[14] + "\nPriority: " + result[15] + "\nDateTime: " + DateTime.Now.ToString(), smtp, port))
                     {
                         msg = msg + " HiHi";
                     }
