@@ -7,14 +7,9 @@ using System.Collections.Generic;
 using Kernel.Logic;
 using System.Reflection;
 using Kernel.Tag;
-using Kernel.Alarm;
-using Kernel.Misc;
 using Graphics;
-using Graphics.Objects.Collections;
 using Graphics.Objects.ScriptObjects;
 using PHIFunctionLibrary.Libs;
-using SVFunctionLibrary;
-using SmartView.CustomLogic.UserFunction;
 
 
 
@@ -1209,7 +1204,7 @@ namespace SmartView.CustomLogic
               SVApplications.Output(i.ToString() + " : " + DriverHeader[i]);
             TBHostIP.Text = DriverHeader[1];
             TBTimeout.Text = DriverHeader[2];
-            CmBModel.SelectedText = DriverHeader[3];
+            CmBModel.SelectedIndex = int.Parse(DriverHeader[3]);
             if (DriverHeader[5] == "true")
             {
                 CBTrigger.IsChecked = true;
@@ -1462,9 +1457,8 @@ System.Windows.Forms.MessageBox.Show("Are you sure you want to delete " + CmBDri
                 string hostArg = (TBHostIP.Text ?? "").Replace("\"", "");
                 string param = "\"" + hostArg+"\"";
                 param += " \"" + myModel + "\"";
-                // This third argument opens a quote that is never closed within this method, so
-                // the path runs to the end of the command line.
-                param += " \"" + SVApplications.ProjectPath() + "ABImport\\";
+                // The doubled backslash keeps the closing quote from being escaped.
+                param += " \"" + SVApplications.ProjectPath() + "ABImport\\\\\"";
                 string exepath = SVApplications.ProjectPath() + "ABImport\\CSharp DotNetCore.exe";
                 SVApplications.Output(exepath);
                 SVApplications.Output(param);

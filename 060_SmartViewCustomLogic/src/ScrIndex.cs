@@ -13,7 +13,6 @@ using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.Tag;
-using Kernel.Workspace;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -303,7 +302,7 @@ namespace SmartView.CustomLogic
                 // Without a dot, the single-element array set just above stays in use, so the
                 // member-path loop below never runs.
                 if(screenTagExpr.Contains('.'))
-                    varNames = screenTagExpr.Split('.', System.StringSplitOptions.None);
+                    varNames = screenTagExpr.Split(new[] { '.' }, System.StringSplitOptions.None);
 
                 // Only the first segment has "#" stripped, and every occurrence in it is removed;
                 // the later segments are appended exactly as they were written.
@@ -314,7 +313,7 @@ namespace SmartView.CustomLogic
                 if (string.IsNullOrEmpty(tagValue))
                     return null;
                 // Keeps only the text after the last '/'; a name with no '/' is kept whole.
-                tagValue = tagValue.Split('/', StringSplitOptions.None).Last();
+                tagValue = tagValue.Split(new[] { '/' }, StringSplitOptions.None).Last();
 
                 // Rejoins the remaining dot segments onto the shortened tag name in their original
                 // order.

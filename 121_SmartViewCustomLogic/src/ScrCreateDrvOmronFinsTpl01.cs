@@ -2,7 +2,6 @@
 
 using System;
 using Graphics;
-using Graphics.Utils;
 using Kernel.Logic;
 using Kernel.Tag;
 
@@ -622,7 +621,7 @@ namespace SmartView.CustomLogic
             try
             {
                 string[] splitexpr = new[] { screenTagExpr };
-                if (screenTagExpr.Contains('.'))
+                if (screenTagExpr.Contains("."))
                 {
                     splitexpr = screenTagExpr.Split('.');
                 }

@@ -5,7 +5,6 @@ using Kernel.Logic;
 using Kernel.Tag;
 using PHIFunctionLibrary;
 using PHIFunctionLibrary.Libs;
-using SVFunctionLibrary;
 using System;
 using System.Collections.Generic;
 using System.Linq;

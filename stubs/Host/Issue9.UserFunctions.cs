@@ -71,8 +71,16 @@ namespace PHIFunctionLibrary.Libs
     public static partial class SVFile
     {
         /// <summary>The names of the files in a folder that match a pattern (all when null).</summary>
-        public static string[] FindFilesName(string folder, string pattern) =>
-            Directory.GetFiles(HostRecords.LocalPath(folder), pattern ?? "*").Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+        public static FileNameList FindFilesName(string folder, string pattern) =>
+            new FileNameList(Directory.GetFiles(HostRecords.LocalPath(folder), pattern ?? "*").Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+    }
+
+    /// <summary>File names; the project's code takes them as a list in some files and as an array in others.</summary>
+    public class FileNameList : List<string>
+    {
+        public FileNameList(IEnumerable<string> names) : base(names) { }
+
+        public static implicit operator string[](FileNameList names) => names.ToArray();
     }
 
     public static partial class SVRecipe
