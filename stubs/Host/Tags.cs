@@ -137,6 +137,9 @@ namespace Kernel.Tag
             return found;
         }
 
+        /// <summary>Every tag property known to the store.</summary>
+        public static IEnumerable<TagProperty> Properties() => properties.Values.ToList();
+
         /// <summary>The value of a tag given by name ("NAME.MEMBER[i];N", property 0 without ";N").</summary>
         public static object Value(string name) => ViewerTagManager.GetTagProperty(name, true).ValueScript;
 
