@@ -1518,12 +1518,11 @@ namespace ValroVo.CustomLogic
             return new ITagProperty[0];
         }
         /// <summary>
-        /// Writes "SoupDemo_Tunnel" into SELECTEDSCREEN;0; Button1_MouseUp below writes the same
-        /// value, so both buttons lead to the same screen.
+        /// Writes "SoupDemo_Quality" into SELECTEDSCREEN;0.
         /// </summary>
         public void BtnQA_MouseUp(ILogicalUnit sender)
         {
-            ViewerTagManager.GetTagProperty("SELECTEDSCREEN;0", true).ValueScript = "SoupDemo_Tunnel";
+            ViewerTagManager.GetTagProperty("SELECTEDSCREEN;0", true).ValueScript = "SoupDemo_Quality";
         }
         /// <summary>
         /// Same guarded one-entry list as the other screen-switch handlers, pointing at
@@ -1846,7 +1845,7 @@ namespace ValroVo.CustomLogic
             return new ITagProperty[0];
         }
         /// <summary>
-        /// Same screen switch as BtnQA_MouseUp: writes "SoupDemo_Tunnel" to SELECTEDSCREEN;0 and
+        /// Writes "SoupDemo_Tunnel" to SELECTEDSCREEN;0 and
         /// ignores sender.
         /// </summary>
         public void Button1_MouseUp(ILogicalUnit sender)
