@@ -29,13 +29,3 @@ namespace Kernel.Tag
         public ITagProperty GetProperty(PropertyType property) => GetProperty((int)property);
     }
 }
-
-namespace PHIFunctionLibrary.Libs
-{
-    /// <summary>Database calls. Interim: the SQL is recorded, not run (DESIGN wants it run on a local PostgreSQL through Npgsql,
-    /// which needs a package reference in Host.csproj and PostgreSQL in .ci/run).</summary>
-    public static partial class SVDBConnection
-    {
-        public static void Insert(string connection, string sql) => HostRecords.Add("database", sql);
-    }
-}

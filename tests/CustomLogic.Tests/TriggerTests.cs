@@ -100,13 +100,26 @@ namespace CustomLogic.Tests
         }
 
         [Fact]
-        public void DatabaseInsertsTakeTheGivenSql()
+        public void DatabaseInsertsStoreTheRowsOnTheLocalDatabase()
         {
+            SVDBConnection.Execute("test", "DELETE FROM HistTagWord; DELETE FROM Table_Hist");
             Do("tag TagWord[4]=7", "tag Day=5", "tag Month=3", "tag Year=2024", "tag Time=08:15:00", "run Triggers.TrgGrafanaHist_Expression0");
-            Assert.Contains("database: INSERT INTO HistTagWord (Value ,TimeStamp)  VALUES ( 7 , '2024-03-05T08:15:00')", Records());
-            Do("tag VT_OEE[0].OEE=68", "tag VT_OEE[0].OEE;3=2024-03-05", "tag VT_OEE[0].OEE;4=192", "run Triggers.TriggersOEE_Expression0");
+            Assert.Equal(1L, Count("SELECT count(*) FROM HistTagWord WHERE Value = 7 AND TimeStamp = '2024-03-05 08:15:00'"));
+            foreach (string member in new[] { "OEE", "Availability", "Performance", "Quality" })
+                Do($"tag VT_OEE[0].{member}=68", $"tag VT_OEE[0].{member};3=2024-03-05", $"tag VT_OEE[0].{member};4=192");
+            Do("run Triggers.TriggersOEE_Expression0");
             Assert.Equal("2024-03-05", Tag("VT_Str[9]"));
-            Assert.Equal(2, Records().Count(r => r == "database: insert into Table_Hist(Tag_Name,Tag_Value,Tag_TS,Tag_Quality) values ('Machine01SP.OEE',68,'2024-03-05',192)"));
+            Assert.Equal(2L, Count("SELECT count(*) FROM Table_Hist WHERE Tag_Name = 'Machine01SP.OEE' AND Tag_Value = 68 AND Tag_TS = '2024-03-05' AND Tag_Quality = 192"));
+            Assert.Equal(8L, Count("SELECT count(*) FROM Table_Hist"));
+        }
+
+        private static long Count(string sql)
+        {
+            using (var database = new Npgsql.NpgsqlConnection(SVDBConnection.ConnectionString))
+            {
+                database.Open();
+                return (long)new Npgsql.NpgsqlCommand(sql, database).ExecuteScalar();
+            }
         }
     }
 }
