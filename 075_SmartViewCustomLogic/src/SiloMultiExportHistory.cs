@@ -316,7 +316,7 @@ namespace SmartView.CustomLogic
             if (basariDurumu)
                 Label10.Text = "History Silo Multi " + conversion.ToString() + " exported successfully"; 
             else
-                Label10.Text = "History Silo Multi" + conversion.ToString() + " has been not exported";
+                Label10.Text = "History Silo Multi " + conversion.ToString() + " has been not exported";
         }
 
         public ITagProperty[] GetTags86febb38_b4e2_4448_a01e_61a97dbce507()

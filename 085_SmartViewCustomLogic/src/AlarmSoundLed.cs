@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
 using Graphics;
-using Graphics.Objects.ComObjects;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.AppClient;
-using Kernel.Graphics;
 using Kernel.Logic;
-using Kernel.Script;
 using Kernel.Tag;
 using SmartView.CustomLogic;
 

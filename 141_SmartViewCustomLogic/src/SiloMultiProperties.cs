@@ -3,29 +3,9 @@ using System.Windows.Forms;
 using System.Linq;
 using Kernel.Tag;
 using Kernel.Logic;
-using PHILogic = Kernel.Logic.Logic;
-using Port = Kernel.Data.Port;
-using Analog = Kernel.Value.Analog;
-using Kernel.UI;
-using Kernel.Value;
-using Kernel.Log;
-using Kernel.Cache;
-using Kernel.UI.Alarm;
-using Kernel.UI.Alarm.Configuration;
-using Kernel.UI.Configuration;
-using Kernel.Data;
-using PHIComm = Kernel.Comm;
 using Kernel;
-using Kernel.IO;
-using Kernel.SymLib;
 using Kernel.AppClient;
-using Kernel.PackHandler.ScriptControl;
-using PHIFunctionLibrary.Libs.DateTime;
-using RuntimeAlias = Kernel.Runtime;
 using PHIFunctionLibrary.Libs;
-using PHIFunctionLibrary.Libs.Misc;
-using Kernel.Userlock;
-using Kernel.Security;
 using Graphics;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
@@ -601,6 +581,7 @@ namespace SmartView.CustomLogic
         /// </summary>
         public void OnWhile(ILogicalUnit sender)
         {
+            Label17.FontColor = "Red";
             if (SiloProp.GetMember(".LevelSensor1").Value == 0)
             {
                 Label17.Text = "S1 Alvo muito próximo do sensor";
@@ -630,6 +611,7 @@ namespace SmartView.CustomLogic
                 Label17.FontColor = "Green";
             }
 
+            Label18.FontColor = "Red";
             if (SiloProp.GetMember(".LevelSensor2").Value == 0)
             {
                 Label18.Text = "S2 Alvo muito próximo do sensor";
@@ -659,6 +641,7 @@ namespace SmartView.CustomLogic
                 Label18.FontColor = "Green";
             }
 
+            Label19.FontColor = "Red";
             if (SiloProp.GetMember(".LevelSensor3").Value == 0)
             {
                 Label19.Text = "S3 Alvo muito próximo do sensor";
@@ -688,6 +671,7 @@ namespace SmartView.CustomLogic
                 Label19.FontColor = "Green";
             }
 
+            Label20.FontColor = "Red";
             if (SiloProp.GetMember(".LevelSensor4").Value == 0)
             {
                 Label20.Text = "S4 Alvo muito próximo do sensor";
@@ -717,6 +701,7 @@ namespace SmartView.CustomLogic
                 Label20.FontColor = "Green";
             }
 
+            Label21.FontColor = "Red";
             if (SiloProp.GetMember(".LevelSensor5").Value == 0)
             {
                 Label21.Text = "S5 Alvo muito próximo do sensor";

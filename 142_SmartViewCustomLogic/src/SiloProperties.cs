@@ -2,25 +2,14 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Web;
-using PHI;
-using PHI.Core;
-using PHI.Environment;
 using Graphics;
-using Graphics.Manipulation;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
 using Kernel.Tag;
 using Kernel.Logic;
-using Kernel.AppEvents;
 using Kernel.AppClient;
-using Kernel.AppEvents.EventArgs;
-using Kernel.AppEvents.BaseClasses;
 using Kernel;
-using SVFunctionLibrary;
-using softPHI_ScriptLibrary;
 using PHIFunctionLibrary.Libs;
-using PHIFunctionLibrary.IO;
-using PHIFunctionLibrary.Libs.Tools;
 
 
 
@@ -527,6 +516,7 @@ catch (Exception)
         }
         public void OnWhile(ILogicalUnit sender)
         {
+            Label10.FontColor = "Red";
             if (SiloProp.GetMember(".RawDistance").Value == 0)
             {
                 Label10.Text = "Alvo muito próximo do sensor";
