@@ -246,13 +246,15 @@ namespace Kernel.Tag
         public ScriptTagWrapper GetProp(int property) => new ScriptTagWrapper(_Name + ";" + property);
 
         /// <summary>A member of the bound tag as a screen tag of its own (".fan" of "condition[2]" is "condition[2].fan");
-        /// ".Value", ".MinValue" and ".MaxValue" name a property of the tag (0, 9, 10); ".Name" gives the tag's name.</summary>
+        /// a last ".Value", ".MinValue" or ".MaxValue" names a property of the tag before it (0, 9, 10); a last ".Name" gives that tag's name.</summary>
         public ScriptTagWrapper GetMember(string member)
         {
-            string name = member.TrimStart('.');
-            if (name.Equals("Name", StringComparison.OrdinalIgnoreCase)) return new ScriptTagName(_Name);
-            bool property = name.Equals("Value", StringComparison.OrdinalIgnoreCase) || name.Equals("MinValue", StringComparison.OrdinalIgnoreCase) || name.Equals("MaxValue", StringComparison.OrdinalIgnoreCase);
-            return new ScriptTagWrapper(_Name + (property ? ";" : ".") + name);
+            string path = member.TrimStart('.');
+            int dot = path.LastIndexOf('.');
+            string last = path.Substring(dot + 1), tag = dot < 0 ? _Name : _Name + "." + path.Substring(0, dot);
+            if (last.Equals("Name", StringComparison.OrdinalIgnoreCase)) return new ScriptTagName(tag);
+            bool property = last.Equals("Value", StringComparison.OrdinalIgnoreCase) || last.Equals("MinValue", StringComparison.OrdinalIgnoreCase) || last.Equals("MaxValue", StringComparison.OrdinalIgnoreCase);
+            return new ScriptTagWrapper(tag + (property ? ";" : ".") + last);
         }
     }
 

@@ -78,7 +78,10 @@ namespace Run
         {
             int equals = assignment.IndexOf('=');
             var property = ViewerTagManager.GetTagProperty(assignment.Substring(0, equals).Trim(), true);
-            property.ValueScript = SVRecipe.Value(assignment.Substring(equals + 1));
+            string text = assignment.Substring(equals + 1).Trim();
+            // A date in ISO form ("2024-03-01", "2024-03-01T08:00") is a date, as a date tag holds it.
+            property.ValueScript = System.Text.RegularExpressions.Regex.IsMatch(text, @"^\d{4}-\d{2}-\d{2}(T[\d:.]+)?$")
+                ? DateTime.Parse(text, CultureInfo.InvariantCulture) : SVRecipe.Value(text);
             return property;
         }
 

@@ -69,10 +69,9 @@ namespace CustomLogic.Tests
         [Fact]
         public void RemoteIOShowsItsValuesDrawsTheDialsAndTogglesAnOutput()
         {
-            // The limits are given both as properties 9/10 and as members: the dial reads ".AI0.MinValue".
             Do("tag Module1.IOName=Remote A", "tag Module1.DI0=true", "tag Module1.AO0=42.0", "tag Module1.DO0=false",
-                "tag Module1.AI0=2.5", "tag Module1.AI0.EngUnits=bar", "tag Module1.AI0;9=0", "tag Module1.AI0;10=10", "tag Module1.AI0.MinValue=0", "tag Module1.AI0.MaxValue=10",
-                "tag Module1.AI1=75", "tag Module1.AI1.EngUnits=%", "tag Module1.AI1.MinValue=50", "tag Module1.AI1.MaxValue=100");
+                "tag Module1.AI0=2.5", "tag Module1.AI0.EngUnits=bar", "tag Module1.AI0;9=0", "tag Module1.AI0;10=10",
+                "tag Module1.AI1=75", "tag Module1.AI1.EngUnits=%", "tag Module1.AI1;9=50", "tag Module1.AI1;10=100");
             string shown = Do("open RemoteIO1 RIO=Area/Module1");
             Assert.Contains("Func____83fd1877_e572_47d1_b25b_956e274ebff5 = Remote A", shown);
             Assert.Contains("Func____222dcfe9_2269_41ec_99e6_49ca779a8b07 = True", shown);

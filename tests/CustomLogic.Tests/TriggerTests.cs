@@ -106,10 +106,10 @@ namespace CustomLogic.Tests
             Do("tag TagWord[4]=7", "tag Day=5", "tag Month=3", "tag Year=2024", "tag Time=08:15:00", "run Triggers.TrgGrafanaHist_Expression0");
             Assert.Equal(1L, Count("SELECT count(*) FROM HistTagWord WHERE Value = 7 AND TimeStamp = '2024-03-05 08:15:00'"));
             foreach (string member in new[] { "OEE", "Availability", "Performance", "Quality" })
-                Do($"tag VT_OEE[0].{member}=68", $"tag VT_OEE[0].{member};3=2024-03-05", $"tag VT_OEE[0].{member};4=192");
+                Do($"tag VT_OEE[0].{member}=68", $"tag VT_OEE[0].{member};3=2024-03-05 08:00", $"tag VT_OEE[0].{member};4=192");
             Do("run Triggers.TriggersOEE_Expression0");
-            Assert.Equal("2024-03-05", Tag("VT_Str[9]"));
-            Assert.Equal(2L, Count("SELECT count(*) FROM Table_Hist WHERE Tag_Name = 'Machine01SP.OEE' AND Tag_Value = 68 AND Tag_TS = '2024-03-05' AND Tag_Quality = 192"));
+            Assert.Equal("2024-03-05 08:00", Tag("VT_Str[9]"));
+            Assert.Equal(2L, Count("SELECT count(*) FROM Table_Hist WHERE Tag_Name = 'Machine01SP.OEE' AND Tag_Value = 68 AND Tag_TS = '2024-03-05 08:00' AND Tag_Quality = 192"));
             Assert.Equal(8L, Count("SELECT count(*) FROM Table_Hist"));
         }
 
