@@ -70,15 +70,8 @@ namespace Graphics.Objects.ScriptObjects
     }
 
     //NetControl1 (ListBox)
-    public class ScriptNetControl1 : ScriptAbstracGObject, INetControl1
+    public partial class ScriptNetControl1 : ScriptAbstracGObject, INetControl1
     {
-        private GNetControl m_oControl = null;
-
-        public ScriptNetControl1(GNetControl thisObject) : base(thisObject)
-        {
-            m_oControl = thisObject;
-        }
-
         public virtual IEnumerable ItemsSource
         {
             get
@@ -120,15 +113,8 @@ namespace Graphics.Objects.ScriptObjects
     }
 
     //NetControl2 (ListBox)
-    public class ScriptNetControl2 : ScriptAbstracGObject, INetControl2
+    public partial class ScriptNetControl2 : ScriptAbstracGObject, INetControl2
     {
-        private GNetControl m_oControl = null;
-
-        public ScriptNetControl2(GNetControl thisObject) : base(thisObject)
-        {
-            m_oControl = thisObject;
-        }
-
         public virtual IEnumerable ItemsSource
         {
             get
@@ -277,7 +263,7 @@ namespace Graphics.Objects.ScriptObjects
     /// object implements only its own interface. A member added to one must also be added to each
     /// wrapper that implements it.
     /// </summary>
-    public interface INetControl1 : INetControl, IAbstractGObject
+    public partial interface INetControl1 : INetControl, IAbstractGObject
     {
         IEnumerable ItemsSource { get; set; }
         System.Windows.Controls.ItemCollection Items { get; }
@@ -285,7 +271,7 @@ namespace Graphics.Objects.ScriptObjects
         void UnselectAll();
     }
 
-    public interface INetControl2 : INetControl, IAbstractGObject
+    public partial interface INetControl2 : INetControl, IAbstractGObject
     {
         IEnumerable ItemsSource { get; set; }
         System.Windows.Controls.ItemCollection Items { get; }

@@ -3,7 +3,7 @@ namespace Graphics.Objects.ScriptObjects
     using System;
     using Graphics.Objects;
 	
-	public interface INetControl1 : INetControl, IAbstractGObject
+	public partial interface INetControl1 : INetControl, IAbstractGObject
 	{
 		
 		/// <summary>

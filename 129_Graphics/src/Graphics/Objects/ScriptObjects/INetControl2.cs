@@ -3,7 +3,7 @@ namespace Graphics.Objects.ScriptObjects
     using System;
     using Graphics.Objects;
 	
-	public interface INetControl2 : INetControl, IAbstractGObject
+	public partial interface INetControl2 : INetControl, IAbstractGObject
 	{
 		
 		System.Nullable<System.DateTime> SelectedDate

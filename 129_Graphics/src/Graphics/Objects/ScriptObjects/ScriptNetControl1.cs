@@ -9,7 +9,7 @@ namespace Graphics.Objects.ScriptObjects
     /// Wraps a graphics object whose hosted component must be a DatePicker, since every member
     /// casts Component to DatePicker.
     /// </summary>
-    public class ScriptNetControl1 : ScriptAbstracGObject, INetControl1
+    public partial class ScriptNetControl1 : ScriptAbstracGObject, INetControl1
     {
 		private GNetControl m_oControl;
 								

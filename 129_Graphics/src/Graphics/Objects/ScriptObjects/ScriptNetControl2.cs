@@ -8,7 +8,7 @@ namespace Graphics.Objects.ScriptObjects
     /// <summary>
     /// Wraps a second graphics object whose hosted component must also be a DatePicker.
     /// </summary>
-    public class ScriptNetControl2 : ScriptAbstracGObject, INetControl2
+    public partial class ScriptNetControl2 : ScriptAbstracGObject, INetControl2
     {
 		private GNetControl m_oControl;
 								
