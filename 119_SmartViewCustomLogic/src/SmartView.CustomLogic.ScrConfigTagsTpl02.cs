@@ -11,14 +11,9 @@ namespace SmartView.CustomLogic
     using System.Windows.Forms;
     using PHIFunctionLibrary.Libs;
     using static PHIFunctionLibrary.Libs.SVApplications;
-    using static PHIFunctionLibrary.Libs.SVDataStorage;
     using static PHIFunctionLibrary.Libs.SVDBConnection;
     using static PHIFunctionLibrary.Libs.SVGraphics;
     using static PHIFunctionLibrary.Libs.SVHistory;
-    using static PHIFunctionLibrary.Libs.SVMonitor;
-    using static PHIFunctionLibrary.Libs.SVPLCCommunication;
-    using static PHIFunctionLibrary.Libs.SVPLCCommunicationXML;
-    using static PHIFunctionLibrary.Libs.SVRecipes;
     using static PHIFunctionLibrary.Libs.SVSecurity;
     using static PHIFunctionLibrary.Libs.SVTags;
 
@@ -1958,7 +1953,7 @@ namespace SmartView.CustomLogic
                         Label7.Text = "*";
                     }
 
-                    bool res1 = SVHistory.UpdateTagsDeadband(ComboBox3.SelectedText, name, Convert.ToDouble(TextBox4.Text));
+                    bool res1 = SVHistory.UpdateTagsDeadband(Histgroup, name, Convert.ToDouble(TextBox4.Text));
 
                     bool res2 = SVTags.SetSaveHist(name, true);
                     Label11.Text = res2.ToString();

@@ -2,29 +2,17 @@ using Graphics;
 using Graphics.Objects.ScriptObjects;
 using System;
 using System.Reflection;
-using Graphics.Objects.ControlObjects;
 using Graphics.Objects;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Graphics.Objects.Component;
-using Graphics.Objects.CatalogObjects;
-using Graphics.Objects.SVGObjects;
-using Graphics.Objects.ZOrderObjects;
-using Graphics.Objects.BaseObjects;
 using Microsoft.VisualBasic;
 using System.Collections.Generic;
 using System.Linq;
-using PHIScriptServices;
 using PHIFunctionLibrary.Libs;
-using SmartView.CustomLogic.UserFunction;
 using Kernel;
 using Kernel.AppClient;
 using Kernel.Tag;
-using Kernel.DB;
 using Kernel.Logic;
-using Kernel.EventLog;
-using PHIScriptCompile.Scripts;
-using PHIScriptCompile.Scripts.LogicRuntime;
 
 namespace SmartView.CustomLogic
 {
@@ -1320,17 +1308,13 @@ namespace SmartView.CustomLogic
         {
             string tag = Tag.GetMember(".Name").Value + ".InitialValue";
 
-            // The text is converted before the tag type is checked. For boolean tags the checkbox
-            // value is written instead of this number.
-            double _value = Convert.ToDouble(TBInicialVal.Text);
-
             if (SVTagsUF.IsBoolean(Tag.GetMember(".Name").Value))
             {
                 SVTags.ChangeTagProperty(tag, CBInicialVal.IsChecked);
             }
             else
             {
-                SVTags.ChangeTagProperty(tag, _value);
+                SVTags.ChangeTagProperty(tag, SVTagsUF.IsNumeric(Tag.GetMember(".Name").Value) ? Convert.ToDouble(TBInicialVal.Text) : (object)TBInicialVal.Text);
             }
 
 

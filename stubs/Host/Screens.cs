@@ -29,7 +29,7 @@ namespace Graphics
 
         public ScreenObject getScriptGraphicObjectByName(string name)
         {
-            if (!Objects.TryGetValue(name, out var found)) Objects[name] = found = ScriptAbstracGObject.For(name) ?? new ScreenObject(name);
+            if (!Objects.TryGetValue(name, out var found)) Objects[name] = found = ScreenObject.Create(this, name);
             return found;
         }
 

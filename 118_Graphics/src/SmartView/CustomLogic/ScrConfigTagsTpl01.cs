@@ -5,15 +5,12 @@ using System.Linq;
 
 using Graphics;
 using Graphics.Objects;
-using Graphics.Data;
 using Graphics.Objects.ScriptObjects;
 
 using Kernel;
 using Kernel.Tag;
 using Kernel.Logic;
 using Kernel.AppClient;
-using SVFunctionLibrary;
-using SmartView.CustomLogic.UserFunction;
 
 namespace SmartView.CustomLogic
 {
@@ -2978,7 +2975,7 @@ if ( SVTagsUF.IsBoolean(parameters))
 					}
 					// The deadband comes from TextBox4 and must parse as a double, or this throws
 					// after the tag has already been appended.
-					PHIFunctionLibrary.Libs.SVHistory.UpdateTagsDeadband(ComboBox3.SelectedText, tagName, Convert.ToDouble(TextBox4.Text));
+					PHIFunctionLibrary.Libs.SVHistory.UpdateTagsDeadband(historyGroup, tagName, Convert.ToDouble(TextBox4.Text));
 					// The selection is cleared and then set to the new name so that the
 					// tag-selection handler fires for it.
 					NetControl5.SelectedIndex = -1;
