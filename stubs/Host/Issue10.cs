@@ -77,8 +77,18 @@ namespace Graphics.Objects.ScriptObjects
             var type = AppDomain.CurrentDomain.GetAssemblies().Where(a => a != typeof(ScriptAbstracGObject).Assembly)
                 .Select(a => a.GetType(typeof(ScriptAbstracGObject).Namespace + ".Script" + name, false, true))
                 .FirstOrDefault(t => t != null && typeof(ScriptAbstracGObject).IsAssignableFrom(t));
-            return type == null ? null : (ScreenObject)Activator.CreateInstance(type, new GNetControl(name));
+            if (type == null) return null;
+            // Loading a wrapper whose members name WPF types fails where WPF is missing (Mono) and leaves the program's
+            // types unloadable for every later lookup; say so before that happens.
+            if (!Wpf.Value) throw new NotSupportedException(type.Name + " wraps a WPF control, and WPF (PresentationFramework) does not run here");
+            return (ScreenObject)Activator.CreateInstance(type, new GNetControl(name));
         }
+
+        private static readonly Lazy<bool> Wpf = new Lazy<bool>(() =>
+        {
+            try { return System.Reflection.Assembly.Load("PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null; }
+            catch (IOException) { return false; }
+        });
     }
 }
 

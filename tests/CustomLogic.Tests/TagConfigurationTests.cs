@@ -1,0 +1,69 @@
+using System.IO;
+using System.Windows.Forms;
+using PHIFunctionLibrary.Libs;
+using Xunit;
+
+namespace CustomLogic.Tests
+{
+    /// <summary>The tag configuration screen (119) and the tag parameter editor (135).</summary>
+    public class TagConfigurationTests : ScreenTest
+    {
+        public TagConfigurationTests()
+        {
+            SVTags.TagTypes.Clear();
+            SVTags.AlarmSettings.Clear();
+            SVHistory.Groups.Clear();
+            Directory.CreateDirectory(Path.Combine(Project, "Data Types"));
+            Directory.CreateDirectory(Path.Combine(Project, "History"));
+            File.WriteAllText(Path.Combine(Project, "History", "Main.hist"), "");
+            Do("tag Pump1=5.5", "tag Name1=abc", "open ScrConfigTagsTpl02");
+        }
+
+        [Fact]
+        public void OpenListsHistoryGroupsAndCreatingATagPutsItInTheChosenGroupWithItsDeadband()
+        {
+            Assert.Contains("Main", Obj("ComboBox3").ItemList);
+            Do("set TextBox1.Text=Flow1", "set ComboBox2.SelectedText=Float", "set CBHistory.IsChecked=true",
+               "set ComboBox3.SelectedText=Main", "set TextBox4.Text=0.5", "click Button4_MouseUp");
+            Assert.Equal(0.0, Tag("Flow1"));
+            Assert.Equal("0.5", SVHistory.Groups["Main"]["flow1"]);
+            Assert.Equal(new[] { "ok", "True" }, new[] { Text("Label7"), Text("Label11") });
+        }
+
+        [Fact]
+        public void DeletingAMemberOfADataTypeTagDeletesTheWholeTagAfterYes()
+        {
+            Do("tag Motor.Speed[1]=3", "set ListBox1.SelectedText=motor.speed[1]");
+            Directory.CreateDirectory(Path.Combine(Project, "Recipe"));
+            Assert.Equal("Deleting Tag", Confirm("Button5_MouseUp", DialogResult.Yes));
+            Assert.Null(Tag("Motor.Speed[1]"));
+            Assert.Equal("ok DT", Text("Label14"));
+        }
+
+        [Fact]
+        public void AlarmStorageIsSavedAndShownAgain()
+        {
+            SVDBConnection.Connections.Add("Plant");
+            Do("open ScrConfigTagsTpl02", "set ComboBox4.SelectedIndex=1", "click ComboBox4_SelectionChanged", "click Button8_MouseUp", "open ScrConfigTagsTpl02");
+            Assert.Equal(new[] { "1", "Plant" }, SVTags.GetAlarmConfig("Tags"));
+            Assert.Equal("Plant", Obj("CmbDB").SelectedText);
+            SVDBConnection.Connections.Clear();
+        }
+
+        [Fact]
+        public void InitialValueOfAStringTagIsWrittenAsTextAndOfANumericTagAsANumber()
+        {
+            Do("open ScrSetTagParametersTpl03 Tag=Name1", "set Group12.Children[0].Text=hello", "click BTInicialVal_MouseUp");
+            Assert.Equal("hello", Tag("Name1.InitialValue"));
+            Do("open ScrSetTagParametersTpl03 Tag=Pump1", "set Group12.Children[0].Text=7.5", "click BTInicialVal_MouseUp");
+            Assert.Equal(7.5, Tag("Pump1.InitialValue"));
+        }
+
+        [Fact]
+        public void SimulationStartsForTheNameAfterTheServerPart()
+        {
+            Do("open ScrSetTagParametersTpl03 Tag=Srv/Pump1", "set Group1.Children[0].IsChecked=true", "click BTSimul_MouseUp");
+            Assert.Contains("pump1", SVTags.Simulated);
+        }
+    }
+}
