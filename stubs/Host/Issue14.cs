@@ -1,6 +1,6 @@
 // Part of the stand-in of the host runtime (not the real host): the members that the silo, remote I/O
 // and boiler screens (issue 14) call: the historian (every tag write kept with its time, exported to
-// CSV), a group's children, a rotatable object, and SVString.IndexOf.
+// CSV), a rotatable object, and SVString.IndexOf.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -61,26 +61,7 @@ namespace Graphics.Objects.ScriptObjects
         double Angle { get; set; }
     }
 
-    public partial interface IGrouping
-    {
-        GroupChildren Children { get; }
-    }
-
-    /// <summary>The objects of a group, by position: each one a screen object named "GROUP[i]", the same for the same place.</summary>
-    public class GroupChildren
-    {
-        private readonly string group;
-        private readonly Dictionary<int, ScreenObject> children = new Dictionary<int, ScreenObject>();
-
-        public GroupChildren(string group) { this.group = group; }
-
-        public object this[int index] => children.TryGetValue(index, out var child) ? child : children[index] = new ScreenObject(group + "[" + index + "]");
-    }
-
     public partial class ScreenObject : IAbstractGObjectRotatable
     {
-        private GroupChildren children;
-
-        public GroupChildren Children => children ?? (children = new GroupChildren(Name));
     }
 }

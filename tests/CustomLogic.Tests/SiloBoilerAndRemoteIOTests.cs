@@ -81,8 +81,8 @@ namespace CustomLogic.Tests
             shown = Do("click Func____899a016a_ff3c_4f58_a133_fa066bdaaf0c", "show");
             Assert.Contains("Label5.Text = 2.50bar", shown);
             Assert.Contains("Image5.Angle = -45", shown);
-            Assert.Contains("Group2[5].Text = 75.00%", shown);
-            Assert.Contains("Group2[1].Angle = 0", shown);
+            Assert.Contains("Group2.Children[5].Text = 75.00%", shown);
+            Assert.Contains("Group2.Children[1].Angle = 0", shown);
 
             Do("click Image3_MouseUp");
             Assert.Equal(true, Tag("Module1.DO0"));

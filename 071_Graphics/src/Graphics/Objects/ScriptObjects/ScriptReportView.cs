@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Graphics.Logic;
 using Graphics.Objects;
 using Kernel;
 using Kernel.Logic;
