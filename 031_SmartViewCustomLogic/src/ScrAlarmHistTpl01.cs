@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Kernel.Context;
-using Kernel.Container;
 using Kernel.Logic;
 using Graphics;
-using Kernel.Document;
 using Kernel;
 using Kernel.Tag;
 using Graphics.Objects.ScriptObjects;
 using PHIFunctionLibrary.Libs;
 using Kernel.AppClient;
-using Kernel.Scheduling;
 namespace SmartView.CustomLogic
 {         
 	public class ScrAlarmHistTpl01: IDocumentLogic, IDisposable		

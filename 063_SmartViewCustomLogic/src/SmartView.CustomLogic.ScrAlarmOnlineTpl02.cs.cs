@@ -1,12 +1,10 @@
 using System;
 using Kernel.Logic;
-using Kernel.Lib;
 using System.Collections.Generic;
 using System.Linq;
 using Kernel;
 using Graphics.Objects.ScriptObjects;
 using Graphics;
-using Kernel.Application;
 using Kernel.Tag;
 using PHIFunctionLibrary.Libs;
 using Kernel.AppClient;
@@ -209,12 +207,12 @@ namespace SmartView.CustomLogic
                 // A dotted expression is split so that only its first part is resolved as a screen
                 // tag. The remaining parts are appended to the resolved name again, joined with
                 // '.'.
-                if (screenTagExpr.Contains('.')) tagParts = screenTagExpr.Split('.', System.StringSplitOptions.None);
+                if (screenTagExpr.Contains('.')) tagParts = screenTagExpr.Split('.');
 
                 // The '#' marker is removed before the lookup, and only the last segment of the
                 // resolved path is kept. For example, "#a.b" becomes "x.b" when tag "a" resolves
                 // to a path ending in "/x".
-                var actualName = getScreenTag(tagParts[0].Replace('#'.ToString(), ""))._Name.Split('/', System.StringSplitOptions.None).Last();
+                var actualName = getScreenTag(tagParts[0].Replace('#'.ToString(), ""))._Name.Split('/').Last();
 
                 if (tagParts.Length > 1)
                 {
@@ -455,11 +453,11 @@ namespace SmartView.CustomLogic
                         List<string> AlarmInfo = SVTags.GetAlarmInfo(i);
                         if (AlarmInfo[0] == "True" && TextBox1.Text == AlarmInfo[2])
                         {
-                            alarm.Add("true");
+                            alarm.Add("True");
                         }
                         if (AlarmInfo[3] == "True" && TextBox1.Text == AlarmInfo[5])
                         {
-                            alarm.Add("false");
+                            alarm.Add("False");
                         }
                     }
                     else

@@ -7,7 +7,6 @@ using Kernel.Tag;
 
 using Graphics.Objects.ScriptObjects;
 using Kernel.Logic;
-using Kernel.Log;
 using Kernel.AppClient;
 
 namespace SmartView.CustomLogic

@@ -5,7 +5,6 @@ using Kernel.Tag;
 using Graphics;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Objects.GScriptObjects;
 
 namespace SmartView.CustomLogic
 {

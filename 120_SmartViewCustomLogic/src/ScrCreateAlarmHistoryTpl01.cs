@@ -3,21 +3,13 @@ using System.Linq;
 using Kernel;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.BlockLogic;
-using Kernel.BlockLogic.Interface;
-using Kernel.BlockLogic.Script;
-using Kernel.Logic.Module;
 
-using RENRIVANFunctionLibrary;
-using RENRIVANFunctionLibrary.Libs;
+using PHIFunctionLibrary;
+using PHIFunctionLibrary.Libs;
 
 using Graphics;
-using Graphics.Logic;
-using Graphics.Drm.TimeEvent;
-using Graphics.Drm.Module;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Plugin;
 
 namespace SmartView.CustomLogic
 {

@@ -14,29 +14,13 @@ using System.Windows.Forms;
 using System.Timers;
 
 using Graphics;
-using Graphics.Logic;
-using Graphics.Animation;
-using Graphics.Color;
-using Graphics.Composition;
-using Graphics.Events;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Objects.Shapes;
-using Graphics.Objects.Solid;
-using Graphics.Primitives;
 using Kernel;
 using Kernel.AppClient;
-using Kernel.AppServices;
-using Kernel.Client;
-using Kernel.Client.INavigator;
-using Kernel.Connect;
-using Kernel.Connect.Connections;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.Tag.DataDictionary.PropertyModel;
-using Kernel.UFunction;
 
-using SmartView.CustomLogic.UserFunction;
 
 
 namespace SmartView.CustomLogic

@@ -2,15 +2,8 @@ using Graphics;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
 using Kernel.AppClient;
-using Kernel.Client;
-using Kernel.Common;
-using Kernel.Configuration;
-using Kernel.Common.UFFileTransfer;
-using Kernel.Common.UFUICommunication;
-using Kernel.FileManagement;
 using Kernel.Logic;
 using Kernel.Tag;
-using SVFunctionLibrary;
 using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.Collections.Generic;
@@ -230,7 +223,7 @@ namespace SmartView.CustomLogic
             string varname = ((string)(tagTrend.GetMember(".Name").Value));
             int selectedTagIndex = varname.IndexOf("/");
             string selectedTagname = varname.Substring(selectedTagIndex + 1);
-            int index = 0;
+            int index = 0; selectedTagIndex = -1;
             ComboBox1.RemoveAllItems();
             foreach (var item in @return)
             {
