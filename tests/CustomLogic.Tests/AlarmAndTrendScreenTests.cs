@@ -1,0 +1,163 @@
+using System.Collections.Generic;
+using LanguageEditor;
+using PHIFunctionLibrary.Libs;
+using SmartView.CustomLogic;
+using Xunit;
+
+namespace CustomLogic.Tests
+{
+    /// <summary>The alarm, trend, alarm-event and audit-trail screens (031, 063, 069, 086, 113, 114, 137, 138, 144).</summary>
+    public class AlarmAndTrendScreenTests : ScreenTest
+    {
+        private static readonly string[] Analog = { "HiHi", "Hi", "LoLo", "Lo", "Deviation", "Freeze", "WatchDog" };
+
+        public AlarmAndTrendScreenTests()
+        {
+            SVTags.AlarmSettings.Clear();
+            SVSecurity.Clear();
+            LanguageRuntime.Texts.Clear();
+        }
+
+        private List<string> Shown(string viewer = "Alarm1") => Obj(viewer).AlarmTags;
+
+        private static string Entry(string tag, params string[] kinds) => tag + " (" + string.Join(", ", kinds) + ")";
+
+        [Fact]
+        public void AlarmHistoryOpensOnItsTagAndAddsOrRemovesThePickedTag()
+        {
+            string shown = Do("tag Pump1Run=true", "tag Tank1Level=73.2", "open ScrAlarmHistTpl01 tagAlarm=Tags/tank1level");
+            Assert.Contains("Func____145e74df_a57b_44eb_9419_292f3969a113 = 73.2", shown);
+            Assert.Equal(new[] { "pump1run", "tank1level" }, Obj("ComboBox1").ItemList);
+            Assert.Equal(1, Obj("ComboBox1").SelectedIndex);
+            Assert.Equal("tank1level", Text("Label15"));
+            Do("click Button2_MouseUp", "set ComboBox1.SelectedText=pump1run", "click Button2_MouseUp");
+            Assert.Equal(new[] { Entry("tank1level", Analog), Entry("pump1run", "False", "True") }, Shown());
+            Do("click Button3_MouseUp");
+            Assert.Equal(new[] { Entry("tank1level", Analog) }, Shown());
+        }
+
+        [Fact]
+        public void OnlineViewerSubscribesEveryTagOnceThenFiltersByTheTextTyped()
+        {
+            Do("tag TANK1_LEVEL=12.5", "tag PUMP_RUN=false", "call SVAlarms.EnableHi TANK1_LEVEL 80 High 2");
+            SVTags.AlarmSettings["pump_run"] = new List<string> { "True", "Pump on", "3", "True", "Pump off", "2" };
+            Do("open ScrAlarmOnlineTpl02", "click OnWhile");
+            Assert.Equal(new[] { Entry("pump_run", "False", "True"), Entry("tank1_level", Analog) }, Shown());
+            Do("set TextBox1.Text=", "click Button2_MouseUp", "click OnWhile");
+            Assert.Equal(new[] { Entry("pump_run", "True", "False"), Entry("tank1_level", Analog) }, Shown());
+            Do("set TextBox1.Text=2", "click Button2_MouseUp");
+            // The filter compares the kind's last field, its priority, not its message.
+            Assert.Equal(new[] { Entry("pump_run", "False"), Entry("tank1_level", "Hi") }, Shown());
+        }
+
+        [Fact]
+        public void OnlineTemplateAddsItsTagOnceAndTheSelectedTagOnRequest()
+        {
+            Do("tag Tank1.Level=12.5", "tag Pump1.Run=true", "open ScrAlarmOnlineTpl01 tagAlarm=Tags/tank1.level", "scan");
+            Assert.Equal(new[] { Entry("tank1.level", Analog) }, Shown());
+            Assert.Equal("tank1.level", Obj("ComboBox1").SelectedText);
+            Do("click Button3_MouseUp", "scan");
+            Assert.Empty(Shown());
+            Do("set ComboBox1.SelectedText=pump1.run", "click Button2_MouseUp");
+            Assert.Equal(new[] { Entry("pump1.run", "False", "True") }, Shown());
+        }
+
+        [Fact]
+        public void AlarmEditorLoadsAppliesAndShowsTheTagsLimits()
+        {
+            Do("tag Tank1=95.0", "call SVAlarms.EnableLoLo Tags/Tank1 10 Low 5", "open ScrAlarmTpl01 tagAlarm=Tags/Tank1");
+            Assert.True(Obj("CheckBox2").IsChecked);
+            Assert.Equal(new[] { "Low", "10", "5" }, new[] { Text("TextBox1"), Text("TextBox2"), Text("TextBox3") });
+            Assert.False(Obj("CheckBox3").IsChecked);
+            Assert.Equal("Tank1", Text("Label15"));
+            Do("set CheckBox3.IsChecked=true", "set TextBox8.Text=80.5", "set TextBox7.Text=Too hot", "set TextBox9.Text=1", "click Button4_MouseUp",
+                "set CheckBox2.IsChecked=false", "click Button3_MouseUp", "scan");
+            Assert.Equal(new[] { "False", "10", "Low", "5", "False", "0", "", "0", "True", "80.5", "Too hot", "1" }, SVTags.GetAlarmInfo("Tank1").GetRange(0, 12));
+            Assert.Equal(new[] { "LoLo: False", "Hi: True", "HiHi: False" }, new[] { Text("Label16"), Text("Label18"), Text("Label19") });
+            Do("tag Tank1=50.0", "scan");
+            Assert.Equal("Hi: False", Text("Label18"));
+        }
+
+        [Fact]
+        public void AlarmEditorRemovesItsTagFromTheViewerOnApply()
+        {
+            Do("tag Tank1=5.0", "call SVAlarms.EnableLoLo Tags/Tank1 10 Low 5", "open ScrAlarmTpl01 tagAlarm=Tags/Tank1", "scan");
+            Assert.Equal(new[] { Entry("Tank1", Analog) }, Shown());
+            Do("set TextBox21.Text=Silent", "set TextBox22.Text=30", "set TextBox23.Text=2", "set CheckBox7.IsChecked=true", "click Button8_MouseUp");
+            Assert.Empty(Shown());
+            Assert.Equal(new[] { "True", "30", "Silent", "2" }, SVTags.GetAlarmInfo("Tank1").GetRange(26, 4));
+        }
+
+        [Fact]
+        public void AlarmEditorMailsTheTagsTrippedLimits()
+        {
+            Do("tag Tank1=95.0", "tag APPDECIMALS=1", "tag EMAIL[0].email=plant@mail.example", "tag EMAIL[0].pass=pw", "tag EMAIL[0].smtp=localhost", "tag EMAIL[0].port=25",
+                "call SVAlarms.EnableHi Tags/Tank1 80 Too_hot 1", "call SVAlarms.EnableLo Tags/Tank1 20 Too_cold 1", "open ScrAlarmTpl01 tagAlarm=Tags/Tank1");
+            HostRecords.Changes.Clear();
+            Do("click Button9_MouseUp");
+            Assert.Equal("Sent:  Hi", Text("Label4"));
+            Assert.Single(HostRecords.Changes, c => c.StartsWith("mail: from plant@mail.example to alarm.recipient@mail.example via localhost:25: QUAMELIN Alarm: Too_hot"));
+        }
+
+        [Fact]
+        public void DualTrendAddsPlaysPausesAndClearsPensOfEachTrend()
+        {
+            Do("tag Temp=21.5", "tag Run=true", "tag Name=abc", "open ScrTrendDualTpl01");
+            Assert.Equal(new[] { "run", "temp" }, Obj("ComboBox2").ItemList);
+            Do("set ComboBox1.SelectedText=run", "click Button2_MouseUp", "set ComboBox2.SelectedText=temp", "click Button1_MouseUp", "click Button8_MouseUp");
+            Assert.Equal(new[] { "run (run, Blue, steps)" }, Obj("Trend1").Pens);
+            Assert.Equal(new[] { "temp (temp, Blue)" }, Obj("Trend2").Pens);
+            Assert.False(Obj("Trend2").Playing);
+            Do("click Button7_MouseUp", "click Button3_MouseUp", "click Button10_MouseUp");
+            Assert.True(Obj("Trend2").Playing);
+            Assert.Empty(Obj("Trend1").Pens);
+            Assert.Empty(Obj("Trend2").Pens);
+        }
+
+        [Fact]
+        public void TrendOpensWithItsTagAndSelectsItOnlyWhenListed()
+        {
+            Do("tag Flow=2.5", "tag Level=1.0", "tag Note=x", "open ScrTrendTpl01 tagTrend=Tags/level");
+            Assert.Equal(new[] { "level (level, Blue, no legend, thickness 2)" }, Obj("Trend1").Pens);
+            Assert.Equal("level", Obj("ComboBox1").SelectedText);
+            Do("set ComboBox1.SelectedText=flow", "click Button2_MouseUp", "click Button5_MouseUp", "click Button3_MouseUp");
+            Assert.Equal(new[] { "level (level, Blue, no legend, thickness 2)" }, Obj("Trend1").Pens);
+            Assert.False(Obj("Trend1").Playing);
+            Do("click Button9_MouseUp");
+            Assert.Empty(Obj("Trend1").Pens);
+            Do("open ScrTrendTpl01 tagTrend=Tags/note");
+            Assert.Equal(-1, Obj("ComboBox1").SelectedIndex);
+        }
+
+        [Fact]
+        public void SingleTagTrendResolvesItsScreenTagByTheBoundNamesLastPart()
+        {
+            Do("tag Flow=3.5");
+            var screen = new SingleTagTrend();
+            var changed = new List<string>();
+            screen.RegisterOnScreenTagChanged(changed.Add);
+            screen.setScreenTag("TrendValue", new Kernel.Tag.ScriptTagWrapper("Area/Line1/Flow"));
+            screen.setScreenTag("trendvalue", new Kernel.Tag.ScriptTagWrapper("Area/Line1/Flow"));
+            Assert.Equal(3.5, screen.getScreenTagValue("#TrendValue.Value"));
+            Assert.Equal(new[] { "TrendValue" }, changed);
+            Assert.Null(screen.getScreenTagValue("#Other.Value"));
+        }
+
+        [Fact]
+        public void ServiceHooksRunTheServiceUnitOfTheirName()
+        {
+            Do("open AlarmEventHST", "click Startup");
+            Assert.Contains("output: Start Startup Service()", HostRecords.Changes);
+        }
+
+        [Fact]
+        public void AuditTrailLogsTheRefreshAndShowsItsTranslatedCaption()
+        {
+            LanguageRuntime.Texts["Refresh AuditTrail"] = "Atualizar";
+            Assert.Contains("Func____f7d44fd4_0974_4d6b_829c_186d4df22294 = Atualizar", Do("open AuditTrail"));
+            Do("click Button1_MouseUp");
+            Assert.Equal(new[] { "Button click: Refresh Audit Trail" }, SVSecurity.AuditTrail);
+            Assert.Contains("screen: DataGrid1 refreshed", HostRecords.Changes);
+        }
+    }
+}
