@@ -234,23 +234,12 @@ namespace PHIFunctionLibrary.Libs
 
     public static partial class SVAlarms
     {
-        /// <summary>Alarm-history group entry: [delay flag, delay, seven numeric levels, boolean True/False levels], read back by GetAlarmHistoryInfo.</summary>
-        public static bool UpdateTags(string group, string tag, List<int> levels, bool delay, int delayValue)
-        {
-            if (string.IsNullOrEmpty(group)) return false;
-            if (!HistoryGroups.TryGetValue(group, out var tags)) HistoryGroups[group] = tags = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
-            int offset = TagStore.Value(tag) is bool ? 7 : 0;
-            tags[TagStore.Normalize(tag)] = new[] { delay.ToString(), delayValue.ToString() }.Concat(Enumerable.Range(0, 9).Select(i => levels.Contains(i - offset).ToString())).ToList();
-            HostRecords.Add("alarm history", tag + " in " + group);
-            return true;
-        }
-
         /// <summary>Sets positions [at, at + values) of the tag's alarm settings (GetAlarmInfo's layout), growing the list as needed.</summary>
         private static void Set(string name, int size, int at, params object[] values)
         {
             var key = TagStore.Normalize(name);
             if (!SVTags.AlarmSettings.TryGetValue(key, out var list)) SVTags.AlarmSettings[key] = list = new List<string>();
-            while (list.Count < size) list.Add("");
+            while (list.Count < size) list.Add(size == Blank.Length ? Blank[list.Count] : "");
             for (int i = 0; i < values.Length; i++) list[at + i] = Convert.ToString(values[i], System.Globalization.CultureInfo.InvariantCulture);
             HostRecords.Add("alarms", name + " " + string.Join(",", values));
         }
