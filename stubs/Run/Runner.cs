@@ -42,7 +42,11 @@ namespace Run
             {
                 switch (command)
                 {
-                    case "tag": foreach (string error in TriggerEngine.Changed(SetTag(rest))) output.WriteLine(error); break;
+                    case "tag":
+                        var changed = SetTag(rest);
+                        foreach (string error in TriggerEngine.Changed(changed)) output.WriteLine(error);
+                        Watchers(changed);
+                        break;
                     case "open": Open(rest); break;
                     case "set": SetObject(rest); break;
                     case "click": Handler(rest.Trim()); break;
@@ -125,6 +129,22 @@ namespace Run
                     LogicEngine.Run(unit);
                 if (open?.GetType().GetMethod("OnWhile") != null) Handler("OnWhile");
                 if (closed) CloseScreen();
+            }
+        }
+
+        /// <summary>Runs the open screen's handlers Func____&lt;id&gt;(ILogicalUnit) whose GetTags&lt;id&gt; or GetScreenTags&lt;id&gt; list the tag changed.</summary>
+        private void Watchers(ITagProperty changed)
+        {
+            if (open == null) return;
+            string key = ((TagProperty)changed).Key;
+            foreach (var handler in open.GetType().GetMethods().Where(m => m.Name.StartsWith("Func____") && m.GetParameters().Length == 1
+                && m.GetParameters()[0].ParameterType == typeof(ILogicalUnit)).OrderBy(m => m.MetadataToken).ToList())
+            {
+                string id = handler.Name.Substring(8);
+                bool watches = new[] { "GetTags" + id, "GetScreenTags" + id }.Select(g => open.GetType().GetMethod(g, System.Type.EmptyTypes))
+                    .Where(g => g != null).SelectMany(g => (g.Invoke(open, null) as ITagProperty[]) ?? new ITagProperty[0])
+                    .OfType<TagProperty>().Any(p => p.Key == key);
+                if (watches) Handler(handler.Name);
             }
         }
 

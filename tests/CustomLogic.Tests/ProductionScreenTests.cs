@@ -64,7 +64,7 @@ namespace CustomLogic.Tests
         public void GaugeShowsItsTagsAndTurnsTheNeedle()
         {
             string shown = Do("tag Power=25", "tag Power;9=0", "tag Power;10=100", "tag PowerTitle=Power", "tag PowerUnit=kW", "tag PowerColor=3",
-                "open Dash05b sTitle=PowerTitle fValue=Power sUnit=PowerUnit iColor=PowerColor", "click Func____157b9a8d_ddc6_4719_8043_51f3f013b272");
+                "open Dash05b sTitle=PowerTitle fValue=Power sUnit=PowerUnit iColor=PowerColor", "tag Power=25");
             Assert.Contains("Func____8da0cda8_e283_40bb_a44b_cc2c83a04453 = 25", shown);
             Assert.Contains("Func____02d15232_ed69_467d_bb9c_e32e0fb52780 = 0", shown);
             Assert.Contains("Func____ac47a0c3_7d6f_4f6d_8a3d_19de9b9f4251 = 100", shown);
