@@ -39,6 +39,7 @@ namespace CustomLogic.Tests
             Assert.Contains("Func____bd1392b3_b299_4803_87e3_6c315f504cdd = 1200", shown);
             Assert.Contains("Func____969ce2b0_d236_4b1a_b971_b338d64c8a57 = 300", shown);
             Assert.Contains("Func____04a900f6_8a26_419c_ac61_ddb1a705bf11 = Read Dist.:", shown);
+            Assert.Contains("Label5.Text = Silo2", Do("show"));
         }
 
         [Fact]
