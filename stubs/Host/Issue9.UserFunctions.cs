@@ -16,13 +16,13 @@ namespace PHIFunctionLibrary.Libs
         public static object GetValue(string name) => TagStore.Value(name);
 
         /// <summary>The names of the tags that hold a value and match a "Name" pattern ('*', '?'). The store has no
-        /// folders: "Tags" lists them all, "SystemTags" none. Names come back as the store keeps them (lower case).</summary>
+        /// folders: "Tags" lists them all, "SystemTags" none. Names come back as first written.</summary>
         public static List<string> Filter(string folder, Dictionary<string, List<string>> filter, bool unused)
         {
             if (!folder.Equals("Tags", StringComparison.OrdinalIgnoreCase)) return new List<string>();
             var patterns = filter.TryGetValue("Name", out var names) ? names : new List<string> { "*" };
-            return TagStore.Properties().Where(p => p.Property == 0 && p.ValueScript != null).Select(p => p.Path)
-                .Where(n => patterns.Any(pattern => Regex.IsMatch(n, "^" + Regex.Escape(TagStore.Normalize(pattern)).Replace("\\*", ".*").Replace("\\?", ".") + "$")))
+            return TagStore.Properties().Where(p => p.Property == 0 && p.ValueScript != null).Select(p => TagStore.Spelling(p.Path))
+                .Where(n => patterns.Any(pattern => Regex.IsMatch(n, "^" + Regex.Escape(TagStore.Normalize(pattern)).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase)))
                 .OrderBy(n => n, StringComparer.Ordinal).ToList();
         }
 

@@ -110,10 +110,18 @@ namespace Kernel.Tag
 
         public static string Normalize(string name)
         {
-            var text = new string(name.Where(c => !char.IsWhiteSpace(c)).ToArray()).ToLowerInvariant();
+            var text = new string(name.Where(c => !char.IsWhiteSpace(c)).ToArray());
             text = text.Substring(text.LastIndexOf('/') + 1);
-            return text.StartsWith("tags.") ? text.Substring(5) : text;
+            text = text.StartsWith("tags.", StringComparison.OrdinalIgnoreCase) ? text.Substring(5) : text;
+            string key = text.ToLowerInvariant();
+            if (!spellings.ContainsKey(key)) spellings[key] = text;
+            return key;
         }
+
+        private static readonly Dictionary<string, string> spellings = new Dictionary<string, string>();
+
+        /// <summary>A tag's name as it was first written.</summary>
+        public static string Spelling(string path) => spellings.TryGetValue(path, out var text) ? text : path;
 
         public static int PropertyNumber(string name)
         {

@@ -25,15 +25,15 @@ namespace CustomLogic.Tests
         [Fact]
         public void AlarmHistoryOpensOnItsTagAndAddsOrRemovesThePickedTag()
         {
-            string shown = Do("tag Pump1Run=true", "tag Tank1Level=73.2", "open ScrAlarmHistTpl01 tagAlarm=Tags/tank1level");
+            string shown = Do("tag Pump1Run=true", "tag Tank1Level=73.2", "open ScrAlarmHistTpl01 tagAlarm=Tags/Tank1Level");
             Assert.Contains("Func____145e74df_a57b_44eb_9419_292f3969a113 = 73.2", shown);
-            Assert.Equal(new[] { "pump1run", "tank1level" }, Obj("ComboBox1").ItemList);
+            Assert.Equal(new[] { "Pump1Run", "Tank1Level" }, Obj("ComboBox1").ItemList);
             Assert.Equal(1, Obj("ComboBox1").SelectedIndex);
-            Assert.Equal("tank1level", Text("Label15"));
-            Do("click Button2_MouseUp", "set ComboBox1.SelectedText=pump1run", "click Button2_MouseUp");
-            Assert.Equal(new[] { Entry("tank1level", Analog), Entry("pump1run", "False", "True") }, Shown());
+            Assert.Equal("Tank1Level", Text("Label15"));
+            Do("click Button2_MouseUp", "set ComboBox1.SelectedText=Pump1Run", "click Button2_MouseUp");
+            Assert.Equal(new[] { Entry("Tank1Level", Analog), Entry("Pump1Run", "False", "True") }, Shown());
             Do("click Button3_MouseUp");
-            Assert.Equal(new[] { Entry("tank1level", Analog) }, Shown());
+            Assert.Equal(new[] { Entry("Tank1Level", Analog) }, Shown());
         }
 
         [Fact]
@@ -42,24 +42,24 @@ namespace CustomLogic.Tests
             Do("tag TANK1_LEVEL=12.5", "tag PUMP_RUN=false", "call SVAlarms.EnableHi TANK1_LEVEL 80 High 2");
             SVTags.AlarmSettings["pump_run"] = new List<string> { "True", "Pump on", "3", "True", "Pump off", "2" };
             Do("open ScrAlarmOnlineTpl02", "click OnWhile");
-            Assert.Equal(new[] { Entry("pump_run", "False", "True"), Entry("tank1_level", Analog) }, Shown());
+            Assert.Equal(new[] { Entry("PUMP_RUN", "False", "True"), Entry("TANK1_LEVEL", Analog) }, Shown());
             Do("set TextBox1.Text=", "click Button2_MouseUp", "click OnWhile");
-            Assert.Equal(new[] { Entry("pump_run", "True", "False"), Entry("tank1_level", Analog) }, Shown());
+            Assert.Equal(new[] { Entry("PUMP_RUN", "True", "False"), Entry("TANK1_LEVEL", Analog) }, Shown());
             Do("set TextBox1.Text=2", "click Button2_MouseUp");
             // The filter compares the kind's last field, its priority, not its message.
-            Assert.Equal(new[] { Entry("pump_run", "False"), Entry("tank1_level", "Hi") }, Shown());
+            Assert.Equal(new[] { Entry("PUMP_RUN", "False"), Entry("TANK1_LEVEL", "Hi") }, Shown());
         }
 
         [Fact]
         public void OnlineTemplateAddsItsTagOnceAndTheSelectedTagOnRequest()
         {
-            Do("tag Tank1.Level=12.5", "tag Pump1.Run=true", "open ScrAlarmOnlineTpl01 tagAlarm=Tags/tank1.level", "scan");
-            Assert.Equal(new[] { Entry("tank1.level", Analog) }, Shown());
-            Assert.Equal("tank1.level", Obj("ComboBox1").SelectedText);
+            Do("tag Tank1.Level=12.5", "tag Pump1.Run=true", "open ScrAlarmOnlineTpl01 tagAlarm=Tags/Tank1.Level", "scan");
+            Assert.Equal(new[] { Entry("Tank1.Level", Analog) }, Shown());
+            Assert.Equal("Tank1.Level", Obj("ComboBox1").SelectedText);
             Do("click Button3_MouseUp", "scan");
             Assert.Empty(Shown());
-            Do("set ComboBox1.SelectedText=pump1.run", "click Button2_MouseUp");
-            Assert.Equal(new[] { Entry("pump1.run", "False", "True") }, Shown());
+            Do("set ComboBox1.SelectedText=Pump1.Run", "click Button2_MouseUp");
+            Assert.Equal(new[] { Entry("Pump1.Run", "False", "True") }, Shown());
         }
 
         [Fact]
@@ -103,10 +103,10 @@ namespace CustomLogic.Tests
         public void DualTrendAddsPlaysPausesAndClearsPensOfEachTrend()
         {
             Do("tag Temp=21.5", "tag Run=true", "tag Name=abc", "open ScrTrendDualTpl01");
-            Assert.Equal(new[] { "run", "temp" }, Obj("ComboBox2").ItemList);
-            Do("set ComboBox1.SelectedText=run", "click Button2_MouseUp", "set ComboBox2.SelectedText=temp", "click Button1_MouseUp", "click Button8_MouseUp");
-            Assert.Equal(new[] { "run (run, Blue, steps)" }, Obj("Trend1").Pens);
-            Assert.Equal(new[] { "temp (temp, Blue)" }, Obj("Trend2").Pens);
+            Assert.Equal(new[] { "Run", "Temp" }, Obj("ComboBox2").ItemList);
+            Do("set ComboBox1.SelectedText=Run", "click Button2_MouseUp", "set ComboBox2.SelectedText=Temp", "click Button1_MouseUp", "click Button8_MouseUp");
+            Assert.Equal(new[] { "Run (Run, Blue, steps)" }, Obj("Trend1").Pens);
+            Assert.Equal(new[] { "Temp (Temp, Blue)" }, Obj("Trend2").Pens);
             Assert.False(Obj("Trend2").Playing);
             Do("click Button7_MouseUp", "click Button3_MouseUp", "click Button10_MouseUp");
             Assert.True(Obj("Trend2").Playing);
@@ -117,15 +117,15 @@ namespace CustomLogic.Tests
         [Fact]
         public void TrendOpensWithItsTagAndSelectsItOnlyWhenListed()
         {
-            Do("tag Flow=2.5", "tag Level=1.0", "tag Note=x", "open ScrTrendTpl01 tagTrend=Tags/level");
-            Assert.Equal(new[] { "level (level, Blue, no legend, thickness 2)" }, Obj("Trend1").Pens);
-            Assert.Equal("level", Obj("ComboBox1").SelectedText);
-            Do("set ComboBox1.SelectedText=flow", "click Button2_MouseUp", "click Button5_MouseUp", "click Button3_MouseUp");
-            Assert.Equal(new[] { "level (level, Blue, no legend, thickness 2)" }, Obj("Trend1").Pens);
+            Do("tag Flow=2.5", "tag Level=1.0", "tag Note=x", "open ScrTrendTpl01 tagTrend=Tags/Level");
+            Assert.Equal(new[] { "Level (Level, Blue, no legend, thickness 2)" }, Obj("Trend1").Pens);
+            Assert.Equal("Level", Obj("ComboBox1").SelectedText);
+            Do("set ComboBox1.SelectedText=Flow", "click Button2_MouseUp", "click Button5_MouseUp", "click Button3_MouseUp");
+            Assert.Equal(new[] { "Level (Level, Blue, no legend, thickness 2)" }, Obj("Trend1").Pens);
             Assert.False(Obj("Trend1").Playing);
             Do("click Button9_MouseUp");
             Assert.Empty(Obj("Trend1").Pens);
-            Do("open ScrTrendTpl01 tagTrend=Tags/note");
+            Do("open ScrTrendTpl01 tagTrend=Tags/Note");
             Assert.Equal(-1, Obj("ComboBox1").SelectedIndex);
         }
 

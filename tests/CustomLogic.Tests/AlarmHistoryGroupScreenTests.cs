@@ -25,7 +25,7 @@ namespace CustomLogic.Tests
         [Fact]
         public void OpenListsTagsGroupsAndConnections()
         {
-            Assert.Equal(new[] { "note", "pump1.run", "tank1.level" }, Obj("ComboBox3").ItemList);
+            Assert.Equal(new[] { "Note", "Pump1.Run", "Tank1.Level" }, Obj("ComboBox3").ItemList);
             Assert.Equal(new[] { "AlmHist1", "AlmHist2" }, Obj("ComboBox2").ItemList);
             Assert.Equal(new[] { SVDBConnection.ConnectionName }, Obj("CmbDB").ItemList);
             Assert.False(Obj("TextBox3").IsEnabled);
@@ -34,10 +34,10 @@ namespace CustomLogic.Tests
         [Fact]
         public void LevelBoxesFollowTheTagsType()
         {
-            Pick("pump1.run");
+            Pick("Pump1.Run");
             Assert.Equal(new[] { "True", "False" }, new[] { Text("CheckBox5"), Text("CheckBox6") });
             Assert.False(Obj("CheckBox7").IsVisible);
-            Pick("note");
+            Pick("Note");
             Assert.False(Obj("CheckBox5").IsVisible);
             Assert.False(Obj("Button5").IsVisible);
         }
@@ -45,7 +45,7 @@ namespace CustomLogic.Tests
         [Fact]
         public void AddsUpdatesAndRemovesATagOfTheGroup()
         {
-            Pick("tank1.level");
+            Pick("Tank1.Level");
             Do("set CheckBox5.IsChecked=true", "set CheckBox8.IsChecked=true", "set CheckBox4.IsChecked=false", "set TextBox3.Text=100", "click Button5_MouseUp",
                 "click CmbTagList_SelectionChanged");
             Assert.Equal("ok", Text("Label10"));
@@ -62,7 +62,7 @@ namespace CustomLogic.Tests
         [Fact]
         public void AddingToAGroupWithoutItsFileFails()
         {
-            Pick("tank1.level");
+            Pick("Tank1.Level");
             Do("set ComboBox2.SelectedText=AlmHist9");
             Do("click Button5_MouseUp");
             Assert.Equal("*", Text("Label10"));

@@ -55,7 +55,7 @@ namespace CustomLogic.Tests
             Assert.Equal("PLC1", Obj("CmBDriverName").SelectedText);
             Assert.Equal("ControlLogix", Obj("CmBModel").SelectedText);
             Assert.Equal(13, Obj("CmBInsertedTagTP").ItemList.Count);
-            Assert.Equal(new[] { "tank1level" }, Obj("CmBTags").ItemList);
+            Assert.Equal(new[] { "Tank1Level" }, Obj("CmBTags").ItemList);
         }
 
         [Fact]
