@@ -102,7 +102,14 @@ namespace Run
                     int equals = word.IndexOf('=');
                     open.GetType().GetMethod("setScreenTag")?.Invoke(open, new object[] { word.Substring(0, equals), new ScriptTagWrapper(word.Substring(equals + 1)) });
                 }
-                screen.Document = document = new Graphics.ScreenDocument(open.GetType().Name);
+                try
+                {
+                    screen.Document = document = new Graphics.ScreenDocument(open.GetType().Name);
+                }
+                catch (Exception e)
+                {
+                    output.WriteLine("error in " + open.GetType().Name + ".Document: " + e.GetType().Name + ": " + e.Message);
+                }
                 foreach (string handler in new[] { "OnOpen", "OnOpenLogic" })
                     if (open.GetType().GetMethod(handler) != null) Handler(handler);
             }
