@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Graphics;
-using Graphics.Events;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
 using Kernel.Tag;

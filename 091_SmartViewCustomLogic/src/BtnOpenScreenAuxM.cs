@@ -4,33 +4,14 @@ using System.Linq;
 using System.Collections.Generic;
 using Kernel;
 using Graphics;
-using Kernel.Logger;
 using Graphics.Objects;
 using Graphics.Objects.ScriptObjects;
-using Graphics.Objects.Util;
-using Kernel.ServerProxy.Common.EventArgs;
-using Kernel.Security;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.Tag.ScreenTagLocal;
-using Kernel.Tag.ScreenTagUtil;
-using Kernel.Tag.ScreenTagAlias;
-using Kernel.Event;
-using Kernel.Admin;
-using Kernel.Language;
 using Kernel.AppClient;
-using Kernel.Plugin.Recon.Core.JavaScript;
-using Prophecy.ModelsInterface;
-using Prophecy.Bases.Attributes;
-using Prophecy.System.Messages.Messages;
-using Prophecy.System.Messages.Queues;
-using Prophecy.Runtime;
-using Prophecy.Runtime.ServiceRegistration.Wrapper;
 
 using PHIFunctionLibrary.Libs;
-using PHIFunctionLibrary.Libs.Classes.Utils;
 
-using SVFunctionLibrary;
 
 namespace SmartView.CustomLogic
 {

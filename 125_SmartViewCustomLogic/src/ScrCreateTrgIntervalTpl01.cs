@@ -4,7 +4,6 @@ using System.Linq;
 using PHIFunctionLibrary.Libs;
 using System.Windows.Forms;
 using Kernel.Tag;
-using Kernel.Alarm;
 using Kernel.Logic;
 using Kernel.AppClient;
 using Graphics;

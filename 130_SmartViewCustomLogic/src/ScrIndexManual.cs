@@ -1,21 +1,13 @@
 using System;
 using System.Linq;
 using Graphics;
-using Graphics.Objects.ControlObjects;
-using Graphics.Entities.ControlEntities;
 using Graphics.Objects;
-using Graphics.Entities;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
-using Kernel.Device;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.Log;
-using Kernel.History;
-using Kernel.Calendar;
 using System.Windows.Forms;
 using Kernel.AppClient;
-using GraphicCompiler.ControlObjects;
 using PHIFunctionLibrary.Libs;
 namespace SmartView.CustomLogic
 {
