@@ -510,7 +510,7 @@ namespace SmartView.CustomLogic
                 // The trigger is removed first. PATH_DIR is then pointed at the file, so that
                 // DeleteFile acts on that path.
                 SVEvent.RemoveEvent(Label2.Text + "\\" + ComboBox2.SelectedText, ComboBox2.SelectedText);
-                ViewerTagManager.GetTagProperty("PATH_DIR;0").ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Events\\" + Label2.Text + "\\" + ComboBox2.SelectedText + ".events";
+                ViewerTagManager.GetTagProperty("PATH_DIR;0").ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Events\\" + Label2.Text + "\\" + ComboBox2.SelectedText + ".event";
                 DeleteFile(sender);
                 // This pause comes before the engine restart and runs after the file deletion.
                 SVApplications.Sleep(200);

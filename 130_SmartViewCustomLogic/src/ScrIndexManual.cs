@@ -922,13 +922,13 @@ namespace SmartView.CustomLogic
 		}
 
 		/// <summary>
-		/// Loads from the ScrDashboardsAux folder. Unlike ComboBox1, this handler does not check
-		/// for an empty selection, so the -1 reset for non-administrators also reaches SetScreen.
+		/// Loads from the ScrDashboardsAux folder. Like ComboBox1, an empty selection (the -1 reset
+		/// for non-administrators) loads nothing.
 		/// </summary>
 		public void ComboBox2_SelectionChanged(ILogicalUnit sender)
 		{
 		    string val = @"ScrDashboardsAux\" + ComboBox2.SelectedText + @"\ScrDashboard";
-		    SVGraphics.SetScreen( Screen1, val );
+		    if (ComboBox2.SelectedText != "") SVGraphics.SetScreen( Screen1, val );
 		}
 
 		/// <summary>

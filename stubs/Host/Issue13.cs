@@ -91,7 +91,7 @@ namespace PHIFunctionLibrary.Libs
 
     public static partial class SVEvent
     {
-        /// <summary>Triggers removed from the engine (by "folder\name"); a saved trigger is in it.</summary>
+        /// <summary>Triggers removed from the engine (by file); a saved trigger is in it.</summary>
         public static HashSet<string> RemovedEvents { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         private static string EventFile(string key) => SVApplications.ProjectPath() + "Events/" + HostRecords.LocalPath(key) + ".event";
@@ -102,7 +102,7 @@ namespace PHIFunctionLibrary.Libs
             string path = EventFile(key);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllLines(path, new[] { type.ToString(), mode.ToString(), value2, value1, name });
-            RemovedEvents.Remove(key);
+            RemovedEvents.Remove(path);
             HostRecords.Add("event", "saved " + key);
         }
 
@@ -112,12 +112,12 @@ namespace PHIFunctionLibrary.Libs
 
         /// <summary>Active: its file is there, it was not removed, and the trigger engine runs.</summary>
         public static bool GetTriggerStatus(string key, string name) =>
-            File.Exists(EventFile(key)) && !RemovedEvents.Contains(key) && !SVApplications.StoppedEngines.Contains("Trigger");
+            File.Exists(EventFile(key)) && !RemovedEvents.Contains(EventFile(key)) && !SVApplications.StoppedEngines.Contains("Trigger");
 
         /// <summary>Takes the trigger out of the engine; its file stays (the screen deletes it).</summary>
         public static void RemoveEvent(string key, string name)
         {
-            RemovedEvents.Add(key);
+            RemovedEvents.Add(EventFile(key));
             HostRecords.Add("event", "removed " + key);
         }
     }

@@ -662,7 +662,7 @@ IButton Button1 {
 			{
 
 				int ret = 0;
-				SVRecipe.AppendTagsToRecipe(CmBRecipeModel.SelectedText, CmBTags.SelectedText);
+				ret = SVRecipe.AppendTagsToRecipe(CmBRecipeModel.SelectedText, CmBTags.SelectedText) ? 0 : 1;
                 SVApplications.Output("Inserting Tag in Recipe Model: " + CmBRecipeModel.SelectedText + " tag: " + CmBTags.SelectedText);
                 SVApplications.Sleep(100);
 
@@ -694,7 +694,7 @@ IButton Button1 {
 				if (System.Windows.Forms.MessageBox.Show("Are you sure you want to remove " + CmBRecipeTags.SelectedText + " from model?", "Removing Tag ", MessageBoxButtons.YesNo)==System.Windows.Forms.DialogResult.Yes)
 				{
 					int ret = 0;
-					SVRecipe.RemoveTagsFromRecipe(CmBRecipeModel.SelectedText, CmBRecipeTags.SelectedText);
+					ret = SVRecipe.RemoveTagsFromRecipe(CmBRecipeModel.SelectedText, CmBRecipeTags.SelectedText) ? 0 : 1;
                     SVApplications.Output("Removing Tag in Recipe Model: " + CmBRecipeModel.SelectedText + " tag: " + CmBRecipeTags.SelectedText);
                     SVApplications.Sleep(100);
 
@@ -751,6 +751,7 @@ IButton Button1 {
                     ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = (ScriptVar)(SVApplications.ProjectPath() + @"Rcps\" + CmBRecipeModel.SelectedText + "\\" + CmBRecipes.SelectedText + ".rpf");
 
                     DeleteFile(sender);
+                    ret = (string)ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript != "";
                     SVApplications.Sleep(100);
                     if (ret == false)
 					{
