@@ -1,21 +1,13 @@
 using System;
 using System.Linq;
 using Graphics;
-using Graphics.Objects.ControlObjects;
-using Graphics.Entities.ControlEntities;
 using Graphics.Objects;
-using Graphics.Entities;
 using Graphics.Objects.ScriptObjects;
 using Kernel;
-using Kernel.Device;
 using Kernel.Logic;
 using Kernel.Tag;
-using Kernel.Log;
-using Kernel.History;
-using Kernel.Calendar;
 using System.Windows.Forms;
 using Kernel.AppClient;
-using GraphicCompiler.ControlObjects;
 using PHIFunctionLibrary.Libs;
 namespace SmartView.CustomLogic
 {
@@ -930,13 +922,13 @@ namespace SmartView.CustomLogic
 		}
 
 		/// <summary>
-		/// Loads from the ScrDashboardsAux folder. Unlike ComboBox1, this handler does not check
-		/// for an empty selection, so the -1 reset for non-administrators also reaches SetScreen.
+		/// Loads from the ScrDashboardsAux folder. Like ComboBox1, an empty selection (the -1 reset
+		/// for non-administrators) loads nothing.
 		/// </summary>
 		public void ComboBox2_SelectionChanged(ILogicalUnit sender)
 		{
 		    string val = @"ScrDashboardsAux\" + ComboBox2.SelectedText + @"\ScrDashboard";
-		    SVGraphics.SetScreen( Screen1, val );
+		    if (ComboBox2.SelectedText != "") SVGraphics.SetScreen( Screen1, val );
 		}
 
 		/// <summary>
