@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using PHIFunctionLibrary.Libs;
@@ -74,6 +75,9 @@ namespace CustomLogic.Tests
             Assert.Equal("-3", Call("SVConvert.ToFloatS5 " + Call("SVConvert.ToUintS5 -3")));
             Assert.Equal("2147483648", Call("SVConvert.ToUintS5 0"));
             Assert.Equal("638397072000000000", Call("SVConvert.ToTicks 2024-01-01T12:00:00"));
+            // London time: the same hour in winter, one hour on in summer.
+            Assert.Equal(new DateTime(2024, 1, 5, 10, 0, 0).Ticks.ToString(), Call("SVConvert.ToTicksExt 2024-01-05T10:00:00Z"));
+            Assert.Equal(new DateTime(2024, 7, 5, 11, 0, 0).Ticks.ToString(), Call("SVConvert.ToTicksExt 2024-07-05T10:00:00Z"));
         }
 
         [Fact]
