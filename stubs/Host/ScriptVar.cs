@@ -25,7 +25,8 @@ namespace Kernel.Tag
         public static explicit operator long(ScriptVar value) => Convert.ToInt64(value.Value, CultureInfo.InvariantCulture);
         public static explicit operator float(ScriptVar value) => Convert.ToSingle(value.Value, CultureInfo.InvariantCulture);
         public static explicit operator double(ScriptVar value) => Convert.ToDouble(value.Value, CultureInfo.InvariantCulture);
-        public static explicit operator string(ScriptVar value) => value.ToString();
+        /// <summary>A variant is taken as text wherever text is wanted.</summary>
+        public static implicit operator string(ScriptVar value) => value?.ToString();
 
         private bool IsNumber => Value is sbyte || Value is byte || Value is short || Value is ushort || Value is int || Value is uint
             || Value is long || Value is ulong || Value is float || Value is double || Value is decimal;

@@ -246,7 +246,7 @@ namespace Kernel.Tag
         /// <summary>The bound tag's value; writing it writes the tag.</summary>
         public dynamic Value
         {
-            get => this is ScriptTagName name ? name.Tag : GetSubscribedProperty().ValueScript;
+            get => this is ScriptTagName name ? name.Tag : GetSubscribedProperty().ValueScript is object value ? new ScriptVar(value) : null;
             set => GetSubscribedProperty().ValueScript = value;
         }
 
