@@ -84,6 +84,7 @@ namespace CustomLogic.Tests
             Assert.Equal("high", Tag("SP1"));
             Do("open ScrCFRSetValueTpl01 tValue=SP1", "click Button9_MouseUp");
             Assert.Equal(new[] { "op1: Set Tag Value: Tag: SP1 - Old Value: low - New Value: high", "op1: Set Tag Value Aborted: Tag: SP1" }, SVSecurity.AuditTrail);
+            Assert.Contains("TextBox1.Text = 42.5", Do("tag SP2=42.5", "open ScrCFRSetValueTpl01 tValue=SP2", "show"));
         }
 
         [Fact]
