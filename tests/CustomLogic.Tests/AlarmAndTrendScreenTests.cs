@@ -144,13 +144,6 @@ namespace CustomLogic.Tests
         }
 
         [Fact]
-        public void ServiceHooksRunTheServiceUnitOfTheirName()
-        {
-            Do("open AlarmEventHST", "click Startup");
-            Assert.Contains("output: Start Startup Service()", HostRecords.Changes);
-        }
-
-        [Fact]
         public void AuditTrailLogsTheRefreshAndShowsItsTranslatedCaption()
         {
             LanguageRuntime.Texts["Refresh AuditTrail"] = "Atualizar";

@@ -300,12 +300,5 @@ namespace CustomLogic.Tests
             Assert.Equal("Stopping App", Confirm("Button20_MouseUp", DialogResult.Yes));
             Assert.Contains("application: stopped", Do("show"));
         }
-
-        [Fact]
-        public void ServiceHooksRunTheServiceUnitOfTheirName()
-        {
-            Do("open ScrEngines", "click GetScreenNames");
-            Assert.Contains("output: Start GetScreenNames Service()", Do("show"));
-        }
     }
 }

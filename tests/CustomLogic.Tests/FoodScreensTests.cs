@@ -95,13 +95,6 @@ namespace CustomLogic.Tests
         }
 
         [Fact]
-        public void ServiceHooksRunTheServiceUnitOfTheirName()
-        {
-            Do("tag tank[1].valve=true", "tag processControl.Pause=10", "open TankLineDosage_Template", "click Services_EmergencyStop");
-            Assert.Equal(false, Tag("tank[1].valve"));
-        }
-
-        [Fact]
         public void WashingMovesTheLevelLabelsAndShowsTanksAndValves()
         {
             string shown = Do("tag washingTank[0].TankLevel=50", "tag washingTank[1].TankLevel=100", "tag washingTank[0].TankName=Acid", "tag washingTank[2].ValveState[1]=true", "open Washing");

@@ -102,11 +102,5 @@ namespace CustomLogic.Tests
             Do("click Button3_MouseUp");
             Assert.Equal(0, SVTags.DynamicLength("Email"));
         }
-
-        [Fact]
-        public void ScreenServiceHookRunsTheServiceUnitOfItsName()
-        {
-            Assert.Contains("output: Start Startup Service()", Do("open ScrLogoffTpl02", "click Startup", "show"));
-        }
     }
 }

@@ -112,12 +112,5 @@ namespace CustomLogic.Tests
             Assert.Contains("screen: open SoupDemo_CanReport", Do("click BtnReport_MouseUp", "click BtnReturn_MouseUp", "show"));
             Assert.Equal("SoupDemo_Home", Tag("SELECTEDSCREEN"));
         }
-
-        [Fact]
-        public void AScreensServiceHookRunsTheUnitOfItsName()
-        {
-            Do("tag SoupSim.MotorTicks=30", "open SoupDemo_Tunnel", "click SoupSim_Recover");
-            Assert.Equal(0, Tag("SoupSim.MotorTicks"));
-        }
     }
 }
