@@ -131,6 +131,9 @@ namespace PHIFunctionLibrary.Libs
 
         private static string Text(object value) => Convert.ToString(value, CultureInfo.CurrentCulture);
 
+        /// <summary>Every alarm kind off: a Boolean tag's (on, text, priority) for True and False, else the analog blocks.</summary>
+        internal static List<string> NoSettings(bool boolean) => boolean ? new List<string> { "False", "", "0", "False", "", "0" } : Blank.ToList();
+
         private static string ShortName(string tag) => tag.Substring(tag.LastIndexOf('/') + 1);
 
         /// <summary>"True" while the kind is on and the tag's value is past its limit (below for LoLo/Lo, above for Hi/HiHi), else "False".

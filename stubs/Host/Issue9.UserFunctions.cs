@@ -29,8 +29,9 @@ namespace PHIFunctionLibrary.Libs
         /// <summary>Each tag's alarm settings as the project defines them; for an analog alarm LoLo, Lo, Hi, HiHi, each as enabled ("True"), limit, message, priority.</summary>
         public static Dictionary<string, List<string>> AlarmSettings { get; } = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>The tag's alarm settings; a tag with none has every kind off (6 fields for a Boolean tag, 30 for a number).</summary>
         public static List<string> GetAlarmInfo(string name) =>
-            AlarmSettings.TryGetValue(TagStore.Normalize(name), out var settings) ? settings.ToList() : new List<string>();
+            AlarmSettings.TryGetValue(TagStore.Normalize(name), out var settings) ? settings.ToList() : SVAlarms.NoSettings(TagStore.Value(name) is bool);
 
         /// <summary>[group, deadband] of the history group that holds the tag, else empty.</summary>
         public static List<string> GetHistoryInfo(string name) =>
