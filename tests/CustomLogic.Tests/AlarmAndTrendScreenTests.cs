@@ -11,12 +11,6 @@ namespace CustomLogic.Tests
     {
         private static readonly string[] Analog = { "HiHi", "Hi", "LoLo", "Lo", "Deviation", "Freeze", "WatchDog" };
 
-        public AlarmAndTrendScreenTests()
-        {
-            SVTags.AlarmSettings.Clear();
-            SVSecurity.Clear();
-            LanguageRuntime.Texts.Clear();
-        }
 
         private List<string> Shown(string viewer = "Alarm1") => Obj(viewer).AlarmTags;
 

@@ -13,8 +13,6 @@ namespace CustomLogic.Tests
 
         public AlarmHistoryGroupScreenTests()
         {
-            SVAlarms.HistoryGroups.Clear();
-            SVAlarms.HistoryHeaders.Clear();
             Directory.CreateDirectory(Path.Combine(Project, "Alarms"));
             foreach (string group in new[] { "AlmHist1", "AlmHist2" }) File.WriteAllText(Path.Combine(Project, "Alarms", group + ".alm"), "");
             Do("tag Tank1.Level=12.5", "tag Pump1.Run=true", "tag Note=x", "open " + Screen, "set ComboBox2.SelectedText=AlmHist1", "click ComboBox2_SelectionChanged");

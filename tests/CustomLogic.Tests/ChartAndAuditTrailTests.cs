@@ -8,7 +8,6 @@ namespace CustomLogic.Tests
     /// don't run here: their open stops at the date-picker wrapper; the handlers that need no picker are tested.</summary>
     public class ChartAndAuditTrailTests : RunnerTest
     {
-        public ChartAndAuditTrailTests() { SVSecurity.Clear(); }
 
         [Fact]
         public void ChartEndIsSetToNow()

@@ -13,8 +13,6 @@ namespace CustomLogic.Tests
     {
         protected ScreenTest()
         {
-            SVDrivers.Groups.Clear();
-            SVApplications.StoppedEngines.Clear();
         }
 
         protected ScreenObject Obj(string name) =>

@@ -13,7 +13,6 @@ namespace CustomLogic.Tests
         {
             LanguageEditor.LanguageRuntime.Texts["Good"] = "Gut";
             string shown = Do("tag GOODPRODUCTION=950", "tag WASTEPRODUCTION=50", "tag OEE=0.72", "tag OEE;9=0", "tag OEE;10=1", "open Main");
-            LanguageEditor.LanguageRuntime.Texts.Clear();
             Assert.Contains("Func____8c8c17fc_cb70_4dc4_8feb_7f34f050cadd = 950", shown);
             Assert.Contains("Func____9a7d096b_8b0d_47d1_93f8_85f9207d0813 = 50", shown);
             Assert.Contains("Func____bd4aea3b_5c8c_4c81_8eb8_d9f88b5f29a8 = 0.72", shown);

@@ -20,6 +20,15 @@ namespace CustomLogic.Tests
         {
             TagStore.Clear();
             HostRecords.Changes.Clear();
+            SVSecurity.Clear();
+            SVTags.AlarmSettings.Clear();
+            SVTags.TagTypes.Clear();
+            SVHistory.Groups.Clear();
+            SVAlarms.HistoryGroups.Clear();
+            SVAlarms.HistoryHeaders.Clear();
+            SVDrivers.Groups.Clear();
+            SVApplications.StoppedEngines.Clear();
+            LanguageEditor.LanguageRuntime.Texts.Clear();
             LogicEngine.Reset();
             Directory.CreateDirectory(Path.Combine(Project, "Graphics", "ScrDashboards"));
             Directory.CreateDirectory(Path.Combine(Project, "Graphics", "ScrDashboardsAux"));

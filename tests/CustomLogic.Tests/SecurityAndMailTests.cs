@@ -6,7 +6,6 @@ namespace CustomLogic.Tests
     /// <summary>The user, login, audited set-value and e-mail screens (038, 051, 053/126, 066, 117, 123, 131/132).</summary>
     public class SecurityAndMailTests : RunnerTest
     {
-        public SecurityAndMailTests() { SVSecurity.Clear(); }
 
         private string CreateUser(string login, string pass, string retyped, string profile) =>
             Do("open ScrCreateUserTpl02", "set TextBox3.Text=" + login, "set TextBox1.Text=" + pass, "set TextBox2.Text=" + retyped,

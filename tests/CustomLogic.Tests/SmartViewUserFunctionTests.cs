@@ -9,12 +9,6 @@ namespace CustomLogic.Tests
     /// <summary>The user functions of 028, called as the runner's call does.</summary>
     public class SmartViewUserFunctionTests : RunnerTest
     {
-        public SmartViewUserFunctionTests()
-        {
-            SVHistory.Groups.Clear();
-            SVAlarms.HistoryGroups.Clear();
-            SVTags.AlarmSettings.Clear();
-        }
 
         private string Call(string text) => Do("call " + text).Trim();
 

@@ -10,9 +10,6 @@ namespace CustomLogic.Tests
     {
         public TagConfigurationTests()
         {
-            SVTags.TagTypes.Clear();
-            SVTags.AlarmSettings.Clear();
-            SVHistory.Groups.Clear();
             Directory.CreateDirectory(Path.Combine(Project, "Data Types"));
             Directory.CreateDirectory(Path.Combine(Project, "History"));
             File.WriteAllText(Path.Combine(Project, "History", "Main.hist"), "");
