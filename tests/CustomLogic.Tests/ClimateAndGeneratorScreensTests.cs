@@ -33,12 +33,8 @@ namespace CustomLogic.Tests
         public void SensorTileShowsNameValueAndTranslatedCaption()
         {
             LanguageRuntime.Texts["Button"] = "Details";
-            try
-            {
-                string shown = Do("tag te.name=TE-101", "tag te.value=22.5", "open SensorTe_forMainScreen_Templates Te_name=te.name Te_Value=te.value");
-                Assert.Equal(("TE-101", "22.5", "0", "Details"), (Shown(shown, "dae61c0e"), Shown(shown, "4e1186c8"), Shown(shown, "75d40765"), Shown(shown, "6d3c62b8")));
-            }
-            finally { LanguageRuntime.Texts.Remove("Button"); }
+            string shown = Do("tag te.name=TE-101", "tag te.value=22.5", "open SensorTe_forMainScreen_Templates Te_name=te.name Te_Value=te.value");
+            Assert.Equal(("TE-101", "22.5", "0", "Details"), (Shown(shown, "dae61c0e"), Shown(shown, "4e1186c8"), Shown(shown, "75d40765"), Shown(shown, "6d3c62b8")));
         }
 
         [Theory]
