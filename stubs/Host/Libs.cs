@@ -1,11 +1,10 @@
-// Stand-in of the host runtime's function library (not the real host): in-memory records that later
-// calls read back, and the real file system under the project path. Paths given with '\' are taken
-// with '/', as this machine needs.
+// Stand-in of the host runtime's function library (not the real host): the records of what the host did, the
+// project path, outputs and programs run (recorded, never started), the real file system under the project path,
+// reports, SVMath and SVString. Paths given with '\' are taken with '/', as this machine needs.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Kernel.Tag;
 
 namespace PHIFunctionLibrary.Libs
 {
@@ -41,42 +40,29 @@ namespace PHIFunctionLibrary.Libs
         public static void Output(string text) => HostRecords.Add("output", text);
 
         public static void Sleep(int milliseconds) => System.Threading.Thread.Sleep(milliseconds);
-    }
 
-    public static partial class SVEvent
-    {
-        public static void Send(string text) => HostRecords.Add("event", text);
+        /// <summary>Records the program and its arguments; nothing is started.</summary>
+        public static void Run(string program, string arguments) => HostRecords.Add("run", HostRecords.LocalPath(program + " " + arguments));
 
-        public static void Send(string category, string text) => HostRecords.Add("event", category + ": " + text);
-    }
-
-    public static partial class SVTags
-    {
-        public static int DynamicLength(string name) => TagStore.DynamicLength(name);
-
-        public static void ClearDynamicTag(string name) => TagStore.ClearDynamic(name);
-
-        public static void AddDynamicTag(string name) => TagStore.AddDynamic(name);
-
-        /// <summary>Appends an element and sets its properties from the attributes ("Value", "MinValue", ...).</summary>
-        public static void AddDynamicTag(string name, Dictionary<string, object> attributes, bool save, bool notify)
+        /// <summary>Starts a program: one that is not on this machine fails, as starting it would.</summary>
+        public static void Run(string program)
         {
-            int index = TagStore.AddDynamic(name);
-            foreach (var attribute in attributes)
-                TagStore.Property(TagStore.Normalize(name) + "[" + index + "]", TagStore.PropertyNumber(attribute.Key)).ValueScript = attribute.Value;
+            if (!File.Exists(HostRecords.LocalPath(program))) throw new FileNotFoundException("The system cannot find the file specified", program);
+            Run(program, "");
         }
 
-        public static void RemoveDynamicTag(string name, int index) => TagStore.RemoveDynamic(name, index);
+        /// <summary>Records the program and its arguments; nothing is started.</summary>
+        public static void RunAndWait(string program, string arguments) => HostRecords.Add("run and wait", HostRecords.LocalPath(program + " " + arguments));
 
-        /// <summary>Each key is "TAG.MEMBER.PROPERTY" (value, MinValue, MaxValue).</summary>
-        public static void ChangeTagPropertyUserFunction(Dictionary<string, object> values)
+        public static int DecimalNumbers { get; set; }
+
+        public static void SetDecimalNumbers(int decimals)
         {
-            foreach (var entry in values)
-            {
-                int dot = entry.Key.LastIndexOf('.');
-                TagStore.Property(TagStore.Normalize(entry.Key.Substring(0, dot)), TagStore.PropertyNumber(entry.Key.Substring(dot + 1))).ValueScript = entry.Value;
-            }
+            DecimalNumbers = decimals;
+            HostRecords.Add("application", "decimals " + decimals);
         }
+
+        public static void OpenDataWatcher() => HostRecords.Add("application", "data watcher opened");
     }
 
     public static partial class SVFile
@@ -86,6 +72,10 @@ namespace PHIFunctionLibrary.Libs
         /// <summary>The names of the files in a folder.</summary>
         public static List<string> FindFilesName(string folder) =>
             Directory.GetFiles(HostRecords.LocalPath(folder)).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToList();
+
+        /// <summary>The names of the files in a folder that match a pattern (all when null).</summary>
+        public static FileNameList FindFilesName(string folder, string pattern) =>
+            new FileNameList(Directory.GetFiles(HostRecords.LocalPath(folder), pattern ?? "*").Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
 
         /// <summary>The sub-folders of a folder, each as the folder given plus '\' and its name.</summary>
         public static string[] GetDirectories(string folder) =>
@@ -104,30 +94,12 @@ namespace PHIFunctionLibrary.Libs
             File.Copy(HostRecords.LocalPath(source), HostRecords.LocalPath(target), overwrite);
     }
 
-    public static partial class SVRecipe
+    /// <summary>File names; the project's code takes them as a list in some files and as an array in others.</summary>
+    public class FileNameList : List<string>
     {
-        /// <summary>Sets the tags of a recipe file (".rcp" when the name has no extension): one "TAG=VALUE" a line, the stand-in's format.</summary>
-        public static void Load(string recipe, string file)
-        {
-            string path = HostRecords.LocalPath(file);
-            foreach (string line in File.ReadAllLines(Path.HasExtension(path) ? path : path + ".rcp"))
-            {
-                int equals = line.IndexOf('=');
-                if (equals <= 0) continue;
-                ViewerTagManager.GetTagProperty(line.Substring(0, equals), true).ValueScript = Value(line.Substring(equals + 1));
-            }
-            HostRecords.Add("recipe", recipe + " loaded from " + file);
-        }
+        public FileNameList(IEnumerable<string> names) : base(names) { }
 
-        /// <summary>true/false, an integer, a decimal number, else text.</summary>
-        public static object Value(string text)
-        {
-            text = text.Trim();
-            if (bool.TryParse(text, out bool flag)) return flag;
-            if (int.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out int whole)) return whole;
-            if (double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double real)) return real;
-            return text;
-        }
+        public static implicit operator string[](FileNameList names) => names.ToArray();
     }
 
     public static partial class SVReport
@@ -139,5 +111,15 @@ namespace PHIFunctionLibrary.Libs
             File.WriteAllText(path, "Report " + report + Environment.NewLine);
             HostRecords.Add("report", report + " saved to " + file);
         }
+    }
+
+    public static partial class SVMath
+    {
+        public static float Abs(float value) => Math.Abs(value);
+    }
+
+    public static partial class SVString
+    {
+        public static int IndexOf(string text, string value) => text.IndexOf(value, StringComparison.Ordinal);
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in of the host runtime's logic dispatch (not the real host): finds the project's logic
-// units by name and runs them through their gates, as the host does.
+// units by name and runs them through their gates, as the host does; the sender a unit is handed
+// keeps what the unit registers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +26,13 @@ namespace Kernel.Logic
 
         public void UpdateRegisteredEvents(object[] parameters, bool register) => RegisteredEvents.Add(parameters);
         public void UpdateRegisteredScreenTags(object[] parameters, bool register) => RegisteredScreenTags.Add(parameters);
+    }
+
+    /// <summary>The one-argument forms register (as the two-argument forms with true).</summary>
+    public static class LogicalUnitRegistration
+    {
+        public static void UpdateRegisteredEvents(this ILogicalUnit unit, object[] parameters) => unit.UpdateRegisteredEvents(parameters, true);
+        public static void UpdateRegisteredScreenTags(this ILogicalUnit unit, object[] parameters) => unit.UpdateRegisteredScreenTags(parameters, true);
     }
 
     /// <summary>Runs logic units: a unit X is a method X(ILogicalUnit) of a project class, gated by X_Enable and X_Condition.</summary>

@@ -1,9 +1,13 @@
 // Stand-in of the host runtime's tag system (not the real host): one in-memory store that every
-// way of naming a tag reaches, names case-insensitive, folders and numeric positions ignored.
+// way of naming a tag reaches, names case-insensitive, folders and numeric positions ignored; screen tags;
+// and SVTags' tag calls (create, delete, dynamic arrays, filter, simulation, trigger and history settings).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Kernel.Tag;
 
 /// <summary>The host's names for a tag's kind, group and properties.</summary>
 public static class PHIDomainTypes
@@ -15,10 +19,17 @@ public static class PHIDomainTypes
 
 namespace Kernel.Tag
 {
-    public partial interface ITagProperty
+    public partial interface ITagProperty : ScreenRegistrationTag
     {
         dynamic ValueScript { get; set; }
     }
+
+    /// <summary>A tag a logic unit registers for.</summary>
+    public interface LogicalUnitTag : ITagProperty { }
+
+    /// <summary>A screen tag a screen registers for. The host's GetSubscribedProperty() gives one; the stand-in's
+    /// gives an ITagProperty, so this is a base of ITagProperty here.</summary>
+    public interface ScreenRegistrationTag { }
 
     public partial interface ITag
     {
@@ -29,6 +40,11 @@ namespace Kernel.Tag
 
     /// <summary>A tag property's number: 0 the value, 9 and 10 the low and high limits.</summary>
     public enum Attribute_Type { Value = 0, MinValue = 9, MaxValue = 10 }
+
+    /// <summary>The host's kinds of tag node; like the numeric position arguments, they don't change which tag is meant.</summary>
+    public enum TagType { Instance, ActiveValue, Value }
+
+    public enum PropertyType { Value = 0 }
 
     /// <summary>A node of the tag tree: a tag, a struct member or an array element, known by its path.</summary>
     public partial class TagManager : ITag
@@ -45,9 +61,16 @@ namespace Kernel.Tag
 
         public TagManager Get(string name, PHIDomainTypes.TagType type, PHIDomainTypes.TagGroupType group) => this[name];
 
+        public TagManager Get(string name, TagType type, int position) => this[name];
+
+        public T Get<T>(string name, int position) where T : TagManager =>
+            (T)Activator.CreateInstance(typeof(T), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { this[name].Path }, null);
+
         public TagManager this[string name] => new Vector1Dim(Path.Length == 0 ? TagStore.Normalize(name) : Path + "." + TagStore.Normalize(name));
 
         public TagManager this[int index] => new Vector1Dim(Path + "[" + index + "]");
+
+        public TagManager this[int row, int column] => new Vector1Dim(Path + "[" + row + "," + column + "]");
 
         public ITagProperty GetProperty(int property) => TagStore.Property(Path, property);
 
@@ -56,6 +79,10 @@ namespace Kernel.Tag
         public ITagProperty GetProperty(Attribute_Type property) => TagStore.Property(Path, (int)property);
 
         public ITagProperty GetProperty(PHIDomainTypes.TagPropertyTypes property) => TagStore.Property(Path, (int)property);
+
+        public ITagProperty GetProperty() => GetProperty(0);
+
+        public ITagProperty GetProperty(PropertyType property) => GetProperty((int)property);
     }
 
     /// <summary>Array view of a node; every node can be taken as one.</summary>
@@ -64,8 +91,14 @@ namespace Kernel.Tag
         internal Vector1Dim(string path) : base(path) { }
     }
 
+    /// <summary>An array tag and a struct tag, as the typed lookup names them.</summary>
+    public class VTag : Vector1Dim { internal VTag(string path) : base(path) { } }
+    public class STag : Vector1Dim { internal STag(string path) : base(path) { } }
+
     public static partial class ViewerTagManager
     {
+        public static ITagProperty GetTagProperty(string name) => GetTagProperty(name, true);
+
         /// <summary>"NAME.MEMBER[i];N": the tag's property N (0 when no ";N" is given).</summary>
         public static ITagProperty GetTagProperty(string name, bool create)
         {
@@ -235,6 +268,9 @@ namespace Kernel.Tag
         /// <summary>Bound to nothing.</summary>
         public static ScriptTagWrapper Default => new ScriptTagWrapper("");
 
+        /// <summary>A tag's name makes a screen tag bound to it.</summary>
+        public static implicit operator ScriptTagWrapper(string name) => new ScriptTagWrapper(name);
+
         public string _Name { get; }
 
         /// <summary>The bound tag's value property.</summary>
@@ -283,5 +319,130 @@ namespace Kernel.Tag
             bool property = dot > 0 && call.Substring(dot + 1).Equals("Value", StringComparison.OrdinalIgnoreCase);
             return ViewerTagManager.GetTagProperty(property ? call.Substring(0, dot) : call, true).ValueScript;
         }
+    }
+}
+
+namespace PHIFunctionLibrary.Libs
+{
+    public static partial class SVTags
+    {
+        /// <summary>The type each created tag was given ("Boolean", "Integer", "Float", "String", "DateTime").</summary>
+        public static Dictionary<string, string> TagTypes { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Each tag's triggers as the project lists them: a kind ("Interval\\...", "Trigger\\...") then its value.</summary>
+        public static Dictionary<string, List<string>> TriggerSettings { get; } = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Tags whose history saving is on; tags under simulation.</summary>
+        public static HashSet<string> SavedHistory { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public static HashSet<string> Simulated { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        public static object GetValue(string name) => TagStore.Value(name);
+
+        /// <summary>The names of the tags that hold a value and match a "Name" pattern ('*', '?'). The store has no
+        /// folders: "Tags" lists them all, "SystemTags" none. Names come back as first written.</summary>
+        public static List<string> Filter(string folder, Dictionary<string, List<string>> filter, bool unused)
+        {
+            if (!folder.Equals("Tags", StringComparison.OrdinalIgnoreCase)) return new List<string>();
+            var patterns = filter.TryGetValue("Name", out var names) ? names : new List<string> { "*" };
+            return TagStore.Properties().Where(p => p.Property == 0 && p.ValueScript != null).Select(p => TagStore.Spelling(p.Path))
+                .Where(n => patterns.Any(pattern => Regex.IsMatch(n, "^" + Regex.Escape(TagStore.Normalize(pattern)).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase)))
+                .OrderBy(n => n, StringComparer.Ordinal).ToList();
+        }
+
+        private static object Initial(string type)
+        {
+            switch ((type ?? "").ToLowerInvariant())
+            {
+                case "boolean": return false;
+                case "integer": return 0;
+                case "float": return 0.0;
+                case "datetime": return DateTime.MinValue;
+                default: return "";
+            }
+        }
+
+        private static bool Exists(string name) => TagStore.Properties().Any(p => p.ValueScript != null && (p.Path == name || p.Path.StartsWith(name + "[") || p.Path.StartsWith(name + ".")));
+
+        private static bool Create(string name, string type, IEnumerable<string> paths)
+        {
+            name = TagStore.Normalize(name);
+            if (name.Length == 0 || Exists(name) || TagTypes.ContainsKey(name)) return false;
+            TagTypes[name] = type;
+            foreach (var path in paths) ViewerTagManager.GetTagProperty(path, true).ValueScript = Initial(type);
+            HostRecords.Add("tags", "created " + type + " " + name);
+            return true;
+        }
+
+        public static bool CreateTag(string folder, string name, string type) => Create(name, type, new[] { name });
+
+        public static bool CreateArray(string folder, string name, string type, int size, int unused1, int unused2) =>
+            Create(name, type, Enumerable.Range(0, size).Select(i => name + "[" + i + "]"));
+
+        public static bool CreateDynamicTag(string folder, string name, string type)
+        {
+            if (!Create(name, type, new string[0])) return false;
+            TagStore.ClearDynamic(name);
+            return true;
+        }
+
+        /// <summary>Deletes a whole tag (with its elements and members); an element or member alone is not deleted.</summary>
+        public static bool DeleteTag(string name)
+        {
+            name = TagStore.Normalize(name);
+            if (name.IndexOfAny(new[] { '[', '.' }) >= 0 || !(Exists(name) || TagTypes.ContainsKey(name))) return false;
+            foreach (var p in TagStore.Properties().Where(p => p.Path == name || p.Path.StartsWith(name + "[") || p.Path.StartsWith(name + "."))) p.ValueScript = null;
+            TagTypes.Remove(name);
+            HostRecords.Add("tags", "deleted " + name);
+            return true;
+        }
+
+        public static int DynamicLength(string name) => TagStore.DynamicLength(name);
+
+        public static void ClearDynamicTag(string name) => TagStore.ClearDynamic(name);
+
+        public static void AddDynamicTag(string name) => TagStore.AddDynamic(name);
+
+        /// <summary>Appends an element; returns its index.</summary>
+        public static int AddDynamicTag(string name, bool save, bool notify) => Kernel.Tag.TagStore.AddDynamic(name);
+
+        /// <summary>Appends an element and sets its properties from the attributes ("Value", "MinValue", ...).</summary>
+        public static void AddDynamicTag(string name, Dictionary<string, object> attributes, bool save, bool notify)
+        {
+            int index = TagStore.AddDynamic(name);
+            foreach (var attribute in attributes)
+                TagStore.Property(TagStore.Normalize(name) + "[" + index + "]", TagStore.PropertyNumber(attribute.Key)).ValueScript = attribute.Value;
+        }
+
+        public static void RemoveDynamicTag(string name, int index) => TagStore.RemoveDynamic(name, index);
+
+        public static List<string> GetTriggersInfo(string name) =>
+            TriggerSettings.TryGetValue(TagStore.Normalize(name), out var list) ? list.ToList() : new List<string>();
+
+        public static bool SetSaveHist(string name, bool on)
+        {
+            if (on) SavedHistory.Add(TagStore.Normalize(name)); else SavedHistory.Remove(TagStore.Normalize(name));
+            return true;
+        }
+
+        /// <summary>"TAG.Member" = value: the member as the tag's screen tag reads it (".MinValue" is property 9, ...).</summary>
+        public static void ChangeTagProperty(string member, object value)
+        {
+            int dot = member.LastIndexOf('.');
+            new ScriptTagWrapper(member.Substring(0, dot)).GetMember(member.Substring(dot)).Value = value;
+        }
+
+        /// <summary>Each key is "TAG.MEMBER.PROPERTY" (value, MinValue, MaxValue).</summary>
+        public static void ChangeTagPropertyUserFunction(Dictionary<string, object> values)
+        {
+            foreach (var entry in values)
+            {
+                int dot = entry.Key.LastIndexOf('.');
+                TagStore.Property(TagStore.Normalize(entry.Key.Substring(0, dot)), TagStore.PropertyNumber(entry.Key.Substring(dot + 1))).ValueScript = entry.Value;
+            }
+        }
+
+        public static void StartTagSimulation(string name) { Simulated.Add(TagStore.Normalize(name)); HostRecords.Add("tags", "simulating " + name); }
+
+        public static void StopTagSimulation(string name) { Simulated.Remove(TagStore.Normalize(name)); HostRecords.Add("tags", "not simulating " + name); }
     }
 }

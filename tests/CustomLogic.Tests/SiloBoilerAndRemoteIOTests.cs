@@ -6,7 +6,7 @@ using Xunit;
 
 namespace CustomLogic.Tests
 {
-    /// <summary>The silo history export and property popups, the remote I/O faceplate, the alarm lamp, the boiler screens and the report viewer (issue 14).</summary>
+    /// <summary>The silo history export and property popups, the remote I/O faceplate, the alarm lamp, the boiler screens and the report viewer.</summary>
     public class SiloBoilerAndRemoteIOTests : RunnerTest
     {
         // The runner's "tag" takes no date: the dates are written as the host writes what the user typed.

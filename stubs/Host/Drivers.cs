@@ -1,7 +1,6 @@
-// Part of the stand-in of the host runtime (not the real host): driver groups, the tags' driver
-// communication, runtime engines and what the index screen asks of the host. Driver groups live in
-// memory (each also leaves its "<name>.drv" file under <project>/Driver/<family>, where the screens
-// list them); no PLC is reached. Engines, applications and programs are records only.
+// Stand-in of the host runtime's drivers and engines (not the real host): driver groups live in memory (each also
+// leaves its "<name>.drv" file under <project>/Driver/<family>, where the screens list them; no PLC is reached),
+// with the tags' driver communication; the runtime engines, the application and the viewer are records only.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -168,34 +167,8 @@ namespace PHIFunctionLibrary.Libs
             return true;
         }
 
-        /// <summary>Records the program and its arguments; nothing is started.</summary>
-        public static void RunAndWait(string program, string arguments) => HostRecords.Add("run and wait", HostRecords.LocalPath(program + " " + arguments));
-
         public static void StopApp() => HostRecords.Add("application", "stopped");
 
         public static void StopViewer() => HostRecords.Add("viewer", "stopped");
-    }
-
-    public static partial class SVGraphics
-    {
-        public static void OpenGraphic(string screen) => Open(screen);
-    }
-}
-
-namespace Graphics.Objects.ScriptObjects
-{
-    public partial interface IComboBox
-    {
-        List<string> Items { get; set; }
-    }
-
-    public partial class ScreenObject
-    {
-        /// <summary>The items; a list given is copied, not shared.</summary>
-        public List<string> Items
-        {
-            get => ItemList;
-            set { var items = value.ToList(); ItemList.Clear(); ItemList.AddRange(items); }
-        }
     }
 }

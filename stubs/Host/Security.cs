@@ -1,10 +1,8 @@
-// Part of the stand-in of the host runtime (not the real host): sign-in, audit trail and e-signature
-// (SVSecurity) and mail (recorded, never sent) that the user, login, audit and e-mail screens
-// (issue 12) call.
+// Stand-in of the host runtime's security (not the real host): the users and profiles that the code adds,
+// sign-in and the login window, the audit trail and e-signatures (SVSecurity); and mail, recorded, never sent.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PHIFunctionLibrary.Libs;
 
 namespace PHIFunctionLibrary.Libs
 {
@@ -54,6 +52,10 @@ namespace PHIFunctionLibrary.Libs
             return 0;
         }
 
+        /// <summary>The host's login window. The stand-in has no window to type a login into and no user
+        /// until the code adds one, so no login passes its check and nobody is logged in.</summary>
+        public static void Login() => HostRecords.Add("security", "login window: no user logged in");
+
         public static void Logoff() => SignedIn("");
 
         /// <summary>The user signed in ("" when none); the host shows it in the tag CURRENTUSER too.</summary>
@@ -74,6 +76,9 @@ namespace PHIFunctionLibrary.Libs
             AuditTrail.Add(entry);
             HostRecords.Add("audit", entry);
         }
+
+        public static void AuditLog(string action, string category, string comment) =>
+            HostRecords.Add("audit", action + " | " + category + " | " + comment);
 
         /// <summary>The e-signature of an action: the signed-in user signs it; with no one signed in it is refused.</summary>
         public static bool ShowEsignWindow(string screen, string item)
@@ -102,17 +107,4 @@ namespace PHIFunctionLibrary.Libs
             return true;
         }
     }
-
-    public static partial class SVTags
-    {
-        /// <summary>Appends an element; returns its index.</summary>
-        public static int AddDynamicTag(string name, bool save, bool notify) => Kernel.Tag.TagStore.AddDynamic(name);
-    }
-}
-
-namespace Graphics
-{
-    /// <summary>Marks a screen class for the host's designer.</summary>
-    [AttributeUsage(AttributeTargets.Class)]
-    public class ExportBaseObjectAttribute : Attribute { }
 }

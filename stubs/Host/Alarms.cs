@@ -1,7 +1,6 @@
-// Part of the stand-in of the host runtime (not the real host): the members that the alarm, alarm-history,
-// trend and audit-trail screens (issue 11) call. Alarm settings and alarm-history groups are in-memory
-// records; the alarm viewer keeps the tags it is given and the trend its pens, a tag given as "Tags/Name"
-// or "Name" being one tag.
+// Stand-in of the host runtime's alarms (not the real host): each tag's alarm settings and status (SVAlarms, SVTags),
+// the alarm-history groups and their storage, in-memory records; and the alarm viewer, which keeps the tags it is
+// given (a tag given as "Tags/Name" or "Name" being one tag), the row selected and what is acknowledged.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,72 +9,28 @@ using System.Linq;
 using Kernel.Tag;
 using PHIFunctionLibrary.Libs;
 
-namespace Kernel
-{
-    /// <summary>The host's designer attributes: they mark members for the host and do nothing here.</summary>
-    [AttributeUsage(AttributeTargets.Class)]
-    public class ScriptAttribute : Attribute { public ScriptAttribute(bool script) { } }
-
-    [AttributeUsage(AttributeTargets.Property)]
-    public class TagAttribute : Attribute { public TagAttribute(TagDataType type, TagAccess access) { } }
-
-    [AttributeUsage(AttributeTargets.Property)]
-    public class TagPropertyAttribute : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Method)]
-    public class MethodAttribute : Attribute { }
-
-    public enum TagDataType { Unknown }
-
-    public enum TagAccess { ReadWrite }
-}
-
 namespace Graphics.Objects.ScriptObjects
 {
     public partial interface IGAlarmViewer
     {
+        string GetTagNameSelected();
+        void Ack();
+        void AckAll();
         void AddTag(string tag, List<string> kinds);
         void RemoveTag(string tag);
         void ClearEvents();
     }
 
-    public partial interface IGTrend
-    {
-        void AddPen(string tag, string label, string color);
-        void SetPenInterpolated(string tag, bool interpolated);
-        void RemovePen(string tag);
-        void Play();
-        void Pause();
-        void RemoveAllPens();
-    }
-
-    public partial interface IGTrendScottPlot
-    {
-        void AddPen(string tag, string label, string color);
-        void SetPenInterpolated(string tag, bool interpolated);
-        void SetPenShowLegend(string tag, bool show);
-        void SetPenThickness(string tag, int thickness);
-        void RemovePen(string tag);
-        void Play();
-        void Pause();
-        void RemoveAllPens();
-    }
-
     public partial class ScreenObject
     {
-        private static bool SameTag(string entry, string tag) => TagStore.Normalize(entry.Substring(0, entry.IndexOf(" ("))) == TagStore.Normalize(tag);
+        /// <summary>The tag of the alarm row the user selected in an alarm viewer ("" when none).</summary>
+        public string TagNameSelected { get => Get(nameof(TagNameSelected), ""); set => Put(nameof(TagNameSelected), value); }
 
-        private static string ShortName(string tag) => tag.Substring(tag.LastIndexOf('/') + 1);
+        public string GetTagNameSelected() => TagNameSelected;
 
-        /// <summary>Puts the entry in place of the tag's entry (at the end when the tag has none); null takes the tag's entry out.</summary>
-        private void Keep(string property, string tag, string entry)
-        {
-            var list = Get<List<string>>(property)?.ToList() ?? new List<string>();
-            int at = list.FindIndex(e => SameTag(e, tag));
-            if (at >= 0) list.RemoveAt(at);
-            if (entry != null) list.Insert(at >= 0 ? at : list.Count, entry);
-            Put(property, list);
-        }
+        public void Ack() => PHIFunctionLibrary.Libs.HostRecords.Add("alarm", Name + " acknowledged " + TagNameSelected);
+
+        public void AckAll() => HostRecords.Add("alarms", Name + ": all alarms acknowledged");
 
         /// <summary>The tags an alarm viewer shows, each as "Name (kinds)", in the order added; a tag added again takes the new kinds.</summary>
         public List<string> AlarmTags => Get<List<string>>(nameof(AlarmTags)) ?? new List<string>();
@@ -85,38 +40,37 @@ namespace Graphics.Objects.ScriptObjects
         public void RemoveTag(string tag) => Keep(nameof(AlarmTags), tag, null);
 
         public void ClearEvents() => HostRecords.Add("alarms", Name + ": events cleared");
-
-        /// <summary>A trend's pens, each as "Name (label, color, settings given after)", in the order added.</summary>
-        public List<string> Pens => Get<List<string>>(nameof(Pens)) ?? new List<string>();
-
-        public void AddPen(string tag, string label, string color) => Keep(nameof(Pens), tag, ShortName(tag) + " (" + label + ", " + color + ")");
-
-        private void PenSetting(string tag, string setting)
-        {
-            string pen = Pens.FirstOrDefault(e => SameTag(e, tag));
-            if (pen != null) Keep(nameof(Pens), tag, pen.Substring(0, pen.Length - 1) + ", " + setting + ")");
-        }
-
-        public void SetPenInterpolated(string tag, bool interpolated) => PenSetting(tag, interpolated ? "interpolated" : "steps");
-
-        public void SetPenShowLegend(string tag, bool show) => PenSetting(tag, show ? "legend" : "no legend");
-
-        public void SetPenThickness(string tag, int thickness) => PenSetting(tag, "thickness " + thickness);
-
-        public void RemovePen(string tag) => Keep(nameof(Pens), tag, null);
-
-        public void RemoveAllPens() => Put(nameof(Pens), new List<string>());
-
-        public bool Playing { get => Get(nameof(Playing), true); set => Put(nameof(Playing), value); }
-
-        public void Play() => Playing = true;
-
-        public void Pause() => Playing = false;
     }
 }
 
 namespace PHIFunctionLibrary.Libs
 {
+    public static partial class SVTags
+    {
+        /// <summary>Each tag's alarm settings as the project defines them; for an analog alarm LoLo, Lo, Hi, HiHi, each as enabled ("True"), limit, message, priority.</summary>
+        public static Dictionary<string, List<string>> AlarmSettings { get; } = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The tag's alarm settings; a tag with none has every kind off (6 fields for a Boolean tag, 30 for a number).</summary>
+        public static List<string> GetAlarmInfo(string name) =>
+            AlarmSettings.TryGetValue(TagStore.Normalize(name), out var settings) ? settings.ToList() : SVAlarms.NoSettings(TagStore.Value(name) is bool);
+
+        /// <summary>[group, settings...] of the alarm-history group that holds the tag, else empty.</summary>
+        public static List<string> GetAlarmHistoryInfo(string name) =>
+            SVAlarms.HistoryGroups.Where(g => g.Value.ContainsKey(TagStore.Normalize(name))).Select(g => new[] { g.Key }.Concat(g.Value[TagStore.Normalize(name)]).ToList()).FirstOrDefault() ?? new List<string>();
+
+        /// <summary>Per folder: [alarm storage index, connection name].</summary>
+        public static Dictionary<string, List<string>> AlarmConfig { get; } = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+
+        public static List<string> GetAlarmConfig(string folder) => AlarmConfig.TryGetValue(folder, out var config) ? config.ToList() : new List<string> { "0", "" };
+
+        public static bool SetAlarmConfig(string folder, int storage, string connection)
+        {
+            AlarmConfig[folder] = new List<string> { storage.ToString(), connection ?? "" };
+            HostRecords.Add("alarms", "storage " + storage + " " + connection);
+            return true;
+        }
+    }
+
     /// <summary>Alarm settings (in SVTags.AlarmSettings, the list GetAlarmInfo gives) and alarm-history groups.</summary>
     public static partial class SVAlarms
     {
@@ -145,6 +99,38 @@ namespace PHIFunctionLibrary.Libs
             double value = Convert.ToDouble((object)TagStore.Value(tag) ?? 0.0), limit = Convert.ToDouble(settings[at + 1], CultureInfo.CurrentCulture);
             return (at < 8 ? value < limit : value > limit) ? "True" : "False";
         }
+
+        /// <summary>Sets positions [at, at + values) of the tag's alarm settings (GetAlarmInfo's layout), growing the list as needed.</summary>
+        private static void Set(string name, int size, int at, params object[] values)
+        {
+            var key = TagStore.Normalize(name);
+            if (!SVTags.AlarmSettings.TryGetValue(key, out var list)) SVTags.AlarmSettings[key] = list = new List<string>();
+            while (list.Count < size) list.Add(size == Blank.Length ? Blank[list.Count] : "");
+            for (int i = 0; i < values.Length; i++) list[at + i] = Convert.ToString(values[i], System.Globalization.CultureInfo.InvariantCulture);
+            HostRecords.Add("alarms", name + " " + string.Join(",", values));
+        }
+
+        public static void EnableLoLo(string name, double limit, string text, int priority) => Set(name, 30, 0, true, limit, text, priority);
+        public static void EnableLo(string name, double limit, string text, int priority) => Set(name, 30, 4, true, limit, text, priority);
+        public static void EnableHi(string name, double limit, string text, int priority) => Set(name, 30, 8, true, limit, text, priority);
+        public static void EnableHiHi(string name, double limit, string text, int priority) => Set(name, 30, 12, true, limit, text, priority);
+        public static void EnableDeviation(string name, double value, int interval, string text, int priority) => Set(name, 30, 16, true, value, interval, text, priority);
+        public static void EnableFreeze(string name, double deadband, int timeout, string text, int priority) => Set(name, 30, 21, true, deadband, timeout, text, priority);
+        public static void EnableWatchDog(string name, int timeout, string text, int priority) => Set(name, 30, 26, true, timeout, text, priority);
+        public static void DisableLoLo(string name) => Set(name, 30, 0, false);
+        public static void DisableLo(string name) => Set(name, 30, 4, false);
+        public static void DisableHi(string name) => Set(name, 30, 8, false);
+        public static void DisableHiHi(string name) => Set(name, 30, 12, false);
+        public static void DisableDeviation(string name) => Set(name, 30, 16, false);
+        public static void DisableFreeze(string name) => Set(name, 30, 21, false);
+        public static void DisableWatchDog(string name) => Set(name, 30, 26, false);
+        public static void EnableBooleanTrue(string name, string text, int priority) => Set(name, 6, 0, true, text, priority);
+        public static void EnableBooleanFalse(string name, string text, int priority) => Set(name, 6, 3, true, text, priority);
+        public static void DisableBooleanTrue(string name) => Set(name, 6, 0, false);
+        public static void DisableBooleanFalse(string name) => Set(name, 6, 3, false);
+
+        /// <summary>Alarm-history groups: group name, then each tag it holds with its settings.</summary>
+        public static Dictionary<string, Dictionary<string, List<string>>> HistoryGroups { get; } = new Dictionary<string, Dictionary<string, List<string>>>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>An alarm-history group is a file "name.alm" of the project's Alarms folder; its tags are kept here.</summary>
         private static string GroupFile(string group) => SVApplications.ProjectPath() + "Alarms/" + group + ".alm";
@@ -188,6 +174,13 @@ namespace PHIFunctionLibrary.Libs
                 .Concat(order.Select(level => levels.Contains(level) ? "True" : "False")).ToList();
             HostRecords.Add("alarm history", tag + " in " + group + ": levels " + string.Join(",", levels) + (all ? ", all records" : ", " + count + " records"));
             return true;
+        }
+
+        public static bool RemoveTags(string group, string tag)
+        {
+            bool removed = HistoryGroups.TryGetValue(group, out var tags) && tags.Remove(TagStore.Normalize(tag));
+            if (removed) HostRecords.Add("alarm history", tag + " removed from " + group);
+            return removed;
         }
 
         /// <summary>Deletes the group and its file; false for an unknown group.</summary>
