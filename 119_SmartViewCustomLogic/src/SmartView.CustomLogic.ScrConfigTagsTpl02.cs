@@ -1842,9 +1842,10 @@ namespace SmartView.CustomLogic
         /// </summary>
         public void Button4_MouseUp(ILogicalUnit sender)
         {
-            // The group is captured now because reselecting the new tag later runs
-            // ListBox1_SelectionChanged, which resets ComboBox3.
+            // The group and deadband are captured now because reselecting the new tag later runs
+            // ListBox1_SelectionChanged, which resets ComboBox3 and TextBox4.
             string Histgroup = ComboBox3.SelectedText;
+            string deadband = TextBox4.Text;
 
             // The history group is checked before anything is created, so a missing group does not
             // leave behind a tag that has no history.
@@ -1953,7 +1954,7 @@ namespace SmartView.CustomLogic
                         Label7.Text = "*";
                     }
 
-                    bool res1 = SVHistory.UpdateTagsDeadband(Histgroup, name, Convert.ToDouble(TextBox4.Text));
+                    bool res1 = SVHistory.UpdateTagsDeadband(Histgroup, name, Convert.ToDouble(deadband));
 
                     bool res2 = SVTags.SetSaveHist(name, true);
                     Label11.Text = res2.ToString();

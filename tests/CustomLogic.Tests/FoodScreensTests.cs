@@ -45,7 +45,7 @@ namespace CustomLogic.Tests
         public void RecipeEnablesSavesResetsAndLoadsBack()
         {
             Recipe("Mayo", "listComponent[0].Name_=Oil\nlistComponent[0].Weight=20\n");
-            Assert.Contains("Func____ea4bc281_ed22_453b_a88d_55e4adab2ac0 = ", Do("tag RECIPENAMELISTTEXT=", "open Recipe"));
+            Assert.Contains("Func____ea4bc281_ed22_453b_a88d_55e4adab2ac0 = \n", Do("tag RECIPENAMELISTTEXT=", "open Recipe").Replace("\r", ""));
             Do("set RecipeNameTextBox.Text=Soup", "scan");
             Assert.Contains("ButtonLoad.IsEnabled = False", Do("show"));
 

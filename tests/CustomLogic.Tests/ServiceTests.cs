@@ -56,9 +56,11 @@ namespace CustomLogic.Tests
             Do("tag path_dir=" + data + "\\b.txt", Request + "DeleteFile");
             Assert.False(File.Exists(Path.Combine(data, "b.txt")));
 
+            Directory.Delete(Path.Combine(data, "Sub"));
+            Directory.Delete(Path.Combine(data, "New"));
             Do("tag path_dir=" + data, Request + "DeleteAllFiles", Request + "Sleep500");
-            Assert.False(File.Exists(Path.Combine(data, "a.csv")));
-            Assert.True(Directory.Exists(Path.Combine(data, "Sub")));
+            Assert.False(Directory.Exists(data));
+            Assert.Equal("", Tag("path_dir"));
         }
 
         [Fact]

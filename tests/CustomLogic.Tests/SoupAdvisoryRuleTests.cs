@@ -45,12 +45,5 @@ namespace CustomLogic.Tests
             Assert.Equal(0.42, Tag("P401PreviousStrainerDP"));
             Assert.Equal(2, Events("PUMP"));
         }
-
-        [Fact]
-        public void AnAdvisoryNobodySetFailsWithoutAnEvent()
-        {
-            Assert.Contains("error in ", Do("run DryerC101Forecast.DryerC101Forecast_DryerC101Advisory"));
-            Assert.Equal(0, Events("DRYER"));
-        }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+using Graphics.Objects.ScriptObjects;
 using PHIFunctionLibrary.Libs;
 using Xunit;
 
@@ -21,7 +22,19 @@ namespace CustomLogic.Tests
         {
             Assert.Contains("Main", Obj("ComboBox3").ItemList);
             Do("set TextBox1.Text=Flow1", "set ComboBox2.SelectedText=Float", "set CBHistory.IsChecked=true",
-               "set ComboBox3.SelectedText=Main", "set TextBox4.Text=0.5", "click Button4_MouseUp");
+               "set ComboBox3.SelectedText=Main", "set TextBox4.Text=0.5");
+            // The host runs the list's selection handler whenever the selection is set, by the code too.
+            bool firing = false;
+            System.Action<ScreenObject, string> selected = (screenObject, property) =>
+            {
+                if (firing || screenObject.Name != "ListBox1" || property != "SelectedIndex") return;
+                firing = true;
+                Runner.Execute("click ListBox1_SelectionChanged");
+                firing = false;
+            };
+            ScreenObject.Changed += selected;
+            try { Do("click Button4_MouseUp"); }
+            finally { ScreenObject.Changed -= selected; }
             Assert.Equal(0.0, Tag("Flow1"));
             Assert.Equal("0.5", SVHistory.Groups["Main"]["flow1"]);
             Assert.Equal(new[] { "ok", "True" }, new[] { Text("Label7"), Text("Label11") });

@@ -2877,9 +2877,10 @@ if ( SVTagsUF.IsBoolean(parameters))
 
 		public void Button4_MouseUp( ILogicalUnit sender )
 		{
-			// The group name is captured before the tag list is rebuilt, because the later steps
-			// change the selection and refill controls.
+			// The group name and deadband are captured before the tag list is rebuilt, because the
+			// later steps change the selection and refill controls.
 			string historyGroup = ComboBox3.SelectedText;
+			string deadband = TextBox4.Text;
 
 			// The check runs before any tag is created, so a missing history group leaves the tag
 			// set untouched.
@@ -2973,9 +2974,9 @@ if ( SVTagsUF.IsBoolean(parameters))
 					{
 						Label7.Text = "*";
 					}
-					// The deadband comes from TextBox4 and must parse as a double, or this throws
+					// The deadband typed in TextBox4 must parse as a double, or this throws
 					// after the tag has already been appended.
-					PHIFunctionLibrary.Libs.SVHistory.UpdateTagsDeadband(historyGroup, tagName, Convert.ToDouble(TextBox4.Text));
+					PHIFunctionLibrary.Libs.SVHistory.UpdateTagsDeadband(historyGroup, tagName, Convert.ToDouble(deadband));
 					// The selection is cleared and then set to the new name so that the
 					// tag-selection handler fires for it.
 					NetControl5.SelectedIndex = -1;
