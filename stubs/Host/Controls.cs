@@ -238,13 +238,14 @@ namespace Graphics.Objects.ScriptObjects
             public ScreenObject this[int index] => objects.TryGetValue(index, out var child) ? child : objects[index] = new ScreenObject(parent + ".Children[" + index + "]");
         }
 
-        /// <summary>The object a document makes for a name: a group's child, the program's wrapper, else a plain object.</summary>
+        /// <summary>The object a document makes for a name: a group's child, the program's wrapper (none where it needs WPF), else a plain object.</summary>
         public static ScreenObject Create(Graphics.ScreenDocument document, string name)
         {
             int open = name.LastIndexOf(".Children[", StringComparison.OrdinalIgnoreCase);
             if (open > 0 && name.EndsWith("]"))
                 return document.getScriptGraphicObjectByName(name.Substring(0, open)).Children[int.Parse(name.Substring(open + 10, name.Length - open - 11))];
-            return ScriptAbstracGObject.For(name) ?? new ScreenObject(name);
+            var wrapper = ScriptAbstracGObject.WrapperType(name);
+            return wrapper == null ? new ScreenObject(name) : ScriptAbstracGObject.For(wrapper, name);
         }
 
         private static bool SameTag(string entry, string tag) => TagStore.Normalize(entry.Substring(0, entry.IndexOf(" ("))) == TagStore.Normalize(tag);
@@ -269,18 +270,15 @@ namespace Graphics.Objects.ScriptObjects
     {
         public ScriptAbstracGObject(object thisObject) : base(((GNetControl)thisObject).Name) { }
 
-        /// <summary>The program's wrapper Script&lt;name&gt; around a new GNetControl, or null where the program holds none.</summary>
-        internal static ScreenObject For(string name)
-        {
-            var type = AppDomain.CurrentDomain.GetAssemblies().Where(a => a != typeof(ScriptAbstracGObject).Assembly)
+        /// <summary>The program's wrapper Script&lt;name&gt;, or null where the program holds none.</summary>
+        internal static Type WrapperType(string name) =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => a != typeof(ScriptAbstracGObject).Assembly)
                 .Select(a => a.GetType(typeof(ScriptAbstracGObject).Namespace + ".Script" + name, false, true))
                 .FirstOrDefault(t => t != null && typeof(ScriptAbstracGObject).IsAssignableFrom(t));
-            if (type == null) return null;
-            // Loading a wrapper whose members name WPF types fails where WPF is missing (Mono) and leaves the program's
-            // types unloadable for every later lookup; say so before that happens.
-            if (!Wpf.Value) throw new NotSupportedException(type.Name + " wraps a WPF control, and WPF (PresentationFramework) does not run here");
-            return (ScreenObject)Activator.CreateInstance(type, new GNetControl(name));
-        }
+
+        /// <summary>The wrapper around a new GNetControl. Where WPF is missing (Mono) the document hands out no object (null):
+        /// loading a wrapper whose members name WPF types fails there and leaves the program's types unloadable for every later lookup.</summary>
+        internal static ScreenObject For(Type wrapper, string name) => Wpf.Value ? (ScreenObject)Activator.CreateInstance(wrapper, new GNetControl(name)) : null;
 
         private static readonly Lazy<bool> Wpf = new Lazy<bool>(() =>
         {

@@ -26,7 +26,9 @@ namespace Run
             System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(SmartView.CustomLogic.Service).Module.ModuleHandle);
             LogicEngine.Failed += (unit, error) => this.output.WriteLine("error in " + unit + ": " + error.GetType().Name + ": " + error.Message);
             Graphics.Objects.ScriptObjects.ScreenObject.Changed += (screenObject, property) => { if (!changedObjects.Contains(screenObject)) changedObjects.Add(screenObject); };
-            SVGraphics.Closed += screen => closed |= screen == null || document != null && string.Equals(screen, document.Name, StringComparison.OrdinalIgnoreCase);
+            // A screen named by path ("ScrTemplates\\ScrLoginTpl02") is the open one when its last part is the class name.
+            SVGraphics.Closed += screen => closed |= screen == null || document != null
+                && string.Equals(screen.Substring(screen.LastIndexOfAny(new[] { '\\', '/' }) + 1), document.Name, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>The host's start: runs Service.Startup.</summary>
@@ -89,7 +91,9 @@ namespace Run
             return property;
         }
 
-        /// <summary>Creates the class; a class that is no screen has its bindings (and gates) evaluated and printed.</summary>
+        /// <summary>Creates the class; a screen gets its Document, its open handler and each handler Func____&lt;id&gt;(ILogicalUnit) run once,
+        /// as the host runs them when it subscribes their tags. Then every binding X(ITagProperty[]) is evaluated and printed: each Func____&lt;id&gt;,
+        /// and each other X that has its GetTagsX (gates, sources).</summary>
         private void Open(string text)
         {
             string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -112,14 +116,17 @@ namespace Run
                 }
                 foreach (string handler in new[] { "OnOpen", "OnOpenLogic" })
                     if (open.GetType().GetMethod(handler) != null) Handler(handler);
+                foreach (var handler in open.GetType().GetMethods().Where(m => m.Name.StartsWith("Func____") && m.GetParameters().Length == 1
+                    && m.GetParameters()[0].ParameterType == typeof(ILogicalUnit)).OrderBy(m => m.MetadataToken).ToList())
+                    Handler(handler.Name);
             }
-            foreach (var binding in open.GetType().GetMethods().Where(m => m.Name.StartsWith("Func____") || m.Name.EndsWith("_Enable") || m.Name.EndsWith("_Condition")).OrderBy(m => m.MetadataToken))
+            foreach (var binding in open.GetType().GetMethods().Where(m => m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(ITagProperty[])).OrderBy(m => m.MetadataToken))
             {
-                var tags = open.GetType().GetMethod("GetTags" + (binding.Name.StartsWith("Func____") ? binding.Name.Substring(8) : binding.Name), System.Type.EmptyTypes)?.Invoke(open, null);
+                var getter = open.GetType().GetMethod("GetTags" + (binding.Name.StartsWith("Func____") ? binding.Name.Substring(8) : binding.Name), System.Type.EmptyTypes);
+                if (getter == null && !binding.Name.StartsWith("Func____")) continue;
                 try
                 {
-                    if (binding.GetParameters().Length == 1 && binding.GetParameters()[0].ParameterType == typeof(ITagProperty[]))
-                        output.WriteLine(binding.Name + " = " + Format(binding.Invoke(open, new[] { tags })));
+                    output.WriteLine(binding.Name + " = " + Format(binding.Invoke(open, new[] { getter?.Invoke(open, null) })));
                 }
                 catch (TargetInvocationException e)
                 {
@@ -133,7 +140,7 @@ namespace Run
             for (int cycle = 0; cycle < cycles; cycle++)
             {
                 foreach (var unit in LogicEngine.Units().Where(u => u.Name != "Startup" && u.GetParameters().Length == 1).ToList())
-                    LogicEngine.Run(unit);
+                    LogicEngine.Run(unit, scan: true);
                 if (open?.GetType().GetMethod("OnWhile") != null) Handler("OnWhile");
                 if (closed) CloseScreen();
             }
@@ -187,7 +194,8 @@ namespace Run
             var type = Type(words[0].Substring(0, dot));
             var method = type.GetMethods().First(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == words.Length - 1);
             var arguments = method.GetParameters().Select((p, i) => Argument(words[i + 1], p.ParameterType)).ToArray();
-            var result = method.Invoke(method.IsStatic ? null : Activator.CreateInstance(type), arguments);
+            // A method of the open screen's class is called on the open screen.
+            var result = method.Invoke(method.IsStatic ? null : open != null && open.GetType() == type ? open : Activator.CreateInstance(type), arguments);
             // A method that returns nothing shows the arrays it changed in place.
             output.WriteLine(method.ReturnType != typeof(void) ? Format(result) : string.Join(" ", arguments.Where(a => a is Array).Select(Format).DefaultIfEmpty(words[0] + ": done")));
         }

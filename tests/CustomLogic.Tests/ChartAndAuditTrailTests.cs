@@ -12,9 +12,7 @@ namespace CustomLogic.Tests
         [Fact]
         public void ChartEndIsSetToNow()
         {
-            string open = Do("tag DATETIME=2024-03-06T18:02", "open ScrChartAreaTpl01 tagStartDate=CHARTSTARTTIME tagEndDate=CHARTENDTIME");
-            Assert.Contains("NotSupportedException: ScriptNetControl1 wraps a WPF control", open);
-            Do("click Button5_MouseUp");
+            Do("tag DATETIME=2024-03-06T18:02", "open ScrChartAreaTpl01 tagStartDate=CHARTSTARTTIME tagEndDate=CHARTENDTIME", "click Button5_MouseUp");
             Assert.Equal(new DateTime(2024, 3, 6, 18, 2, 0), Tag("CHARTENDTIME"));
         }
 

@@ -117,7 +117,7 @@ namespace CustomLogic.Tests
         {
             Assert.Contains("Func____5d57bb24_7b31_43cd_ad34_4252ced441a5 = 1", Do("tag pump.status=1", "open Pump01 pumpStatus=pump.status"));
             Do("click Func____f6507da9_161a_4236_a688_46ce04352b98", "click Func____f6507da9_161a_4236_a688_46ce04352b98", "tag pump.status=0", "click Func____f6507da9_161a_4236_a688_46ce04352b98");
-            Assert.Contains("Image2.Angle = 40", Do("show"));
+            Assert.Contains("Image2.Angle = 60", Do("show"));
         }
 
         [Fact]
@@ -143,10 +143,9 @@ namespace CustomLogic.Tests
         {
             Assert.Contains("Tunneling1_Enable = True", Do("tag bSimul=true", "open Simulation"));
             Assert.Contains("Tunneling1_Enable = False", Do("tag bSimul=false", "open Simulation"));
-            var tunnel = new SmartView.CustomLogic.Simulation();
-            Do("tag SiloSimul[2].RawDistance=1234", "tag SiloMultiSimul[0].Volume=7.5");
-            Assert.Equal(1234, tunnel.Tunneling1_ItemLeft2(tunnel.GetTagsTunneling1_ItemLeft2()));
-            Assert.Equal(7.5, tunnel.Tunneling1_ItemLeft14(tunnel.GetTagsTunneling1_ItemLeft14()));
+            string sources = Do("tag SiloSimul[2].RawDistance=1234", "tag SiloMultiSimul[0].Volume=7.5", "open Simulation");
+            Assert.Contains("Tunneling1_ItemLeft2 = 1234", sources);
+            Assert.Contains("Tunneling1_ItemLeft14 = 7.5", sources);
         }
     }
 }

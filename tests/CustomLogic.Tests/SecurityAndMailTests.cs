@@ -53,6 +53,7 @@ namespace CustomLogic.Tests
             string right = Do("set ComboBox1.SelectedText=op1", "set TextBox1.Text=abc", "click Button2_MouseUp", "show");
             Assert.Contains("Label3.Text = Login op1 successful", right);
             Assert.Contains("screen: close ScrTemplates\\ScrLoginTpl02", right);
+            Assert.Contains("closed ScrLoginTpl02", right);
             Assert.Equal(true, Tag("UPTMAINSCR"));
             Assert.Contains("Func____9636833f_9573_42a7_8772_42b98653c786 = Current user: op1", Do("open ScrLoginTpl02"));
 

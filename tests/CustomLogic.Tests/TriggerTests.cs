@@ -38,8 +38,8 @@ namespace CustomLogic.Tests
         [Fact]
         public void DisabledTriggerDoesNotRunButRunsDirectly()
         {
-            // newTrg_Enable is false: setting the tag it reads runs nothing.
-            Do("tag Second=42");
+            // newTrg_Enable is false: the scan does not run it.
+            Do("tag Second=42", "scan");
             Assert.Null(Tag("xInt2"));
             Assert.Contains("ran", Do("run Triggers.newTrg_Expression0"));
             Assert.Equal(42, Tag("xInt2"));
