@@ -146,7 +146,8 @@ namespace Graphics.Objects.ScriptObjects
             Changed?.Invoke(this, property);
         }
 
-        public string Text { get => Get<string>(nameof(Text)); set => Put(nameof(Text), value); }
+        /// <summary>An object's text; a text box starts empty.</summary>
+        public string Text { get => Get(nameof(Text), ""); set => Put(nameof(Text), value); }
         public bool IsVisible { get => Get(nameof(IsVisible), true); set => Put(nameof(IsVisible), value); }
         public bool IsEnabled { get => Get(nameof(IsEnabled), true); set => Put(nameof(IsEnabled), value); }
         public string FontColor { get => Get<string>(nameof(FontColor)); set => Put(nameof(FontColor), value); }

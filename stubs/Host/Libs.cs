@@ -37,7 +37,8 @@ namespace PHIFunctionLibrary.Libs
             return folder.EndsWith("/") ? folder : folder + "/";
         }
 
-        public static void Output(string text) => HostRecords.Add("output", text);
+        /// <summary>Outputs the text of any value (a date, a number) given.</summary>
+        public static void Output(object text) => HostRecords.Add("output", Convert.ToString(text, System.Globalization.CultureInfo.InvariantCulture));
 
         public static void Sleep(int milliseconds) => System.Threading.Thread.Sleep(milliseconds);
 

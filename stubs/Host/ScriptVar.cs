@@ -1,11 +1,12 @@
 // Stand-in of the host runtime's script variant (not the real host): holds a plain .NET value and
 // gives the conversions and operators that the project's code applies to it.
 using System;
+using System.Dynamic;
 using System.Globalization;
 
 namespace Kernel.Tag
 {
-    public sealed class ScriptVar
+    public sealed class ScriptVar : DynamicObject
     {
         public ScriptVar(object value) { Value = value is ScriptVar inner ? inner.Value : value; }
 
@@ -28,6 +29,13 @@ namespace Kernel.Tag
         /// <summary>A variant is taken as text wherever text is wanted.</summary>
         public static implicit operator string(ScriptVar value) => value?.ToString();
 
+        /// <summary>Where the code assigns a variant held as dynamic (a bool, an index), it converts to the type wanted, as the host's variant does.</summary>
+        public override bool TryConvert(ConvertBinder binder, out object result)
+        {
+            result = Convert.ChangeType(Value, binder.Type, CultureInfo.InvariantCulture);
+            return true;
+        }
+
         private bool IsNumber => Value is sbyte || Value is byte || Value is short || Value is ushort || Value is int || Value is uint
             || Value is long || Value is ulong || Value is float || Value is double || Value is decimal;
 
@@ -43,9 +51,10 @@ namespace Kernel.Tag
 
         private static object Narrow(long value) => value >= int.MinValue && value <= int.MaxValue ? (object)(int)value : value;
 
+        /// <summary>Text, or a null operand (added as empty), concatenates; numbers add.</summary>
         public static ScriptVar operator +(ScriptVar a, ScriptVar b)
         {
-            if (a.Value is string || b.Value is string || a.Value is null || b.Value is null) return new ScriptVar(a.ToString() + b.ToString());
+            if (a?.Value is string || b?.Value is string || a?.Value is null || b?.Value is null) return new ScriptVar(a?.ToString() + b?.ToString());
             return Arithmetic(a, b, (x, y) => x + y, (x, y) => x + y);
         }
 

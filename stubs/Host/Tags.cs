@@ -124,7 +124,11 @@ namespace Kernel.Tag
             get => value;
             set
             {
-                this.value = value is ScriptVar variant ? variant.Value : (object)value;
+                object written = value is ScriptVar variant ? variant.Value : (object)value;
+                // A tag keeps its type: text written to a number or Boolean tag is converted to it; text that doesn't convert fails, as the host refuses it.
+                if (written is string text && (this.value is bool || this.value is IConvertible && !(this.value is string) && !(this.value is DateTime) && !(this.value is char)))
+                    written = this.value is bool ? bool.Parse(text) : Convert.ChangeType(double.Parse(text, CultureInfo.InvariantCulture), this.value.GetType(), CultureInfo.InvariantCulture);
+                this.value = written;
                 TagStore.Written(this);
             }
         }

@@ -46,6 +46,7 @@ namespace CustomLogic.Tests
         {
             Recipe("Mayo", "listComponent[0].Name_=Oil\nlistComponent[0].Weight=20\n");
             Assert.Contains("Func____ea4bc281_ed22_453b_a88d_55e4adab2ac0 = \n", Do("tag RECIPENAMELISTTEXT=", "open Recipe").Replace("\r", ""));
+            Assert.Contains("ButtonSave.IsEnabled = False", Do("scan", "show"));
             Do("set RecipeNameTextBox.Text=Soup", "scan");
             Assert.Contains("ButtonLoad.IsEnabled = False", Do("show"));
 

@@ -44,7 +44,9 @@ namespace CustomLogic.Tests
         public void LoginChecksThePasswordClosesTheScreenAndLogoffSignsOut()
         {
             CreateUser("op1", "abc", "abc", "Operator");
-            Assert.Contains("ComboBox1.SelectedText = op1", Do("open ScrLoginTpl02", "show"));
+            string opened = Do("open ScrLoginTpl02", "show");
+            Assert.Contains("ComboBox1.SelectedText = op1", opened);
+            Assert.Contains("Func____9636833f_9573_42a7_8772_42b98653c786 = Current user: \n", opened.Replace("\r", ""));
             string wrong = Do("set TextBox1.Text=abd", "click Button2_MouseUp", "show");
             Assert.Contains("Label3.Text = Password incorrect", wrong);
             Assert.Contains("TextBox1.Text = \n", wrong.Replace("\r", ""));
@@ -85,6 +87,8 @@ namespace CustomLogic.Tests
             Do("open ScrCFRSetValueTpl01 tValue=SP1", "click Button9_MouseUp");
             Assert.Equal(new[] { "op1: Set Tag Value: Tag: SP1 - Old Value: low - New Value: high", "op1: Set Tag Value Aborted: Tag: SP1" }, SVSecurity.AuditTrail);
             Assert.Contains("TextBox1.Text = 42.5", Do("tag SP2=42.5", "open ScrCFRSetValueTpl01 tValue=SP2", "show"));
+            Do("set TextBox1.Text=40", "click Button2_MouseUp");
+            Assert.Equal(40.0, Tag("SP2"));
         }
 
         [Fact]

@@ -68,6 +68,19 @@ namespace CustomLogic.Tests
         }
 
         [Fact]
+        public void TagEditorLoadsANumericAndABooleanTag()
+        {
+            Do("tag Pump1.RetentiveValue=false", "tag Pump1.OpcAccess=1", "open ScrSetTagParametersTpl03 Tag=Pump1");
+            Assert.Equal("Pump1", Text("LBTagName"));
+            Assert.Equal(1, Obj("CmBOPC").SelectedIndex);
+            Assert.Equal("0", Text("Group2.Children[4]"));
+            Do("tag Valve1=true", "tag Valve1.InitialValue=false", "tag Valve1.RetentiveValue=false", "tag Valve1.OpcAccess=0", "open ScrSetTagParametersTpl03 Tag=Valve1");
+            Assert.Equal("Valve1", Text("LBTagName"));
+            Assert.True(Obj("Group11.Children[1]").IsChecked);
+            Assert.False(Obj("Group12.Children[1]").IsChecked);
+        }
+
+        [Fact]
         public void SimulationStartsForTheNameAfterTheServerPart()
         {
             Do("open ScrSetTagParametersTpl03 Tag=Srv/Pump1", "set Group1.Children[0].IsChecked=true", "click BTSimul_MouseUp");

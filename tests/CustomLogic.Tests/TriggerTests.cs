@@ -106,19 +106,24 @@ namespace CustomLogic.Tests
             Do("tag TagWord[4]=7", "tag Day=5", "tag Month=3", "tag Year=2024", "tag Time=08:15:00", "run Triggers.TrgGrafanaHist_Expression0");
             Assert.Equal(1L, Count("SELECT count(*) FROM HistTagWord WHERE Value = 7 AND TimeStamp = '2024-03-05 08:15:00'"));
             foreach (string member in new[] { "OEE", "Availability", "Performance", "Quality" })
-                Do($"tag VT_OEE[0].{member}=68", $"tag VT_OEE[0].{member};3=2024-03-05 08:00", $"tag VT_OEE[0].{member};4=192");
+                Do($"tag VT_OEE[0].{member}=68", $"tag VT_OEE[0].{member};3=2024-03-05T08:00", $"tag VT_OEE[0].{member};4=192");
             Do("run Triggers.TriggersOEE_Expression0");
-            Assert.Equal("2024-03-05 08:00", Tag("VT_Str[9]"));
-            Assert.Equal(2L, Count("SELECT count(*) FROM Table_Hist WHERE Tag_Name = 'Machine01SP.OEE' AND Tag_Value = 68 AND Tag_TS = '2024-03-05 08:00' AND Tag_Quality = 192"));
+            var time = new System.DateTime(2024, 3, 5, 8, 0, 0);
+            Assert.Equal(time, Tag("VT_Str[9]"));
+            Assert.Contains("output: 03/05/2024 08:00:00", HostRecords.Take());
+            Assert.Equal(2L, Count("SELECT count(*) FROM Table_Hist WHERE Tag_Name = 'Machine01SP.OEE' AND Tag_Value = 68 AND Tag_Quality = 192"));
+            Assert.Equal(time.ToString(), Scalar("SELECT max(Tag_TS) FROM Table_Hist WHERE Tag_Name = 'Machine01SP.OEE'"));
             Assert.Equal(8L, Count("SELECT count(*) FROM Table_Hist"));
         }
 
-        private static long Count(string sql)
+        private static long Count(string sql) => (long)Scalar(sql);
+
+        private static object Scalar(string sql)
         {
             using (var database = new Npgsql.NpgsqlConnection(SVDBConnection.ConnectionString))
             {
                 database.Open();
-                return (long)new Npgsql.NpgsqlCommand(sql, database).ExecuteScalar();
+                return new Npgsql.NpgsqlCommand(sql, database).ExecuteScalar();
             }
         }
     }
