@@ -145,7 +145,8 @@ namespace PHIFunctionLibrary.Libs
         /// <summary>Each group's header: storage ("File", or "Database" when a connection is given) and connection.</summary>
         public static Dictionary<string, List<string>> HistoryHeaders { get; } = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
 
-        public static List<string> GetAlarmHistoryTagsList(string group) => Group(group)?.Keys.ToList() ?? new List<string>();
+        /// <summary>The group's tags, each named as first written.</summary>
+        public static List<string> GetAlarmHistoryTagsList(string group) => Group(group)?.Keys.Select(TagStore.Spelling).ToList() ?? new List<string>();
 
         public static List<string> GetAlarmHistoryHeader(string group) =>
             Group(group) == null ? new List<string>() : HistoryHeaders.TryGetValue(group, out var header) ? header.ToList() : new List<string> { "File", "" };

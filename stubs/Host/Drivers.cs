@@ -1,5 +1,5 @@
-// Stand-in of the host runtime's drivers and engines (not the real host): driver groups live in memory (each also
-// leaves its "<name>.drv" file under <project>/Driver/<family>, where the screens list them; no PLC is reached),
+// Stand-in of the host runtime's drivers and engines (not the real host): driver groups live in memory and in their
+// "<name>.drv" files under <project>/Driver/<family>, where the screens list them (no PLC is reached),
 // with the tags' driver communication; the runtime engines, the application and the viewer are records only.
 using System;
 using System.Collections.Generic;
@@ -32,7 +32,26 @@ namespace PHIFunctionLibrary.Libs
         /// <summary>The driver groups, keyed "family/name".</summary>
         public static Dictionary<string, DriverGroup> Groups { get; } = new Dictionary<string, DriverGroup>(StringComparer.OrdinalIgnoreCase);
 
-        private static DriverGroup Find(string name, string family) => Groups.TryGetValue(family + "/" + name, out var group) ? group : null;
+        /// <summary>The group in memory, else read from its file (a "header" line a header slot, then a "tag" line a tag with its settings, tab-separated).</summary>
+        private static DriverGroup Find(string name, string family)
+        {
+            if (Groups.TryGetValue(family + "/" + name, out var group)) return group;
+            if (string.IsNullOrWhiteSpace(name) || !System.IO.File.Exists(File(name, family))) return null;
+            group = new DriverGroup { Name = name, Family = family, Header = new List<string>() };
+            foreach (string[] fields in System.IO.File.ReadAllLines(File(name, family)).Select(l => l.Split('\t')))
+                if (fields[0] == "header") group.Header.Add(fields[1]);
+                else if (fields[0] == "tag")
+                {
+                    group.TagNames.Add(fields[1]);
+                    group.Tags[TagStore.Normalize(fields[1])] = fields.Skip(2).ToList();
+                }
+            return Groups[family + "/" + name] = group;
+        }
+
+        /// <summary>Writes the group's file as Find reads it.</summary>
+        private static void Save(DriverGroup group) =>
+            System.IO.File.WriteAllLines(File(group.Name, group.Family), group.Header.Select(h => "header\t" + h)
+                .Concat(group.TagNames.Select(t => string.Join("\t", new[] { "tag", t }.Concat(group.Tags[TagStore.Normalize(t)])))));
 
         private static string[] Layout(DriverGroup group) => Layouts.TryGetValue(group.Family, out var layout) ? layout : new string[0];
 
@@ -48,7 +67,7 @@ namespace PHIFunctionLibrary.Libs
             Groups[family + "/" + name] = group;
             Set(group, layout, settings);
             Directory.CreateDirectory(Path.GetDirectoryName(File(name, family)));
-            System.IO.File.WriteAllLines(File(name, family), group.Header);
+            Save(group);
             HostRecords.Add("driver", family + " " + name + " created");
             return true;
         }
@@ -66,6 +85,7 @@ namespace PHIFunctionLibrary.Libs
             int at = 1 + Layout(group).Length + slot;
             group.Header[at] = on ? "true" : "false";
             if (value != null) group.Header[at + 1] = value;
+            Save(group);
             return true;
         }
 
@@ -81,6 +101,7 @@ namespace PHIFunctionLibrary.Libs
             var group = Find(name, family);
             if (group == null) return -1;
             Set(group, Layout(group), settings);
+            Save(group);
             return 0;
         }
 
@@ -107,6 +128,7 @@ namespace PHIFunctionLibrary.Libs
             if (group == null || string.IsNullOrWhiteSpace(tag) || Holder(tag) != null) return false;
             group.Tags[TagStore.Normalize(tag)] = settings.Values.ToList();
             group.TagNames.Add(tag);
+            Save(group);
             HostRecords.Add("driver", family + " " + name + ": " + tag + " " + string.Join(", ", settings.Select(s => s.Key + "=" + s.Value)));
             return true;
         }
@@ -116,12 +138,20 @@ namespace PHIFunctionLibrary.Libs
             var group = Find(name, family);
             if (group == null || !group.Tags.Remove(TagStore.Normalize(tag ?? ""))) return false;
             group.TagNames.RemoveAll(t => TagStore.Normalize(t) == TagStore.Normalize(tag));
+            Save(group);
             HostRecords.Add("driver", family + " " + name + ": " + tag + " removed");
             return true;
         }
 
-        /// <summary>The group through which a tag communicates, if any.</summary>
-        public static DriverGroup Holder(string tag) => Groups.Values.FirstOrDefault(g => g.Tags.ContainsKey(TagStore.Normalize(tag ?? "")));
+        /// <summary>The group through which a tag communicates, if any (the groups of the project's files read in first).</summary>
+        public static DriverGroup Holder(string tag)
+        {
+            string folder = SVApplications.ProjectPath() + "Driver";
+            if (Directory.Exists(folder))
+                foreach (string file in Directory.GetFiles(folder, "*.drv", SearchOption.AllDirectories))
+                    Find(Path.GetFileNameWithoutExtension(file), Path.GetFileName(Path.GetDirectoryName(file)));
+            return Groups.Values.FirstOrDefault(g => g.Tags.ContainsKey(TagStore.Normalize(tag ?? "")));
+        }
     }
 
     public static partial class SVTags

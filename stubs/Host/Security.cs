@@ -77,8 +77,9 @@ namespace PHIFunctionLibrary.Libs
             HostRecords.Add("audit", entry);
         }
 
+        /// <summary>An entry of the category with the user's comment, as the one- and two-argument forms add it.</summary>
         public static void AuditLog(string action, string category, string comment) =>
-            HostRecords.Add("audit", action + " | " + category + " | " + comment);
+            AuditLog(string.IsNullOrEmpty(comment) ? action : action + " - Comment: " + comment, category);
 
         /// <summary>The e-signature of an action: the signed-in user signs it; with no one signed in it is refused.</summary>
         public static bool ShowEsignWindow(string screen, string item)

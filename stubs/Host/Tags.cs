@@ -19,7 +19,7 @@ public static class PHIDomainTypes
 
 namespace Kernel.Tag
 {
-    public partial interface ITagProperty : ScreenRegistrationTag
+    public partial interface ITagProperty
     {
         dynamic ValueScript { get; set; }
     }
@@ -27,9 +27,8 @@ namespace Kernel.Tag
     /// <summary>A tag a logic unit registers for.</summary>
     public interface LogicalUnitTag : ITagProperty { }
 
-    /// <summary>A screen tag a screen registers for. The host's GetSubscribedProperty() gives one; the stand-in's
-    /// gives an ITagProperty, so this is a base of ITagProperty here.</summary>
-    public interface ScreenRegistrationTag { }
+    /// <summary>A screen tag a screen registers for: a tag property, as a screen tag's GetSubscribedProperty() gives it.</summary>
+    public interface ScreenRegistrationTag : ITagProperty { }
 
     public partial interface ITag
     {
@@ -109,7 +108,7 @@ namespace Kernel.Tag
     }
 
     /// <summary>One property of one tag. What is written is read back; a new tag holds null.</summary>
-    public class TagProperty : ITagProperty
+    public class TagProperty : ScreenRegistrationTag
     {
         private object value;
 
@@ -278,10 +277,10 @@ namespace Kernel.Tag
         public string _Name { get; }
 
         /// <summary>The bound tag's value property.</summary>
-        public ITagProperty GetSubscribedProperty() => ViewerTagManager.GetTagProperty(_Name, true);
+        public ScreenRegistrationTag GetSubscribedProperty() => (TagProperty)ViewerTagManager.GetTagProperty(_Name, true);
 
         /// <summary>Property N of the bound tag (0 the value).</summary>
-        public ITagProperty GetSubscribedProperty(int property) => ViewerTagManager.GetTagProperty(_Name + ";" + property, true);
+        public ScreenRegistrationTag GetSubscribedProperty(int property) => (TagProperty)ViewerTagManager.GetTagProperty(_Name + ";" + property, true);
 
         /// <summary>The bound tag's value; writing it writes the tag.</summary>
         public dynamic Value
@@ -342,16 +341,23 @@ namespace PHIFunctionLibrary.Libs
 
         public static object GetValue(string name) => TagStore.Value(name);
 
-        /// <summary>The names of the tags that hold a value and match a "Name" pattern ('*', '?'). The store has no
-        /// folders: "Tags" lists them all, "SystemTags" none. Names come back as first written.</summary>
+        /// <summary>The names of the tags that hold a value, match a "Name" pattern ('*', '?') and are of a "type" listed
+        /// (Boolean, Integer, Float, String, DateTime; any when none is). The store has no folders: "Tags" lists them all,
+        /// "SystemTags" none. Names come back as first written.</summary>
         public static List<string> Filter(string folder, Dictionary<string, List<string>> filter, bool unused)
         {
             if (!folder.Equals("Tags", StringComparison.OrdinalIgnoreCase)) return new List<string>();
             var patterns = filter.TryGetValue("Name", out var names) ? names : new List<string> { "*" };
-            return TagStore.Properties().Where(p => p.Property == 0 && p.ValueScript != null).Select(p => TagStore.Spelling(p.Path))
+            var types = filter.FirstOrDefault(f => f.Key.Equals("type", StringComparison.OrdinalIgnoreCase)).Value;
+            return TagStore.Properties().Where(p => p.Property == 0 && p.ValueScript != null && (types == null || types.Contains(TypeName((object)p.ValueScript), StringComparer.OrdinalIgnoreCase)))
+                .Select(p => TagStore.Spelling(p.Path))
                 .Where(n => patterns.Any(pattern => Regex.IsMatch(n, "^" + Regex.Escape(TagStore.Normalize(pattern)).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase)))
                 .OrderBy(n => n, StringComparer.Ordinal).ToList();
         }
+
+        /// <summary>The host's name of the type of a tag's value.</summary>
+        private static string TypeName(object value) => value is bool ? "Boolean" : value is string ? "String" : value is DateTime ? "DateTime"
+            : value is float || value is double || value is decimal ? "Float" : "Integer";
 
         private static object Initial(string type)
         {

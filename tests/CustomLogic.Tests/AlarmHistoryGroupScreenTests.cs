@@ -23,7 +23,7 @@ namespace CustomLogic.Tests
         [Fact]
         public void OpenListsTagsGroupsAndConnections()
         {
-            Assert.Equal(new[] { "Note", "Pump1.Run", "Tank1.Level" }, Obj("ComboBox3").ItemList);
+            Assert.Equal(new[] { "Pump1.Run", "Tank1.Level" }, Obj("ComboBox3").ItemList);
             Assert.Equal(new[] { "AlmHist1", "AlmHist2" }, Obj("ComboBox2").ItemList);
             Assert.Equal(new[] { SVDBConnection.ConnectionName }, Obj("CmbDB").ItemList);
             Assert.False(Obj("TextBox3").IsEnabled);
@@ -47,7 +47,8 @@ namespace CustomLogic.Tests
             Do("set CheckBox5.IsChecked=true", "set CheckBox8.IsChecked=true", "set CheckBox4.IsChecked=false", "set TextBox3.Text=100", "click Button5_MouseUp",
                 "click CmbTagList_SelectionChanged");
             Assert.Equal("ok", Text("Label10"));
-            Assert.Equal(new[] { "tank1.level" }, Obj("CmbTagList").ItemList);
+            Assert.Equal(new[] { "Tank1.Level" }, Obj("CmbTagList").ItemList);
+            Assert.Equal(0, Obj("CmbTagList").SelectedIndex);
             Assert.Equal(new[] { true, false, false, true, false }, new[] { "CheckBox1", "CheckBox2", "CheckBox3", "CheckBox12", "CheckBox13" }.Select(b => Obj(b).IsChecked));
             Assert.Equal("100", Text("TextBox2"));
             Do("set CheckBox16.IsChecked=true", "set CheckBox13.IsChecked=true", "click Button2_MouseUp");

@@ -83,13 +83,14 @@ namespace CustomLogic.Tests
             Do("set TBHostIP.Text=10.1.1.1,0,2", "set TBTimeout.Text=5000", "set CmBModel.SelectedIndex=3", "click Button7_MouseUp");
             Assert.Equal("ok", Text("Label6"));
             Assert.Equal("ok", Text("Label18"));
-            Do("set CBTrigger.IsChecked=false", "set TBHostIP.Text=x", "click CmBDriverName_SelectionChanged");
+            Assert.Contains("engine: Driver restarted", Do("click OnClose", "show"));
+            SVDrivers.Groups.Clear(); // a later run: the group is read back from its file
+            Do("open " + Screen, "set CmBDriverName.SelectedText=PLC1", "click CmBDriverName_SelectionChanged");
             Assert.True(Obj("CBTrigger").IsChecked);
             Assert.Equal("pump", Obj("CmBCBTrigger").SelectedText);
             Assert.False(Obj("CBTagChanged").IsChecked);
             Assert.Equal("10.1.1.1,0,2", Text("TBHostIP"));
             Assert.Equal("SLC500", Obj("CmBModel").SelectedText);
-            Assert.Contains("engine: Driver restarted", Do("click OnClose", "show"));
         }
 
         [Fact]

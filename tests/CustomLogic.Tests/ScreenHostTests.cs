@@ -30,6 +30,13 @@ namespace CustomLogic.Tests
         }
 
         [Fact]
+        public void AuxButtonTakesATagChangeThroughItsScreenRegistrationTags()
+        {
+            Do("tag Cap=Side", "open BtnOpenScreenAuxM Screen=Aux1 Text=Cap");
+            Assert.DoesNotContain("error", Do("tag Cap=Line 2"));
+        }
+
+        [Fact]
         public void CallOnTheOpenScreensClassReadsItsScreenTags()
         {
             Do("tag Power1=42", "open ChartPie01 Value1=Tags/Power1");

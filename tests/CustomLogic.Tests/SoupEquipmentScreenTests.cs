@@ -30,9 +30,12 @@ namespace CustomLogic.Tests
             Assert.Contains("Func____6ce67f76_9598_4b79_b96d_bf01d8a379bc = HOLD", Do("tag SoupLot.QualityStatus=HOLD", "tag ACKCOMMENT=seal checked", "open SoupDemo_Quality", "show"));
             Assert.Equal("", Do("click Button1_MouseUp", "show"));
 
+            PHIFunctionLibrary.Libs.SVSecurity.AddUser("qa1", "QA", "pw", "Quality");
+            PHIFunctionLibrary.Libs.SVSecurity.Login("qa1", "pw");
             string done = Do("set AlarmOnline1.TagNameSelected=SOUPLOT.QualityHold", "click Button1_MouseUp", "show");
             Assert.Contains("alarm: AlarmOnline1 acknowledged SOUPLOT.QualityHold", done);
-            Assert.Contains("audit: Predictive maintenance alarm acknowledged: SOUPLOT.QualityHold | Alarm acknowledgment | seal checked", done);
+            Assert.Equal(new[] { "qa1: Alarm acknowledgment: Predictive maintenance alarm acknowledged: SOUPLOT.QualityHold - Comment: seal checked" },
+                PHIFunctionLibrary.Libs.SVSecurity.AuditTrail);
             Assert.Contains("screen: AuditGrid1 refreshed", done);
             Assert.Contains("screen: AuditGrid1 refreshed", Do("click Button2_MouseUp", "show"));
         }
