@@ -1,5 +1,5 @@
 // Stand-in of the host runtime's recipes (not the real host): recipe files of plain "TAG=VALUE" lines that set
-// and save tags, and the recipe models, the files <project>Recipe/<model>.rcp (one "TAG=" line a tag), whose
+// and save the tags of the project's recipe definition (Recipes/<recipe>.rcp, shipped in CustomLogic.dll), and the recipe models, the files <project>Recipe/<model>.rcp (one "TAG=" line a tag), whose
 // values are saved to and loaded from value files (".rpf").
 using System;
 using System.Collections.Generic;
@@ -12,17 +12,28 @@ namespace PHIFunctionLibrary.Libs
 {
     public static partial class SVRecipe
     {
-        /// <summary>Sets the tags of a recipe file (".rcp" when the name has no extension): one "TAG=VALUE" a line, the stand-in's format.</summary>
+        /// <summary>Sets each tag of the recipe's definition from a recipe file (".rcp" when the name has no extension; one "TAG=VALUE"
+        /// a line, the stand-in's format); a tag that the file lacks is cleared to the definition's value.</summary>
         public static void Load(string recipe, string file)
         {
             string path = HostRecords.LocalPath(file);
-            foreach (string line in File.ReadAllLines(Path.HasExtension(path) ? path : path + ".rcp"))
-            {
-                int equals = line.IndexOf('=');
-                if (equals <= 0) continue;
-                ViewerTagManager.GetTagProperty(line.Substring(0, equals), true).ValueScript = Value(line.Substring(equals + 1));
-            }
+            var values = Lines(File.ReadAllLines(Path.HasExtension(path) ? path : path + ".rcp")).GroupBy(l => TagStore.Normalize(l.Key)).ToDictionary(g => g.Key, g => g.Last().Value);
+            foreach (var tag in Definition(recipe))
+                ViewerTagManager.GetTagProperty(tag.Key, true).ValueScript = Value(values.TryGetValue(TagStore.Normalize(tag.Key), out string value) ? value : tag.Value);
             HostRecords.Add("recipe", recipe + " loaded from " + file);
+        }
+
+        /// <summary>The "TAG=VALUE" lines of a recipe or definition file.</summary>
+        private static List<KeyValuePair<string, string>> Lines(IEnumerable<string> lines) =>
+            lines.Where(l => l.IndexOf('=') > 0).Select(l => new KeyValuePair<string, string>(l.Substring(0, l.IndexOf('=')).Trim(), l.Substring(l.IndexOf('=') + 1).TrimEnd('\r'))).ToList();
+
+        /// <summary>The recipe's definition: its tags, each with the value it is cleared to; the project's file Recipes/&lt;recipe&gt;.rcp.</summary>
+        private static List<KeyValuePair<string, string>> Definition(string recipe)
+        {
+            var project = AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "CustomLogic");
+            using (var stream = project.GetManifestResourceStream("Recipes/" + recipe + ".rcp") ?? throw new ArgumentException("no recipe definition " + recipe))
+            using (var reader = new StreamReader(stream))
+                return Lines(reader.ReadToEnd().Split('\n'));
         }
 
         /// <summary>true/false, an integer, a decimal number, else text.</summary>
@@ -35,17 +46,14 @@ namespace PHIFunctionLibrary.Libs
             return text;
         }
 
-        /// <summary>Writes the recipe's tags with their values to the file (".rcp" when the name has no extension), one "TAG=VALUE"
-        /// a line, as Load reads them. The recipe's definition is the project's, not in the repo: its tags are those its files in that folder hold.</summary>
+        /// <summary>Writes each tag of the recipe's definition with its value (the definition's where the tag holds none) to the file
+        /// (".rcp" when the name has no extension), one "TAG=VALUE" a line, as Load reads them.</summary>
         public static void Save(string recipe, string file)
         {
             string path = HostRecords.LocalPath(file);
             path = Path.HasExtension(path) ? path : path + ".rcp";
-            string folder = Path.GetDirectoryName(Path.GetFullPath(path));
-            Directory.CreateDirectory(folder);
-            var tags = Directory.GetFiles(folder, "*.rcp").OrderBy(f => f, System.StringComparer.Ordinal).SelectMany(File.ReadAllLines)
-                .Where(l => l.IndexOf('=') > 0).Select(l => l.Substring(0, l.IndexOf('='))).Distinct(System.StringComparer.OrdinalIgnoreCase).ToList();
-            File.WriteAllLines(path, tags.Select(t => t + "=" + System.Convert.ToString((object)ViewerTagManager.GetTagProperty(t, true).ValueScript, CultureInfo.InvariantCulture)));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            File.WriteAllLines(path, Definition(recipe).Select(t => t.Key + "=" + Convert.ToString((object)ViewerTagManager.GetTagProperty(t.Key, true).ValueScript ?? t.Value, CultureInfo.InvariantCulture)));
             HostRecords.Add("recipe", recipe + " saved to " + file);
         }
 

@@ -66,6 +66,19 @@ namespace CustomLogic.Tests
         }
 
         [Fact]
+        public void RecipeSavesEveryDefinedRowAndLoadClearsTheRowsItsFileLacks()
+        {
+            Do("open Recipe", "tag listComponent[1].Name_=Egg", "set RecipeNameTextBox.Text=A", "click ButtonSave_MouseUp");
+            string saved = File.ReadAllText(Path.Combine(Project, "RecipesFood", "A.rcp"));
+            Assert.Contains("listComponent[1].Name_=Egg", saved);
+            Assert.Contains("listInstructions[9].MixerTimer=0", saved);
+            Recipe("B", "listComponent[0].Name_=Oil\n");
+            Do("tag RECIPENAMELISTTEXT=B", "click ButtonLoad_MouseUp");
+            Assert.Equal("Oil", Tag("listComponent[0].Name_"));
+            Assert.Equal("", Tag("listComponent[1].Name_"));
+        }
+
+        [Fact]
         public void RecipeRefusesEmptyNamesAndNamesThatLeaveTheFolder()
         {
             Recipe("Mayo", "listComponent[0].Weight=20\n");
