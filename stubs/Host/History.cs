@@ -101,10 +101,15 @@ namespace PHIFunctionLibrary.Libs
             return removed;
         }
 
-        /// <summary>Writes the file: a header line, then no rows (the stand-in keeps no history samples); ';'-separated.</summary>
+        /// <summary>Writes the file, ';'-separated: the header line, then a row for each time within the range at which one of the
+        /// tags was written: the time, then each tag's last value kept at that time ("" before its first).</summary>
         public static void ExportTagsByTimestamp(string file, List<string> headers, List<string> tags, DateTime start, DateTime end, string unused1, string unused2, int mode)
         {
-            File.WriteAllText(HostRecords.LocalPath(file), string.Join(";", headers) + Environment.NewLine);
+            var kept = tags.Select(t => history.TryGetValue(((TagProperty)ViewerTagManager.GetTagProperty(t, true)).Key, out var values) ? values : new List<KeyValuePair<DateTime, object>>()).ToList();
+            var rows = kept.SelectMany(v => v).Select(v => v.Key).Where(t => t >= start && t <= end).Distinct().OrderBy(t => t)
+                .Select(time => time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + ";" + string.Join(";", kept.Select(values =>
+                    Convert.ToString(values.LastOrDefault(v => v.Key <= time).Value, CultureInfo.InvariantCulture))));
+            File.WriteAllLines(HostRecords.LocalPath(file), new[] { string.Join(";", headers) }.Concat(rows));
             HostRecords.Add("history", "exported " + string.Join(",", tags) + " " + start.ToString("s") + ".." + end.ToString("s") + " to " + file);
         }
 
