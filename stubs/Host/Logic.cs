@@ -90,8 +90,8 @@ namespace Kernel.Logic
         private static object Plain(object value) => value is ScriptVar variant ? variant.Value : value;
 
         /// <summary>Runs the unit when its gates are true (a request passes the Enable gate alone: the Condition is
-        /// what starts it on the scan); says whether it ran. A trigger unit's X_ExpressionN that no X_TriggerN starts is
-        /// gated on the scan by X_Enable and X_ConditionN, and run directly otherwise. A gate or unit that throws is reported.</summary>
+        /// what starts it on the scan); says whether it ran. A trigger unit's X_ExpressionN that no X_TriggerN starts runs on the
+        /// scan only when its X_Enable is there and true and X_ConditionN (where it exists) is true, and directly otherwise. A gate or unit that throws is reported.</summary>
         public static bool Run(MethodInfo unit, bool request = false, bool scan = false)
         {
             var target = Instance(unit.DeclaringType);
@@ -99,7 +99,8 @@ namespace Kernel.Logic
             bool ran = false, rule = unit.GetParameters().Length == 2;
             try
             {
-                if (expression.Success ? scan && (!Gate(target, expression.Groups[1].Value + "_Enable") || !Gate(target, expression.Groups[1].Value + "_Condition" + expression.Groups[2].Value))
+                if (expression.Success ? scan && (target.GetType().GetMethod(expression.Groups[1].Value + "_Enable") == null
+                        || !Gate(target, expression.Groups[1].Value + "_Enable") || !Gate(target, expression.Groups[1].Value + "_Condition" + expression.Groups[2].Value))
                     : !rule && (!Gate(target, unit.Name + "_Enable") || !request && !Gate(target, unit.Name + "_Condition"))) return false;
                 ran = true;
                 unit.Invoke(target, rule ? new object[] { null, new LogicalUnit(unit.Name) } : new object[] { new LogicalUnit(unit.Name) });

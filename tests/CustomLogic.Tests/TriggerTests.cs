@@ -41,6 +41,7 @@ namespace CustomLogic.Tests
             // newTrg_Enable is false: the scan does not run it.
             Do("tag Second=42", "scan");
             Assert.Null(Tag("xInt2"));
+            Assert.Null(Tag("dgu.Alarm")); // DGU_ChangeTagAlarmDGU has no Enable: the scan never flips the alarm
             Assert.Contains("ran", Do("run Triggers.newTrg_Expression0"));
             Assert.Equal(42, Tag("xInt2"));
         }
