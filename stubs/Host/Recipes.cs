@@ -1,6 +1,7 @@
 // Stand-in of the host runtime's recipes (not the real host): recipe files of plain "TAG=VALUE" lines that set
-// and save the tags of the project's recipe definition (Recipes/<recipe>.rcp, shipped in CustomLogic.dll), and the recipe models, the files <project>Recipe/<model>.rcp (one "TAG=" line a tag), whose
-// values are saved to and loaded from value files (".rpf").
+// and save the tags of the project's recipe definition (Recipes/<recipe>.rcp, shipped in CustomLogic.dll), and
+// the recipe models, the files <project>Recipe/<model>.rcp (one "TAG=" line a tag), whose values are saved to and
+// loaded from value files (".rpf").
 using System;
 using System.Collections.Generic;
 using System.Globalization;
