@@ -28,7 +28,13 @@ namespace SmartView
                     cnt++;
                 }
 
-                objMethodInfo = objType.GetMethod(methodName, parameterTypes);
+                if (Array.IndexOf(parameterTypes, null) >= 0)
+                {
+                    object binderState;
+                    objMethodInfo = (MethodInfo)Type.DefaultBinder.BindToMethod(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static, Array.FindAll(objType.GetMethods(), m => m.Name == methodName), ref parameterForTheMethod, null, null, null, out binderState);
+                }
+                else
+                    objMethodInfo = objType.GetMethod(methodName, parameterTypes);
                 objInstance = objType.GetConstructor(Type.EmptyTypes).Invoke(null);
                 objReturn = objMethodInfo.Invoke(objInstance, parameterForTheMethod);
             }
