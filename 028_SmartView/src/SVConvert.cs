@@ -128,6 +128,11 @@ namespace SmartView
 
             fVal = SVMath.Abs(fVal);
 
+            if (fVal < 1)
+            {
+                return ToUintS5Fraction(fVal, orgVal.IndexOf('-') == 0);
+            }
+
             int dotPos = sfVal.IndexOf(",");
 
             uint integerfVal = (uint)(int)Math.Floor(Math.Log(fVal, 2));
@@ -196,6 +201,30 @@ namespace SmartView
             }
 
             return Convert.ToUInt32(pSum);
+        }
+
+        private static uint ToUintS5Fraction(float fVal, bool negative)
+        {
+            bool[] val = new bool[32];
+            int exp = (int)Math.Floor(Math.Log(fVal, 2)) + 1;
+            uint frac = (uint)((fVal / Math.Pow(2, exp) - 0.5) / Math.Pow(2, -23));
+            for (int cont = 0; cont < 22; cont++)
+            {
+                val[cont] = IsBitSet(frac, cont);
+            }
+            val[22] = !negative;
+            val[23] = negative;
+            for (int cont = 24; cont < 31; cont++)
+            {
+                val[cont] = IsBitSet((uint)(-exp), cont - 24);
+            }
+            val[31] = exp < 0;
+            int pSum = 0;
+            for (int cont = 31; cont >= 0; cont--)
+            {
+                pSum = SetBit(pSum, val[cont], cont);
+            }
+            return unchecked((uint)pSum);
         }
 
         public static DateTime ToDateTime(long ticks)
