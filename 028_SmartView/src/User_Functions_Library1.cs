@@ -63,7 +63,7 @@ namespace SmartView
         /// <param name="path">path to the external program</param>
         public static void Run(string path)
         {
-            System.Diagnostics.Process.Start(path);
+            using (System.Diagnostics.Process.Start(path)) { }
         }
 
         /// <summary>
