@@ -478,7 +478,7 @@ namespace SmartView.CustomLogic
 
         public void Button2_MouseUp(ILogicalUnit sender)
         {
-            if (SVApplications.SendEmail("demo.sender@mail.example", "<SMTP_PASSWORD>", "QUAMELIN SVDemo",TextBox1.Text, TextBox2.Text, TextBox3.Text, "smtp.gmail.com", 587))
+            if (SVApplications.SendEmail(Environment.GetEnvironmentVariable("SV_SMTP_USER") ?? "demo.sender@mail.example", Environment.GetEnvironmentVariable("SV_SMTP_PASSWORD") ?? "<SMTP_PASSWORD>", "QUAMELIN SVDemo",TextBox1.Text, TextBox2.Text, TextBox3.Text, "smtp.gmail.com", 587))
             {
                 Label4.Text = "E-mail sent successfully";
             }
