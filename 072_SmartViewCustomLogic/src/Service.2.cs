@@ -579,6 +579,12 @@ namespace SmartView.CustomLogic
             try
             {
                 array[0] = (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("ScrNames", 20, 18879))[i])).GetProperty(0);
+            }
+            catch (Exception e)
+            {
+            }
+            try
+            {
                 (array[1]) = (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("ScrAuxNames", 21, 18879))[i])).GetProperty(0);
             }
             catch (Exception e)
@@ -702,9 +708,10 @@ namespace SmartView.CustomLogic
             SVApplications.Output("proj_path: " + proj_path);
             SVApplications.Output("path: " + path_dir);
             SVApplications.Output("Scr Resolution: " + ((ITag)TagManager.GetFolder("Reserved/Tags").Get("ScreenResolution", 3, 18879)).GetProperty(0).ValueScript);
-            if (!IsInsideFolder(proj_path + "Graphics\\ScrDashboards", proj_path + "Graphics\\ScrDashboards\\" + path_dir))
+            if (!IsInsideFolder(proj_path + "Graphics\\ScrDashboards", proj_path + "Graphics\\ScrDashboards\\" + path_dir)
+                || !IsInsideFolder(proj_path + "Graphics\\ScrDashboardsTemplates", proj_path + "Graphics\\ScrDashboardsTemplates\\" + ((ITag)TagManager.GetFolder("Reserved/Tags").Get("ScreenResolution", 3, 18879)).GetProperty(0).ValueScript))
             {
-                SVApplications.Output("screen name outside ScrDashboards: " + path_dir);
+                SVApplications.Output("screen name or resolution outside project folders: " + path_dir);
                 ((ITag)TagManager.GetFolder("Reserved/Tags").Get("path_dir", 19, 18879)).GetProperty(0).ValueScript = "";
                 return;
             }
