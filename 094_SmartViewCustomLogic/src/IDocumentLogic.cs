@@ -772,6 +772,8 @@ namespace SmartView.CustomLogic
 
             // Same build as the first run, but here the current picker selections are read instead
             // of the defaults. The start is not checked to be before the end.
+            if (NetControl1.SelectedDate == null || NetControl2.SelectedDate == null)
+                return;
             DateTime startDate = Convert.ToDateTime(NetControl1.SelectedDate.ToString());
             DateTime endDate = Convert.ToDateTime(NetControl2.SelectedDate.ToString());
 
