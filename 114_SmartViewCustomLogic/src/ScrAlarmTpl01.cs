@@ -1337,8 +1337,13 @@ namespace SmartView.CustomLogic
 		public void Button3_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			double SetPoint = double.Parse(TextBox2.Text);
-			int Time = int.Parse(TextBox3.Text);
+			double SetPoint;
+			int Time;
+			if (!double.TryParse(TextBox2.Text, out SetPoint) || !int.TryParse(TextBox3.Text, out Time))
+			{
+				Label4.Text = "Invalid LoLo setpoint or delay";
+				return;
+			}
 			if (CheckBox2.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableLoLo(AlarmName, SetPoint, TextBox1.Text ,Time);
@@ -1374,8 +1379,13 @@ namespace SmartView.CustomLogic
 		public void Button4_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			double SetPoint = double.Parse(TextBox8.Text);
-			int Time = int.Parse(TextBox9.Text);
+			double SetPoint;
+			int Time;
+			if (!double.TryParse(TextBox8.Text, out SetPoint) || !int.TryParse(TextBox9.Text, out Time))
+			{
+				Label4.Text = "Invalid Hi setpoint or delay";
+				return;
+			}
 			if (CheckBox3.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableHi(AlarmName, SetPoint, TextBox7.Text, Time);
@@ -1411,8 +1421,13 @@ namespace SmartView.CustomLogic
 		public void Button5_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			double SetPoint = double.Parse(TextBox11.Text);
-			int Time = int.Parse(TextBox12.Text);
+			double SetPoint;
+			int Time;
+			if (!double.TryParse(TextBox11.Text, out SetPoint) || !int.TryParse(TextBox12.Text, out Time))
+			{
+				Label4.Text = "Invalid HiHi setpoint or delay";
+				return;
+			}
 			if (CheckBox4.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableHiHi(AlarmName, SetPoint, TextBox10.Text, Time);
@@ -1449,8 +1464,13 @@ namespace SmartView.CustomLogic
         public void Button2_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			double SetPoint = double.Parse(TextBox4.Text);
-			int Time= int.Parse(TextBox6.Text);
+			double SetPoint;
+			int Time;
+			if (!double.TryParse(TextBox4.Text, out SetPoint) || !int.TryParse(TextBox6.Text, out Time))
+			{
+				Label4.Text = "Invalid Lo setpoint or delay";
+				return;
+			}
 			if (CheckBox1.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableLo(AlarmName, SetPoint, TextBox5.Text, Time);
@@ -1522,9 +1542,14 @@ namespace SmartView.CustomLogic
         public void Button6_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			double SetPoint = double.Parse(TextBox14.Text);
-			int Time = int.Parse(TextBox16.Text);
-			int TimeTol= int.Parse(TextBox15.Text);
+			double SetPoint;
+			int Time;
+			int TimeTol;
+			if (!double.TryParse(TextBox14.Text, out SetPoint) || !int.TryParse(TextBox16.Text, out Time) || !int.TryParse(TextBox15.Text, out TimeTol))
+			{
+				Label4.Text = "Invalid Deviation setpoint, delay or tolerance";
+				return;
+			}
 			if (CheckBox5.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableDeviation(AlarmName, SetPoint, Time, TextBox13.Text, TimeTol);
@@ -1560,9 +1585,14 @@ namespace SmartView.CustomLogic
         public void Button7_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			double SetPoint = double.Parse(TextBox18.Text);
-			int Time = int.Parse(TextBox20.Text);
-			int TimeTol = int.Parse(TextBox19.Text);
+			double SetPoint;
+			int Time;
+			int TimeTol;
+			if (!double.TryParse(TextBox18.Text, out SetPoint) || !int.TryParse(TextBox20.Text, out Time) || !int.TryParse(TextBox19.Text, out TimeTol))
+			{
+				Label4.Text = "Invalid Freeze setpoint, delay or tolerance";
+				return;
+			}
 			if (CheckBox6.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableFreeze(AlarmName, SetPoint, Time, TextBox17.Text, TimeTol);
@@ -1598,8 +1628,13 @@ namespace SmartView.CustomLogic
         public void Button8_MouseUp(Kernel.Logic.ILogicalUnit sender)
 		{
 			string AlarmName = (string)tagAlarm.GetMember(".Name").Value;
-			int Time = int.Parse(TextBox22.Text);
-			int TimeTol = int.Parse(TextBox23.Text);
+			int Time;
+			int TimeTol;
+			if (!int.TryParse(TextBox22.Text, out Time) || !int.TryParse(TextBox23.Text, out TimeTol))
+			{
+				Label4.Text = "Invalid WatchDog delay or tolerance";
+				return;
+			}
 			if (CheckBox7.IsChecked == true)
 			{
 				PHIFunctionLibrary.Libs.SVAlarms.EnableWatchDog(AlarmName, Time, TextBox21.Text, TimeTol);
