@@ -801,8 +801,15 @@ namespace SmartView.CustomLogic
                 lCfg.Add(6);
             }
 
+            int iDelay;
+            if (!int.TryParse(TextBox3.Text, out iDelay))
+            {
+                Label10.Text = "*";
+                return;
+            }
+
             SVAlarms.RemoveTags(ComboBox2.SelectedText, ComboBox3.SelectedText);
-            bool ret = SVAlarms.UpdateTags(ComboBox2.SelectedText, ComboBox3.SelectedText, lCfg, CheckBox4.IsChecked, Convert.ToInt32(TextBox3.Text));
+            bool ret = SVAlarms.UpdateTags(ComboBox2.SelectedText, ComboBox3.SelectedText, lCfg, CheckBox4.IsChecked, iDelay);
 
             SVApplications.Output("Add Alarm Tag History: " + ComboBox3.SelectedText + " ret: " + ret.ToString());
             if (ret)
@@ -1039,8 +1046,15 @@ namespace SmartView.CustomLogic
                 lCfg.Add(6);
             }
 
+            int iDelay;
+            if (!int.TryParse(TextBox2.Text, out iDelay))
+            {
+                Label4.Text = "*";
+                return;
+            }
+
             SVAlarms.RemoveTags(ComboBox2.SelectedText, CmbTagList.SelectedText);
-            bool ret = SVAlarms.UpdateTags(ComboBox2.SelectedText, CmbTagList.SelectedText, lCfg, CheckBox16.IsChecked, Convert.ToInt32(TextBox2.Text));
+            bool ret = SVAlarms.UpdateTags(ComboBox2.SelectedText, CmbTagList.SelectedText, lCfg, CheckBox16.IsChecked, iDelay);
             SVApplications.Output("Add Alarm Tag History: " + CmbTagList.SelectedText + " ret: " + ret.ToString());
             if (ret)
             {
