@@ -923,7 +923,8 @@ namespace SmartView.CustomLogic
 					CmBDriverName.InsertItem(ss.Substring(0, pos));
 				}
 			}
-			ret = SVDrivers.SetRefreshTimeOnRead(TBDriverName.Text, LbDriverName.Text, CBRefreshTime.IsChecked, Convert.ToInt32(TBRefreshTime.Text));
+			int refreshTime;
+			ret = int.TryParse(TBRefreshTime.Text, out refreshTime) && SVDrivers.SetRefreshTimeOnRead(TBDriverName.Text, LbDriverName.Text, CBRefreshTime.IsChecked, refreshTime);
 			SVApplications.Output("Updating TwinCat-ADS Driver: (Read Refresh Time): " + CBRefreshTime.IsChecked.ToString() + " ret: " + ret.ToString());
 			if (ret == true)
 			{
@@ -1027,7 +1028,8 @@ namespace SmartView.CustomLogic
 			{
 				Label4.Text = "*";
 			}
-			ret = SVDrivers.SetRefreshTimeOnRead(CmBDriverName.SelectedText, LbDriverName.Text, CBRefreshTime.IsChecked, Convert.ToInt32(TBRefreshTime.Text));
+			int refreshTime;
+			ret = int.TryParse(TBRefreshTime.Text, out refreshTime) && SVDrivers.SetRefreshTimeOnRead(CmBDriverName.SelectedText, LbDriverName.Text, CBRefreshTime.IsChecked, refreshTime);
 			SVApplications.Output("Updating TwinCat-ADS Driver: (Read Refresh Time): " + CBRefreshTime.IsChecked.ToString() + " ret: " + ret.ToString());
 			if (ret == true)
 			{
