@@ -653,6 +653,7 @@ namespace SmartView.CustomLogic
         public void Button3_MouseUp(ILogicalUnit sender)
         {
             PHIFunctionLibrary.Libs.SVTags.RemoveDynamicTag("Email", this.ComboBox1.SelectedIndex);
+            ComboBox1.RemoveSelectedItem();
         }
 
         /// <summary>
