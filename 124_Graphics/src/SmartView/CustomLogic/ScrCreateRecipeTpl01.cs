@@ -711,6 +711,7 @@ IButton Button1 {
 						LbRemoveTagRecipeModel.Text = "ok";
 
 						NetControl1.Items.Clear();
+						CmBRecipeTags.RemoveAllItems();
 						SVApplications.Sleep(100);
 
 						string val = "";
@@ -733,6 +734,7 @@ IButton Button1 {
 						if (lstRecipeTags.Count > 0)
 						{
 							NetControl1.SelectedIndex = (0);
+							CmBRecipeTags.SelectedIndex = (0);
 						}
 					}
 					else
@@ -816,6 +818,7 @@ IButton Button1 {
 
 				List<string> lstRecipeTags = SVRecipe.GetRecipeTags(CmBRecipeModel.SelectedText);
 				NetControl1.Items.Clear();
+				CmBRecipeTags.RemoveAllItems();
 				SVApplications.Sleep(100);
 
 				string val = "";
@@ -838,6 +841,7 @@ IButton Button1 {
 				if (lstRecipeTags.Count > 0)
 				{
 					NetControl1.SelectedIndex = (0);
+					CmBRecipeTags.SelectedIndex = (0);
 				}
 
 			}
@@ -1004,6 +1008,7 @@ IButton Button1 {
 
                 List<string> lstRecipeTags = SVRecipe.GetRecipeTags(CmBRecipeModel.SelectedText);
 				NetControl1.Items.Clear();
+				CmBRecipeTags.RemoveAllItems();
 
 				string val="";
 				foreach (string tag in lstRecipeTags)
@@ -1020,6 +1025,7 @@ IButton Button1 {
 					string et = SVTags.GetValue(tag).GetType().ToString();
 					NetControl1.Items.Add(tag + ":    " + val);
 				}
+				CmBRecipeTags.SelectedIndex = (0);
 
 
 			}
