@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace SmartView
 {
@@ -15,18 +16,18 @@ namespace SmartView
                                         bool valve1, float coolingPower, float heatingPower,
                                         float sourceWaterTemperature, float coldWaterTemperature, float hotWaterTemperature){
             string csvRecord = "";
-            // The timestamp and the numbers use current-culture formatting, and no field is quoted
-            // or escaped.
+            // The timestamp and the integers use current-culture formatting, the floats use the invariant
+            // culture, and no field is quoted or escaped.
             csvRecord = DateTime.Now.ToString() + ","
                         + sourceTank.ToString() + ","
                         + coolTank.ToString() + ","
                         + hotTank.ToString() + ","
                         + valve1.ToString() + ","
-                        + coolingPower.ToString() + ","
-                        + heatingPower.ToString() + ","
-                        + sourceWaterTemperature.ToString() + ","
-                        + coldWaterTemperature.ToString() + ","
-                        + hotWaterTemperature.ToString();
+                        + coolingPower.ToString(CultureInfo.InvariantCulture) + ","
+                        + heatingPower.ToString(CultureInfo.InvariantCulture) + ","
+                        + sourceWaterTemperature.ToString(CultureInfo.InvariantCulture) + ","
+                        + coldWaterTemperature.ToString(CultureInfo.InvariantCulture) + ","
+                        + hotWaterTemperature.ToString(CultureInfo.InvariantCulture);
 
 
             return csvRecord;
