@@ -60,7 +60,7 @@ namespace SmartView
             
             if (timeChange != 0.0)
             {
-                dout = kd * (pv - lastPV) / timeChange;
+                dout = -kd * (pv - lastPV) / timeChange;
             }
             
             double[] retVals = new double[3];
