@@ -38,11 +38,11 @@ namespace SmartView
         {
             if(val)
             {
-                SVApplications.SendEmail("alarm.sender@mail.example", "<EMAIL_PASSWORD>", "QUAMELIN Email Sender", recipient, "Alarm " + tagName + " Active", "Alarm is active", "smtp.gmail.com", 587);
+                SVApplications.SendEmail(Environment.GetEnvironmentVariable("SV_SMTP_USER") ?? "alarm.sender@mail.example", Environment.GetEnvironmentVariable("SV_SMTP_PASSWORD") ?? "<EMAIL_PASSWORD>", "QUAMELIN Email Sender", recipient, "Alarm " + tagName + " Active", "Alarm is active", "smtp.gmail.com", 587);
             }
             else
             {
-                SVApplications.SendEmail("alarm.sender@mail.example", "<EMAIL_PASSWORD>", "QUAMELIN Email Sender", recipient, "Alarm " + tagName + " has returned", "Alarm is not active", "smtp.gmail.com", 587);
+                SVApplications.SendEmail(Environment.GetEnvironmentVariable("SV_SMTP_USER") ?? "alarm.sender@mail.example", Environment.GetEnvironmentVariable("SV_SMTP_PASSWORD") ?? "<EMAIL_PASSWORD>", "QUAMELIN Email Sender", recipient, "Alarm " + tagName + " has returned", "Alarm is not active", "smtp.gmail.com", 587);
             }
         }
 
