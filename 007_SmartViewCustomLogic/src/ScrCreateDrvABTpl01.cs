@@ -1168,7 +1168,8 @@ namespace SmartView.CustomLogic
             // The option setters run after creation and address the driver by the typed name, so
             // they succeed only if Create produced the file. Each one writes its own status label:
             // "ok" on success, "*" on failure.
-            ret = SVDrivers.SetRefreshTimeOnRead(TBDriverName.Text, "Allen-Bradley", CBRefreshTime.IsChecked, Convert.ToInt32(TBRefreshTime.Text));
+            int refreshTime;
+            ret = int.TryParse(TBRefreshTime.Text, out refreshTime) && SVDrivers.SetRefreshTimeOnRead(TBDriverName.Text, "Allen-Bradley", CBRefreshTime.IsChecked, refreshTime);
           SVApplications.Output("Updating Allen-Bradley Driver: (Read Refresh Time): " + CBRefreshTime.IsChecked.ToString() + " ret: " + ret);
             if (ret) Label5.Text = "ok";
             else Label5.Text = "*";
@@ -1226,7 +1227,7 @@ namespace SmartView.CustomLogic
             {
                 CBRefreshTime.IsChecked = false; 
                 // With refresh off, the box falls back to the same 1000 default set on open, so
-                // Convert.ToInt32 in the save handlers still receives a number.
+                // the save handlers still receive a number.
                 TBRefreshTime.Text = "1000";
             }
 
@@ -1269,8 +1270,9 @@ namespace SmartView.CustomLogic
             if (ret) Label4.Text = "ok";
             else Label4.Text = "*";
 
-            ret = SVDrivers.SetRefreshTimeOnRead(
-                CmBDriverName.SelectedText, "Allen-Bradley",                 CBRefreshTime.IsChecked, Convert.ToInt32(TBRefreshTime.Text));
+            int refreshTime;
+            ret = int.TryParse(TBRefreshTime.Text, out refreshTime) && SVDrivers.SetRefreshTimeOnRead(
+                CmBDriverName.SelectedText, "Allen-Bradley",                 CBRefreshTime.IsChecked, refreshTime);
                 SVApplications.Output("Updating Allen-Bradley Driver: (Read Refresh Time): " + CBRefreshTime.IsChecked.ToString() + " ret: " + ret);
             if (ret) Label5.Text = "ok";
             else Label5.Text = "*";
