@@ -1214,10 +1214,10 @@ namespace SmartView.CustomLogic
                 }
             }
 
-            // Convert.ToInt32 throws FormatException on a non-numeric refresh time and
-            // OverflowException on values outside the Int32 range. Nothing here catches it, so the
-            // remaining settings are skipped.
-            res = PHIFunctionLibrary.Libs.SVDrivers.SetRefreshTimeOnRead(TBDriverName.Text, driverProtocolType, CBRefreshTime.IsChecked, Convert.ToInt32(TBRefreshTime.Text));
+            // A refresh time that is not an Int32 marks this setting failed, and the remaining
+            // settings are still applied.
+            int refreshTime;
+            res = int.TryParse(TBRefreshTime.Text, out refreshTime) && PHIFunctionLibrary.Libs.SVDrivers.SetRefreshTimeOnRead(TBDriverName.Text, driverProtocolType, CBRefreshTime.IsChecked, refreshTime);
             PHIFunctionLibrary.Libs.SVApplications.Output(
                 "Updating " + driverProtocolType + " Driver: (Read Refresh Time): " + CBRefreshTime.IsChecked.ToString() + " ret: " + res.ToString()
                 );
@@ -1348,8 +1348,9 @@ namespace SmartView.CustomLogic
                 Label4.Text = "*";
 
             // The refresh time is parsed even when refresh-on-read is unchecked, so a non-numeric
-            // value throws here after the trigger and write settings were already saved.
-            res = PHIFunctionLibrary.Libs.SVDrivers.SetRefreshTimeOnRead(CmBDriverName.SelectedText, driverProtocolType, CBRefreshTime.IsChecked, Convert.ToInt32(TBRefreshTime.Text));
+            // value marks this setting failed.
+            int refreshTime;
+            res = int.TryParse(TBRefreshTime.Text, out refreshTime) && PHIFunctionLibrary.Libs.SVDrivers.SetRefreshTimeOnRead(CmBDriverName.SelectedText, driverProtocolType, CBRefreshTime.IsChecked, refreshTime);
             PHIFunctionLibrary.Libs.SVApplications.Output(
                 "Updating " + driverProtocolType + " Driver: (Read Refresh Time): " + CBRefreshTime.IsChecked.ToString() + " ret: " + res.ToString()
             );
