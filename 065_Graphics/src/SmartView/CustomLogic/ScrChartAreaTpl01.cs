@@ -539,6 +539,8 @@ namespace SmartView.CustomLogic
 		//generated code
 		public void Button4_MouseUp(ILogicalUnit sender)
 		{
+			if (NetControl1.SelectedDate == null || NetControl2.SelectedDate == null)
+				return;
 			DateTime dateTime = Convert.ToDateTime(NetControl1.SelectedDate.ToString());
 			DateTime dateTime2 = Convert.ToDateTime(NetControl2.SelectedDate.ToString());
 			dateTime = dateTime.AddHours(-dateTime.Hour);
