@@ -504,8 +504,9 @@ namespace SmartView.CustomLogic
         }
         public void Button2_MouseUp(ILogicalUnit sender)
         {
-            // SelectedDate is nullable; with no date picked, ToString gives an empty string and
-            // Convert.ToDateTime throws.
+            // SelectedDate is nullable; with no date picked, nothing is done.
+            if (NetControl1.SelectedDate == null || NetControl2.SelectedDate == null)
+                return;
             DateTime dt1 = Convert.ToDateTime(NetControl1.SelectedDate.ToString());
             DateTime dt2 = Convert.ToDateTime(NetControl2.SelectedDate.ToString());
 
