@@ -436,6 +436,8 @@ namespace SmartView.CustomLogic
             DateTime Date2;
 
             // The picker value is round-tripped through its string form to get a DateTime.
+            if (NetControl1.SelectedDate == null || NetControl2.SelectedDate == null)
+                return;
             Date = Convert.ToDateTime(NetControl1.SelectedDate.ToString());
             Date2 = Convert.ToDateTime(NetControl2.SelectedDate.ToString());
 
@@ -670,6 +672,8 @@ namespace SmartView.CustomLogic
 
             // The range is built exactly as in Button1_MouseUp. For example, combos 0 and 0 give
             // midnight of the picked day.
+            if (NetControl1.SelectedDate == null || NetControl2.SelectedDate == null)
+                return;
             Date = Convert.ToDateTime(NetControl1.SelectedDate.ToString());
             Date2 = Convert.ToDateTime(NetControl2.SelectedDate.ToString());
 
