@@ -3152,11 +3152,16 @@ if ( SVTagsUF.IsBoolean(parameters))
 
 			// The tag is removed from the group before being added again, so UpdateTags starts
 			// from an empty entry and unticked levels do not stay behind. The result of the
-			// removal is ignored because the tag may not be in the group yet.
+			// removal is ignored because the tag may not be in the group yet. A delay that is not
+			// an integer leaves the group as it was.
+			int delay;
+			if (!int.TryParse(TextBox3.Text, out delay))
+			{
+				Label10.Text = "*";
+				return;
+			}
 			PHIFunctionLibrary.Libs.SVAlarms.RemoveTags(ComboBox4.SelectedText, nameTag);
-			// TextBox3 must hold an integer, or Convert.ToInt32 throws before the alarm is
-			// written.
-			bool updated = PHIFunctionLibrary.Libs.SVAlarms.UpdateTags(ComboBox4.SelectedText, nameTag, levels, CheckBox4.IsChecked, Convert.ToInt32(TextBox3.Text));
+			bool updated = PHIFunctionLibrary.Libs.SVAlarms.UpdateTags(ComboBox4.SelectedText, nameTag, levels, CheckBox4.IsChecked, delay);
 			PHIFunctionLibrary.Libs.SVApplications.Output("Add Alarm Tag History: " + nameTag + " ret: " + updated.ToString());
 
 			if (updated)
