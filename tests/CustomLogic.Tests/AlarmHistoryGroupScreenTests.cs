@@ -53,6 +53,9 @@ namespace CustomLogic.Tests
             Assert.Equal("100", Text("TextBox2"));
             Do("set CheckBox16.IsChecked=true", "set CheckBox13.IsChecked=true", "click Button2_MouseUp");
             Assert.Equal(new[] { "True", "100", "False", "True", "False", "True", "True", "False", "False", "False", "False" }, SVAlarms.GetAlarmHistoryTagProperties("AlmHist1", "tank1.level"));
+            Do("set TextBox2.Text=soon", "click Button2_MouseUp");
+            Assert.Equal("*", Text("Label4"));
+            Assert.Equal("100", SVAlarms.GetAlarmHistoryTagProperties("AlmHist1", "tank1.level")[1]);
             Do("click Button6_MouseUp");
             Assert.Equal("ok", Text("Label11"));
             Assert.Empty(Obj("CmbTagList").ItemList);

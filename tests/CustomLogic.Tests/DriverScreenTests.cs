@@ -166,9 +166,10 @@ namespace CustomLogic.Tests
         [Fact]
         public void SavesOptionsAndTheConnectionHeader()
         {
-            Do("open ScrCreateDrvOmronFinsTpl01");
+            Do("open ScrCreateDrvOmronFinsTpl01", "set TBRefreshTime.Text=soon");
             Create("Line1");
-            Do("set CBRefreshTime.IsChecked=false", "click Button2_MouseUp", "set TBPort.Text=9601", "click Button7_MouseUp");
+            Assert.Equal(new[] { "*", "ok" }, new[] { Text("Label5"), Text("Label4") });
+            Do("set TBRefreshTime.Text=250", "set CBRefreshTime.IsChecked=false", "click Button2_MouseUp", "set TBPort.Text=9601", "click Button7_MouseUp");
             Assert.Equal(new[] { "ok", "ok" }, new[] { Text("Label5"), Text("Label23") });
             Do("set CBRefreshTime.IsChecked=true", "set TBPort.Text=1", "click CmBDriverName_SelectionChanged");
             Assert.False(Obj("CBRefreshTime").IsChecked);

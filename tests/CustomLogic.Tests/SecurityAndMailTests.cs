@@ -4,7 +4,7 @@ using Xunit;
 namespace CustomLogic.Tests
 {
     /// <summary>The user, login, audited set-value and e-mail screens (038, 051, 053/126, 066, 117, 123, 131/132).</summary>
-    public class SecurityAndMailTests : RunnerTest
+    public class SecurityAndMailTests : ScreenTest
     {
 
         private string CreateUser(string login, string pass, string retyped, string profile) =>
@@ -105,6 +105,7 @@ namespace CustomLogic.Tests
             Assert.Contains("ComboBox1.SelectedText = ops@plant.local", Do("open ScrCreateEmailTpl01", "show"));
             Do("click Button3_MouseUp");
             Assert.Equal(0, SVTags.DynamicLength("Email"));
+            Assert.Empty(Obj("ComboBox1").ItemList);
         }
     }
 }

@@ -66,6 +66,7 @@ namespace CustomLogic.Tests
             Assert.Equal("20971520", Call("SVConvert.ToUintS5 1"));
             Assert.Equal("4194304", Call("SVConvert.ToUintS5 0.5"));
             Assert.Equal("0.75", Call("SVConvert.ToFloatS5 " + Call("SVConvert.ToUintS5 0.75")));
+            Assert.Equal("0.25", Call("SVConvert.ToFloatS5 " + Call("SVConvert.ToUintS5 0.25")));
             Assert.Equal("-3", Call("SVConvert.ToFloatS5 " + Call("SVConvert.ToUintS5 -3")));
             Assert.Equal("2147483648", Call("SVConvert.ToUintS5 0"));
             Assert.Equal("638397072000000000", Call("SVConvert.ToTicks 2024-01-01T12:00:00"));

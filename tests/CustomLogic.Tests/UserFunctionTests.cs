@@ -48,6 +48,8 @@ namespace CustomLogic.Tests
             string last = DateTime.Now.AddSeconds(-1).ToString("o");
             Assert.StartsWith("[75, ", Call("PIDFunc.Compute 50 0 100 75 1 0 0 0 100 0 0 " + last));
             Assert.StartsWith("[0, ", Call("PIDFunc.Compute 100 0 100 0 10 0 0 0 100 0 0 " + last));
+            // At the set point but rising: the derivative term pulls the output down.
+            Assert.StartsWith("[0, ", Call("PIDFunc.Compute 50 0 100 50 0 0 10 0 100 0 -1 " + last));
         }
     }
 }
