@@ -5,7 +5,7 @@ namespace SmartView
 {
     public static class LoadAssemblyDLL
     {
-        public static object ProcessDLL(string aseemblyDll, string namespaceName, string className, string methodName, object[] parameterForTheMethod)
+        public static object ProcessDLL(string assemblyDll, string namespaceName, string className, string methodName, object[] parameterForTheMethod)
         {
             object objReturn = null;
             MethodInfo objMethodInfo = null;
@@ -16,7 +16,7 @@ namespace SmartView
 
             try
             {
-                objType = Assembly.LoadFrom(aseemblyDll).GetType(namespaceName + "." + className);
+                objType = Assembly.LoadFrom(assemblyDll).GetType(namespaceName + "." + className);
 
                 //Create and array type of the parameters
                 parameterTypes = new Type[parameterForTheMethod.GetUpperBound(0) + 1];

@@ -13,16 +13,16 @@ namespace SmartView
         public static string ASCII2Hex(string ascii)
         {
             char[] ch = ascii.ToCharArray();
-            string temp = "";
+            string hex = "";
             int cnt = 0;
             foreach (char c in ch)
             {
-                int tmp = Convert.ToInt32(c);
-                temp += string.Format("{0:X2}", tmp);
-                if (cnt < ch.Length - 1) { temp += "-"; }
+                int code = Convert.ToInt32(c);
+                hex += string.Format("{0:X2}", code);
+                if (cnt < ch.Length - 1) { hex += "-"; }
                 cnt = cnt + 1;
             }
-            return temp;
+            return hex;
         }
 
         /// <summary>
@@ -161,18 +161,18 @@ namespace SmartView
             // Calculando DecimalPart
             float divVal = (float)Math.Pow(2, -23);
 
-            float teste = Convert.ToSingle(decfVal) / divVal;
+            float scaledFraction = Convert.ToSingle(decfVal) / divVal;
 
-            string dump = teste.ToString();
+            string scaledText = scaledFraction.ToString();
 
-            dotPos = dump.IndexOf(".");
+            dotPos = scaledText.IndexOf(".");
 
             if (dotPos > 0)
             {
-                dump = dump.Substring(0, dotPos);
+                scaledText = scaledText.Substring(0, dotPos);
             }
 
-            uint intTeste = Convert.ToUInt32(dump);
+            uint fractionBits = Convert.ToUInt32(scaledText);
 
             j = Convert.ToInt32(22 - integerfVal);
 
@@ -180,7 +180,7 @@ namespace SmartView
 
             for (cont = 0; cont < j; cont++)
             {
-                val[cont] = IsBitSet(intTeste, Convert.ToInt32(cont + integerfVal));
+                val[cont] = IsBitSet(fractionBits, Convert.ToInt32(cont + integerfVal));
             }
 
             if ((orgVal.IndexOf('-') == 0))
