@@ -1067,29 +1067,29 @@ namespace SmartView.CustomLogic
             tagfilter.Add("Name", fullname);
             // Trigger candidates include both user and system tags, but only user tags can be
             // assigned to the driver.
-            foreach (string var in SVTags.Filter("Tags", tagfilter,false))
+            foreach (string tagName in SVTags.Filter("Tags", tagfilter,false))
             {
-                CmBCBTrigger.InsertItem(var);
+                CmBCBTrigger.InsertItem(tagName);
             }
-            foreach (string var in SVTags.Filter("SystemTags", tagfilter, false))
+            foreach (string tagName in SVTags.Filter("SystemTags", tagfilter, false))
             {
-                CmBCBTrigger.InsertItem(var);
+                CmBCBTrigger.InsertItem(tagName);
             }
-            foreach (string var in SVTags.Filter("Tags", tagfilter, false))
+            foreach (string tagName in SVTags.Filter("Tags", tagfilter, false))
             {
-                CmBTags.InsertItem(var);
+                CmBTags.InsertItem(tagName);
             }
 
             int index;
             CmBDriverName.RemoveAllItems();
             // The folder searched is named after the label text set just above, so this label must
             // match the driver family name used by the driver calls.
-            foreach (string var in SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\" + myLbDriverName, null))
+            foreach (string fileName in SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\" + myLbDriverName, null))
             {
-                index = var.IndexOf(".drv");
+                index = fileName.IndexOf(".drv");
                 if (index > 0)
                 {
-                    CmBDriverName.InsertItem(var.Substring(0, index));
+                    CmBDriverName.InsertItem(fileName.Substring(0, index));
                 }
             }
             // When the folder has no ".drv" files, index 0 points at an empty list.
@@ -1156,12 +1156,12 @@ namespace SmartView.CustomLogic
             // The list is rebuilt from the driver folder after creation so the new driver appears
             // in it. A file counts as a driver only when ".drv" appears after position 0, and the
             // name is everything before it.
-            foreach (string var in SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\Allen-Bradley", null))
+            foreach (string fileName in SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\Allen-Bradley", null))
             {
-                index = var.IndexOf(".drv");
+                index = fileName.IndexOf(".drv");
                 if (index > 0)
                 {
-                    CmBDriverName.InsertItem(var.Substring(0, index));
+                    CmBDriverName.InsertItem(fileName.Substring(0, index));
                 }
             }
 
@@ -1294,12 +1294,12 @@ System.Windows.Forms.MessageBox.Show("Are you sure you want to delete " + CmBDri
                 int index;
 
                 CmBDriverName.RemoveAllItems();
-                foreach (string var in SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\Allen-Bradley", null))
+                foreach (string fileName in SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\Allen-Bradley", null))
                 {
-                    index = var.IndexOf(".drv");
+                    index = fileName.IndexOf(".drv");
                     if (index > 0)
                  {
-                        CmBDriverName.InsertItem(var.Substring(0, index));
+                        CmBDriverName.InsertItem(fileName.Substring(0, index));
                     }
                 }
                 CmBDriverName.SelectedIndex = 0;

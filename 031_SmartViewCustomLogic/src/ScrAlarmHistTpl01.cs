@@ -251,31 +251,31 @@ private void OnScreenTagChanged(string screenTag)
         public void OnOpen(ILogicalUnit sender)
         {				
 			SVApplications.Output("Open Alarm Hist");
-			String varname01 = (String)tagAlarm.GetMember(".Name").Value;
-			int pos = varname01.IndexOf("/");
-			String a_str = varname01.Substring(pos+1);
-			Dictionary<string, List<string>> newTdict = new Dictionary<string, List<string>>();
-			List<string> value = new List<string>();
-			value.Add("Integer");
-			value.Add("Float");
-			value.Add("Boolean");			
-			newTdict.Add("type", value);
+			String alarmName = (String)tagAlarm.GetMember(".Name").Value;
+			int pos = alarmName.IndexOf("/");
+			String tagName = alarmName.Substring(pos+1);
+			Dictionary<string, List<string>> filters = new Dictionary<string, List<string>>();
+			List<string> tagTypes = new List<string>();
+			tagTypes.Add("Integer");
+			tagTypes.Add("Float");
+			tagTypes.Add("Boolean");			
+			filters.Add("type", tagTypes);
 
-			List<string> T = SVTags.Filter("Tags", newTdict, false);
-			int l01=0;
-			int pos01 = 0;
-			foreach (String tagvalue in T)
+			List<string> tags = SVTags.Filter("Tags", filters, false);
+			int index=0;
+			int selectedIndex = 0;
+			foreach (String tag in tags)
 			{
-				ComboBox1.InsertItem(tagvalue);
-				if (tagvalue == a_str)
+				ComboBox1.InsertItem(tag);
+				if (tag == tagName)
 				{
-					pos01=l01;
+					selectedIndex=index;
 				}
-				l01++;
+				index++;
 			}
 
-			ComboBox1.SelectedIndex = pos01;
-			Label15.Text=a_str;
+			ComboBox1.SelectedIndex = selectedIndex;
+			Label15.Text=tagName;
 
         }			
 

@@ -462,15 +462,15 @@ namespace SmartView.CustomLogic
                 // Every '#' in the first segment is removed, not only a leading one. A null tag
                 // from getScreenTag throws here, and the catch below turns that into a null
                 // result.
-                string m_Name = getScreenTag(splitExpr[0].Replace('#'.ToString(), "")  )._Name;
+                string tagName = getScreenTag(splitExpr[0].Replace('#'.ToString(), "")  )._Name;
 
-                if (string.IsNullOrEmpty(m_Name))
+                if (string.IsNullOrEmpty(tagName))
                 {
                     return null;
                 }
 
                 // Keeps only the text after the last '/'. A name without '/' is kept whole.
-                m_Name = m_Name.Split('/').Last();
+                tagName = tagName.Split('/').Last();
 
                 // The segments after the tag name are rejoined with dots, so "#T.a.b" becomes
                 // "<name>.a.b".
@@ -478,11 +478,11 @@ namespace SmartView.CustomLogic
                 {
                     for (int i = 1; i < splitExpr.Length; i++)
                     {
-                        m_Name = m_Name + "." + splitExpr[i];
+                        tagName = tagName + "." + splitExpr[i];
                     }
                 }
 
-                return ScreenTagItem.NormalizeRuntimeCall(  m_Name);
+                return ScreenTagItem.NormalizeRuntimeCall(  tagName);
             }
             catch
             {

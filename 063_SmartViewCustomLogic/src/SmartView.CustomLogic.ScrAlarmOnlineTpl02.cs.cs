@@ -327,10 +327,10 @@ namespace SmartView.CustomLogic
                 // The "*" pattern on Name selects every signal. Each entry has the form
                 // "prefix/name", and the part after the first '/' is the name. If an entry has no
                 // '/', IndexOf returns -1 and the whole string is used.
-                foreach (string i in SVTags.Filter("Tags", FilterConditions, false))
+                foreach (string entry in SVTags.Filter("Tags", FilterConditions, false))
                 {
-                    int tagType = i.IndexOf("/");
-                    string tagName = i.Substring(tagType + 1);
+                    int tagType = entry.IndexOf("/");
+                    string tagName = entry.Substring(tagType + 1);
                     List<string> alarm = new List<string>();
                     // A signal is subscribed to every numeric alarm kind or to both on/off states,
                     // depending on its type. A signal that is neither numeric nor boolean is
@@ -374,9 +374,9 @@ namespace SmartView.CustomLogic
             // Events are cleared both before and after the signals are removed, so events raised
             // during removal are discarded as well.
             Alarm1.ClearEvents();
-            foreach (string i in tags)
+            foreach (string entry in tags)
             {
-                Alarm1.RemoveTag(i);
+                Alarm1.RemoveTag(entry);
             }
             // The pauses between removing every signal, clearing events again and re-adding them
             // give the viewer time to empty itself, so that no events from the previous
@@ -384,13 +384,13 @@ namespace SmartView.CustomLogic
             SVApplications.Sleep(100);
             Alarm1.ClearEvents();
             SVApplications.Sleep(500);
-            foreach (string i in tags)
+            foreach (string entry in tags)
             {
                 // The filtered entries carry a prefix, which is stripped here before the type
                 // checks and AddTag. RemoveTag above is given the entry as returned.
-                string var = SVTagsUF.GetSingleName(i);
+                string tagName = SVTagsUF.GetSingleName(entry);
                 List<string> alarm = new List<string>();
-                if (SVTagsUF.IsNumeric(var))
+                if (SVTagsUF.IsNumeric(tagName))
                 {
                     // An empty text box means no filtering: every alarm kind is subscribed, the
                     // same as when the screen opens. With text entered, a kind is kept only if it
@@ -401,7 +401,7 @@ namespace SmartView.CustomLogic
                         // The alarm info is read as a flat list in which each numeric alarm kind
                         // occupies a fixed block. The enabled flag and the compared text sit at
                         // the offsets used below, so a shorter list makes the indexing throw.
-                        List<string> AlarmInfo = SVTags.GetAlarmInfo(i);
+                        List<string> AlarmInfo = SVTags.GetAlarmInfo(entry);
                         if (AlarmInfo[0] == "True" && TextBox1.Text == AlarmInfo[3])
                         {
                             alarm.Add("LoLo");
@@ -442,15 +442,15 @@ namespace SmartView.CustomLogic
                         alarm.Add("WatchDog");
                     }
                     // A signal is still added when no kind matched, with an empty kind list.
-                    Alarm1.AddTag(var, alarm);
+                    Alarm1.AddTag(tagName, alarm);
                 }
-                if (SVTagsUF.IsBoolean(var))
+                if (SVTagsUF.IsBoolean(tagName))
                 {
                     if (TextBox1.Text != "")
                     {
                         // Boolean signals use their own layout: the flag at 0 with its text at 2,
                         // and the flag at 3 with its text at 5.
-                        List<string> AlarmInfo = SVTags.GetAlarmInfo(i);
+                        List<string> AlarmInfo = SVTags.GetAlarmInfo(entry);
                         if (AlarmInfo[0] == "True" && TextBox1.Text == AlarmInfo[2])
                         {
                             alarm.Add("True");
@@ -465,7 +465,7 @@ namespace SmartView.CustomLogic
                         alarm.Add("True");
                         alarm.Add("False");
                     }
-                    Alarm1.AddTag(var, alarm);
+                    Alarm1.AddTag(tagName, alarm);
                 }
             }
             #endregion

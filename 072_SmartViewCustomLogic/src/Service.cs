@@ -23,13 +23,13 @@ namespace SmartView.CustomLogic{
 	public partial class Service{
 		/// <summary>
 		/// Counts consecutive passes on which four conditions hold together, capped at 2, and
-		/// resets to 0 as soon as any one fails. The value read into temperature is element 59 of
+		/// resets to 0 as soon as any one fails. The forecast read is element 59 of
 		/// the PumpP401Forecast vector, and it is compared with flow and FlowRef.
 		/// P401PreviousStrainerDP is overwritten with the current DP only at the end, after the
 		/// comparison, so each pass compares against the value the previous pass saw.
 		/// </summary>
 		public void SoupSim_PumpForecastEvidence(ILogicalUnit sender){
-			float temperature = (float)((Kernel.Tag.ITag)((Vector1Dim)TagManager.GetFolder("Tags").Get("PumpP401Forecast", 7, 61))[59].Get("Forecast", 0, 1)).GetProperty(0).ValueScript;
+			float forecast = (float)((Kernel.Tag.ITag)((Vector1Dim)TagManager.GetFolder("Tags").Get("PumpP401Forecast", 7, 61))[59].Get("Forecast", 0, 1)).GetProperty(0).ValueScript;
 			float flow = (float)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupPump", 2, 61).Get("CirculationFlow", 0, 1)).GetProperty(0).ValueScript;
 			float reference = (float)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupPump", 2, 61).Get("FlowRef", 1, 1)).GetProperty(0).ValueScript;
 			float differential = (float)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupPump", 2, 61).Get("StrainerDP", 3, 1)).GetProperty(0).ValueScript;
@@ -37,7 +37,7 @@ namespace SmartView.CustomLogic{
 			// gap needs a positive forecast that is at or below FlowRef and strictly below
 			// measured flow. For example, forecast 99, flow 100.5 and FlowRef 100 give true, while
 			// a forecast of 0 gives false whatever the flow is.
-			bool gap = temperature>0.0f&&flow>0.0f&&temperature<=reference&&temperature<flow;
+			bool gap = forecast>0.0f&&flow>0.0f&&forecast<=reference&&forecast<flow;
 			// excess uses the same FlowRef, so with flow 100.5 and FlowRef 100, gap and excess
 			// both hold at once.
 			bool excess = flow>reference;
@@ -220,8 +220,8 @@ namespace SmartView.CustomLogic{
 			float baseSpeed=0.235f+phase*0.0025f;
 			float speed=baseSpeed;
 			if(motorActive){
-				float v3=(float)(((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupConveyor", 3, 61).Get("DriveSpeed", 2, 1)).GetProperty(0).ValueScript/900.0f);
-				speed=baseSpeed*v3;
+				float speedFactor=(float)(((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupConveyor", 3, 61).Get("DriveSpeed", 2, 1)).GetProperty(0).ValueScript/900.0f);
+				speed=baseSpeed*speedFactor;
 			}
 			((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupTunnel", 0, 61).Get("BeltSpeed", 4, 1)).GetProperty(0).ValueScript=speed;
 			((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupTunnel", 0, 61).Get("Residence", 2, 1)).GetProperty(0).ValueScript=((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupTunnel", 0, 61).Get("HeatedLength", 5, 1)).GetProperty(0).ValueScript/speed;

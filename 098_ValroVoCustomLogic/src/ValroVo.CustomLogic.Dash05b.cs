@@ -556,7 +556,7 @@ namespace ValroVo.CustomLogic
 
             //[Code]
 			double my_double = (double)fValue.Value;
-double max;
+double scale;
 string Unit = (string)sUnit.Value;
 PHIFunctionLibrary.Libs.SVApplications.Output("OnTagChange ");
 //Calcul du pourcentage de  val par rapport à l'echele
@@ -564,9 +564,9 @@ my_double = (double)(this.fValue.GetMember(".MinValue").Value);
 PHIFunctionLibrary.Libs.SVApplications.Output("MinValue: " + my_double);
 my_double = (double)(this.fValue.Value - my_double);
 PHIFunctionLibrary.Libs.SVApplications.Output("Value - Min: " + my_double);
-max = (double)((100.0/(this.fValue.GetMember(".MaxValue").Value - this.fValue.GetMember(".MinValue").Value)));
-PHIFunctionLibrary.Libs.SVApplications.Output("100/Max - Min: " + max);
-my_double = (double)(my_double * max * 1.8);
+scale = (double)((100.0/(this.fValue.GetMember(".MaxValue").Value - this.fValue.GetMember(".MinValue").Value)));
+PHIFunctionLibrary.Libs.SVApplications.Output("100/Max - Min: " + scale);
+my_double = (double)(my_double * scale * 1.8);
 PHIFunctionLibrary.Libs.SVApplications.Output("a*b*1.8: " + my_double);
 //[End]
             this.Image2.Angle = (double)(my_double-90);

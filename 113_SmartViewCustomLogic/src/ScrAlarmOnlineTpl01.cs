@@ -338,7 +338,7 @@ namespace SmartView.CustomLogic {
         {
             String alarmName = (String)tagAlarm.GetMember(".Name").Value;
             int sepIndex = alarmName.IndexOf("/");
-            String tageName = alarmName.Substring(sepIndex + 1);
+            String tagName = alarmName.Substring(sepIndex + 1);
             Dictionary<String, List<String>> filters = new Dictionary<string, List<string>>();
             List<String> tagTypes = new List<string>();
             tagTypes.Add("Integer");
@@ -349,7 +349,7 @@ namespace SmartView.CustomLogic {
                 ComboBox1.InsertItem(tag);
             }
             CheckBox1.IsChecked = true;
-            Label15.Text = tageName;
+            Label15.Text = tagName;
         }
         #endregion
         #region RecurringLogic0

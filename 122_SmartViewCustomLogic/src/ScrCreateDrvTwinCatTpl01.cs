@@ -849,12 +849,12 @@ namespace SmartView.CustomLogic
 
 			CmBDriverName.RemoveAllItems();
 			List<string> Drivers = SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\" + DriverName, null);
-			foreach (string ss in Drivers)
+			foreach (string fileName in Drivers)
 			{
-				int pos = ss.IndexOf(".drv");
+				int pos = fileName.IndexOf(".drv");
 				if (pos > 0)
 				{
-					CmBDriverName.InsertItem(ss.Substring(0, pos));
+					CmBDriverName.InsertItem(fileName.Substring(0, pos));
 				}
 			}
 
@@ -871,8 +871,8 @@ namespace SmartView.CustomLogic
 					pos = tagInfo[1].IndexOf("\\");
 					if (pos > 0)
 					{
-						string ss = tagInfo[1].Substring(pos + 1);
-						CmBDriverName.SelectedText = ss;
+						string driverName = tagInfo[1].Substring(pos + 1);
+						CmBDriverName.SelectedText = driverName;
 						CmBInsertedTags.SelectedText = SVTagsUF.GetSingleName((string)Tag.GetMember(".Name").Value);
 					}
 				}
@@ -915,12 +915,12 @@ namespace SmartView.CustomLogic
 			SVApplications.Output("Creating a new TwinCat-ADS Driver: " + TBDriverName.Text + " Port: " + TBPort.Text + " ret:" + ret.ToString());
 			CmBDriverName.RemoveAllItems();
 			List<string> Drivers = SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\" + LbDriverName.Text, null);
-			foreach (string ss in Drivers)
+			foreach (string fileName in Drivers)
 			{
-				int pos = ss.IndexOf(".drv");
+				int pos = fileName.IndexOf(".drv");
 				if (pos > 0)
 				{
-					CmBDriverName.InsertItem(ss.Substring(0, pos));
+					CmBDriverName.InsertItem(fileName.Substring(0, pos));
 				}
 			}
 			int refreshTime;
@@ -1000,8 +1000,8 @@ namespace SmartView.CustomLogic
 			for (int i = 0; i < tagList.Count; ++i)
 			{
 				int pos = tagList[i].IndexOf("/");
-				string ss = tagList[i].Substring(pos + 1);
-				CmBInsertedTags.InsertItem(ss);
+				string tagName = tagList[i].Substring(pos + 1);
+				CmBInsertedTags.InsertItem(tagName);
 			}
 			CmBInsertedTags.SelectedIndex = 0;
 		}
@@ -1043,19 +1043,19 @@ namespace SmartView.CustomLogic
 
 		public void Button4_MouseUp(ILogicalUnit sender)
 		{
-			DialogResult ret = MessageBox.Show("Are you sure you want to delete " + CmBDriverName.SelectedText + "?", "Deleting Driver Group", MessageBoxButtons.YesNo);
-			if (ret == DialogResult.Yes)
+			DialogResult answer = MessageBox.Show("Are you sure you want to delete " + CmBDriverName.SelectedText + "?", "Deleting Driver Group", MessageBoxButtons.YesNo);
+			if (answer == DialogResult.Yes)
 			{
-				bool Ret = SVDrivers.Delete(CmBDriverName.SelectedText, LbDriverName.Text);
-				SVApplications.Output("Deleting a TwinCat-ADS Driver: " + CmBDriverName.SelectedText + " " + Ret.ToString());
+				bool deleted = SVDrivers.Delete(CmBDriverName.SelectedText, LbDriverName.Text);
+				SVApplications.Output("Deleting a TwinCat-ADS Driver: " + CmBDriverName.SelectedText + " " + deleted.ToString());
 				CmBDriverName.RemoveAllItems();
 				List<string> Drivers = SVFile.FindFilesName(SVApplications.ProjectPath() + "\\Driver\\" + LbDriverName.Text, null);
-				foreach (string ss in Drivers)
+				foreach (string fileName in Drivers)
 				{
-					int pos = ss.IndexOf(".drv");
+					int pos = fileName.IndexOf(".drv");
 					if (pos > 0)
 					{
-						CmBDriverName.InsertItem(ss.Substring(0, pos));
+						CmBDriverName.InsertItem(fileName.Substring(0, pos));
 					}
 				}
 				CmBDriverName.SelectedIndex = 0;

@@ -420,11 +420,11 @@ namespace SmartView.CustomLogic
                 // the service call runs after this line.
                 ViewerTagManager.GetTagProperty("PATH_DIR;0").ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath()  + "Events\\" + Label2.Text + "\\_-_.event";                // Path for directories.
                 GetFileNames(sender);
-                int i, z;
+                int i, extensionPos;
                 // The length is read only after GetFileNames has run, so it counts the entries
                 // from that call.
-                int y = SVTags.DynamicLength("dir_temp");
-                for (i=0; i<y; i++)
+                int fileCount = SVTags.DynamicLength("dir_temp");
+                for (i=0; i<fileCount; i++)
                 {
                     // The bindings are refreshed for index i before DIR_TEMP[i] is read. The tags
                     // for that index are the ones the matching GetTags method returns.
@@ -438,14 +438,14 @@ namespace SmartView.CustomLogic
                     SVApplications.Output("dir_temp[i]: " + ViewerTagManager.GetTagProperty("DIR_TEMP[" + i.ToString() + "];0").ValueScript);
                     SVApplications.Output("file: " + fileName);
                     // IndexOf also matches ".events", so "A.events" lists as "A". With
-                    // "Pump1.event", z is 5 and the entry is "Pump1".
-                    z = fileName.IndexOf(".event");
-                    SVApplications.Output("found: " + z.ToString());
+                    // "Pump1.event", extensionPos is 5 and the entry is "Pump1".
+                    extensionPos = fileName.IndexOf(".event");
+                    SVApplications.Output("found: " + extensionPos.ToString());
                     // A value of -1 (no extension) or 0 (a name that is only the extension) is
                     // skipped, so such entries never reach the list.
-                    if (z > 0)
+                    if (extensionPos > 0)
                     {
-                        ComboBox2.InsertItem(fileName.Substring(0, z));
+                        ComboBox2.InsertItem(fileName.Substring(0, extensionPos));
                     }
                 }
                 SVApplications.Sleep(200);
@@ -523,9 +523,9 @@ namespace SmartView.CustomLogic
                 // left it pointing at a single file.
                 ViewerTagManager.GetTagProperty("PATH_DIR;0").ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Events\\" + Label2.Text + "\\_-_.event";                // Path for directories.
                 GetFileNames(sender);
-                int i, z;
-                int y = SVTags.DynamicLength("dir_temp");
-                for (i = 0; i < y; i++)
+                int i, extensionPos;
+                int fileCount = SVTags.DynamicLength("dir_temp");
+                for (i = 0; i < fileCount; i++)
                 {
 
                     sender.UpdateRegisteredEvents(new object[] { i });
@@ -534,11 +534,11 @@ namespace SmartView.CustomLogic
                     SVApplications.Sleep(50);
                     SVApplications.Output("dir_temp[i]: " + ViewerTagManager.GetTagProperty("DIR_TEMP[" + i.ToString() + "];0").ValueScript);
                     SVApplications.Output("file: " + fileName);
-                    z = fileName.IndexOf(".event");
-                    SVApplications.Output("found: " + z.ToString());
-                    if (z > 0)
+                    extensionPos = fileName.IndexOf(".event");
+                    SVApplications.Output("found: " + extensionPos.ToString());
+                    if (extensionPos > 0)
                     {
-                        ComboBox2.InsertItem(fileName.Substring(0, z));
+                        ComboBox2.InsertItem(fileName.Substring(0, extensionPos));
                     }
                 }
                 // After a removal the first remaining entry is selected, not the neighbour of the
@@ -588,9 +588,9 @@ namespace SmartView.CustomLogic
                 // there.
                 ViewerTagManager.GetTagProperty("PATH_DIR;0").ValueScript = PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + "Events\\" + Label2.Text + "\\_-_.event";                // Path for directories.
                 GetFileNames(sender);
-                int i, z;
-                int y = SVTags.DynamicLength("dir_temp");
-                for (i = 0; i < y; i++)
+                int i, extensionPos;
+                int fileCount = SVTags.DynamicLength("dir_temp");
+                for (i = 0; i < fileCount; i++)
                 {
                     sender.UpdateRegisteredEvents(new object[] { i });
                     sender.UpdateRegisteredScreenTags(new object[] { i });
@@ -599,11 +599,11 @@ namespace SmartView.CustomLogic
                     SVApplications.Sleep(50);
                     SVApplications.Output("dir_temp[i]: " + ViewerTagManager.GetTagProperty("DIR_TEMP[" + i.ToString() + "];0").ValueScript);
                     SVApplications.Output("file: " + fileName);
-                    z = fileName.IndexOf(".event");
-                    SVApplications.Output("found: " + z.ToString());
-                    if (z > 0)
+                    extensionPos = fileName.IndexOf(".event");
+                    SVApplications.Output("found: " + extensionPos.ToString());
+                    if (extensionPos > 0)
                     {
-                        ComboBox2.InsertItem(fileName.Substring(0, z));
+                        ComboBox2.InsertItem(fileName.Substring(0, extensionPos));
                     }
                 }
                 // This selects the entry just saved by its name, so the settings shown are the

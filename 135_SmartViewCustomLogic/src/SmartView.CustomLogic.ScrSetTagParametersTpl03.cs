@@ -1434,12 +1434,12 @@ namespace SmartView.CustomLogic
 
         public void BTSimul_MouseUp(ILogicalUnit sender)
         {
-            string tag0 = Tag.GetMember(".Name").Value;
+            string fullName = Tag.GetMember(".Name").Value;
             // Everything up to and including the first '/' is removed, because the simulation
             // calls take the name without that prefix. For example, "Srv/Pump1" becomes "Pump1".
             // Without a '/', IndexOf returns -1 and Substring(0) keeps the whole name.
-            int chieu = tag0.IndexOf("/");
-            string tag = tag0.Substring(chieu + 1);
+            int slashIndex = fullName.IndexOf("/");
+            string tag = fullName.Substring(slashIndex + 1);
 
 
             // The checkbox state decides whether simulation starts or stops. Pressing the button

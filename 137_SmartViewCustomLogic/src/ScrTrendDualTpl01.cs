@@ -352,9 +352,9 @@ public void OnOpen(ILogicalUnit sender)
     // The filter maps the property "Name" to the single pattern "*"; the resulting tag list is
     // what fills both selectors.
     Dictionary<string, List<string>> dicFilter = new Dictionary<string, List<string>>();
-    List<string> oltrEntryPoints = new List<string>();
-    oltrEntryPoints.Add("*");
-    dicFilter.Add("Name", oltrEntryPoints);
+    List<string> namePatterns = new List<string>();
+    namePatterns.Add("*");
+    dicFilter.Add("Name", namePatterns);
 
     List<string> liTagList = PHIFunctionLibrary.Libs.SVTags.Filter("Tags", dicFilter, false);
     // Clearing first keeps a repeated OnOpen from appending duplicate entries.

@@ -243,16 +243,16 @@ namespace SmartView.CustomLogic
 			// The list is cleared before filling, so it is not duplicated when startup runs again.
 			SVTags.ClearDynamicTag("RecipeNameList");
 			i = 0;
-			string word = "";
+			string recipeName = "";
 			string[] files = Directory.GetFiles(folderPath);
 			// One list entry is added per file name without its extension. Files that differ only
 			// by extension give duplicate names, and an empty folder leaves the list empty.
 			foreach (string fileName in files)
 			{
-				word = Path.GetFileNameWithoutExtension(fileName);
-				Dictionary<string,object> attributes_ = new Dictionary<string,object>();
-				attributes_.Add("Value",word);
-				SVTags.AddDynamicTag("recipeNameList",attributes_,true,true);
+				recipeName = Path.GetFileNameWithoutExtension(fileName);
+				Dictionary<string,object> attributes = new Dictionary<string,object>();
+				attributes.Add("Value",recipeName);
+				SVTags.AddDynamicTag("recipeNameList",attributes,true,true);
 				SVApplications.Output("Recipe = " + Path.GetFileNameWithoutExtension(fileName));
 				i = i + 1;
 			}

@@ -550,9 +550,9 @@ namespace SmartView.CustomLogic
         /// </summary>
         public void OnOpen(ILogicalUnit sender)
         {
-            String trem = (string)SiloProp.GetMember(".Level.Name").Value;
-            Int32 indice = SVString.IndexOf(trem, ".Level");
-            Label5.Text = trem.Substring(5, indice - 5);
+            String levelName = (string)SiloProp.GetMember(".Level.Name").Value;
+            Int32 indice = SVString.IndexOf(levelName, ".Level");
+            Label5.Text = levelName.Substring(5, indice - 5);
         }
 
         public ITagProperty[] GetTagse0f8d6fa_e611_4d92_baef_8aa13f4f8863()

@@ -491,9 +491,9 @@ namespace SmartView.CustomLogic
     	private static bool IsRunningWeb = false;	
         public void OnOpen(ILogicalUnit sender)
         {
-            string doc = (string)SiloProp.GetMember(".Level.Name").Value;          
-            int s = SVString.IndexOf(doc, ".Level");
-            Label5.Text = doc.Substring(5, s - 5);
+            string levelName = (string)SiloProp.GetMember(".Level.Name").Value;          
+            int nameIndex = SVString.IndexOf(levelName, ".Level");
+            Label5.Text = levelName.Substring(5, nameIndex - 5);
         }
 
         public ITagProperty[] GetTagse0f8d6fa_e611_4d92_baef_8aa13f4f8863()

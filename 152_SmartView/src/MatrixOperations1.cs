@@ -25,9 +25,9 @@ namespace SmartView
       for (int i = 0; i < 3; i++)
       {
         int [,] newMatrix = getRemainingMatrix(matrix, i);
-        int temp = (newMatrix[0, 0] * newMatrix[1, 1] - newMatrix[0, 1] * newMatrix[1, 0]);
-        PHIFunctionLibrary.Libs.SVApplications.Output("Determinant Eq " + i + ": = " + temp);
-        determinant = determinant + coef[i] * temp;
+        int minor = (newMatrix[0, 0] * newMatrix[1, 1] - newMatrix[0, 1] * newMatrix[1, 0]);
+        PHIFunctionLibrary.Libs.SVApplications.Output("Determinant Eq " + i + ": = " + minor);
+        determinant = determinant + coef[i] * minor;
         PHIFunctionLibrary.Libs.SVApplications.Output("Determinant final " + i + ": = " + determinant);
       }
 

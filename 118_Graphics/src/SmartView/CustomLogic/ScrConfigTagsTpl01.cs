@@ -1606,7 +1606,7 @@ namespace SmartView.CustomLogic
 						}
                         
                         //CONFIG DATATYPE COMBO BOX///
-                            string temp1 = "";
+                            string fileName = "";
                          ComboBox2.RemoveAllItems();
                         // The built-in data types are listed first, and the data-type files found
                         // in the project follow them.
@@ -1622,9 +1622,9 @@ namespace SmartView.CustomLogic
                         ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = (ScriptVar)(PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + @"Data Types_-_.dt");
         						GetFileNames( sender );
         						
-        						int index_length = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp");
+        						int dataTypeCount = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp");
         						
-        						for(int i = 0 ; i < index_length ; i++)
+        						for(int i = 0 ; i < dataTypeCount ; i++)
         						{
         						 	// The registered events and screen tags are refreshed for
         						 	// index i, so the DIR_TEMP[i] read below resolves to the
@@ -1633,19 +1633,19 @@ namespace SmartView.CustomLogic
         							
         							sender.UpdateRegisteredScreenTags(new object[] { i }, true);
         						
-        							temp1 = (string)ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript;
+        							fileName = (string)ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript;
         							PHIFunctionLibrary.Libs.SVApplications.Output((string)((ScriptVar)"dir_temp[i]: " + ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript));
-                                    PHIFunctionLibrary.Libs.SVApplications.Output("file: " + temp1 );
-        							int temp2 = temp1.IndexOf(".dt");
-                                    PHIFunctionLibrary.Libs.SVApplications.Output("found: " + temp2);
+                                    PHIFunctionLibrary.Libs.SVApplications.Output("file: " + fileName );
+        							int extensionPos = fileName.IndexOf(".dt");
+                                    PHIFunctionLibrary.Libs.SVApplications.Output("found: " + extensionPos);
         							// Only names where ".dt" appears after position 0 are listed,
         							// and everything before it becomes the combo item. For
         							// example, "Motor.dt" gives "Motor", while ".dt" alone is
         							// skipped.
-        							if ( temp2 > 0 )
+        							if ( extensionPos > 0 )
         							{	
 								
-        						 		ComboBox2.InsertItem( temp1.Substring( 0, temp2 ) );
+        						 		ComboBox2.InsertItem( fileName.Substring( 0, extensionPos ) );
         							}
         						}
         						ComboBox2.SelectedIndex =0;
@@ -1654,25 +1654,25 @@ namespace SmartView.CustomLogic
                             ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = (ScriptVar)(PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + @"History_-_.hist");
         						GetFileNames( sender );
         						
-        						int index_length2 = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp");
+        						int historyCount = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp");
         						
-        						for(int i = 0 ; i < index_length2 ; i++)
+        						for(int i = 0 ; i < historyCount ; i++)
         						{
         						 	sender.UpdateRegisteredEvents( new object[] { i }, true);
         							
         							sender.UpdateRegisteredScreenTags(new object[] { i }, true);
         						
-        							temp1 = (string)ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript;
+        							fileName = (string)ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript;
         							PHIFunctionLibrary.Libs.SVApplications.Output((string)((ScriptVar)"dir_temp[i]: " + ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript));
-                                    PHIFunctionLibrary.Libs.SVApplications.Output("file: " + temp1 );
-        							int temp3 = temp1.IndexOf(".hist");
-                                    PHIFunctionLibrary.Libs.SVApplications.Output("found: " + temp3);
+                                    PHIFunctionLibrary.Libs.SVApplications.Output("file: " + fileName );
+        							int extensionPos = fileName.IndexOf(".hist");
+                                    PHIFunctionLibrary.Libs.SVApplications.Output("found: " + extensionPos);
         							// This uses the same rule as the data-type list, with ".hist":
         							// "Main.hist" gives "Main".
-        							if ( temp3 > 0 )
+        							if ( extensionPos > 0 )
         							{	
 								
-        						 		ComboBox3.InsertItem( temp1.Substring( 0, temp3 ) );
+        						 		ComboBox3.InsertItem( fileName.Substring( 0, extensionPos ) );
         							}
         						}
         						ComboBox3.SelectedIndex =0;
@@ -1681,25 +1681,25 @@ namespace SmartView.CustomLogic
                             ViewerTagManager.GetTagProperty("PATH_DIR;0", true).ValueScript = (ScriptVar)(PHIFunctionLibrary.Libs.SVApplications.ProjectPath() + @"Alarms_-_.alm");
         						GetFileNames( sender );
         						
-        						int index_length3 = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp");
+        						int alarmCount = PHIFunctionLibrary.Libs.SVTags.DynamicLength("dir_temp");
         						
-        						for(int i = 0 ; i < index_length3 ; i++)
+        						for(int i = 0 ; i < alarmCount ; i++)
         						{
         						 	sender.UpdateRegisteredEvents( new object[] { i }, true);
         							
         							sender.UpdateRegisteredScreenTags(new object[] { i }, true);
         						
-        							temp1 = (string)ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript;
+        							fileName = (string)ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript;
         							PHIFunctionLibrary.Libs.SVApplications.Output((string)((ScriptVar)"dir_temp[i]: " + ViewerTagManager.GetTagProperty("DIR_TEMP[" + i + "];0", true).ValueScript));
-                                    PHIFunctionLibrary.Libs.SVApplications.Output("file: " + temp1 );
-        							int temp4 = temp1.IndexOf(".alm");
-                                    PHIFunctionLibrary.Libs.SVApplications.Output("found: " + temp4);
+                                    PHIFunctionLibrary.Libs.SVApplications.Output("file: " + fileName );
+        							int extensionPos = fileName.IndexOf(".alm");
+                                    PHIFunctionLibrary.Libs.SVApplications.Output("found: " + extensionPos);
         							// This uses the same rule with ".alm": "Line1.alm" gives
         							// "Line1".
-        							if ( temp4 > 0 )
+        							if ( extensionPos > 0 )
         							{	
 								
-        						 		ComboBox4.InsertItem( temp1.Substring( 0, temp4 ) );
+        						 		ComboBox4.InsertItem( fileName.Substring( 0, extensionPos ) );
         							}
         						}
         						ComboBox4.SelectedIndex =0;
