@@ -787,9 +787,9 @@ namespace ValroVo.CustomLogic
     	/// </summary>
     	public void BtnDeviation_MouseUp(Kernel.Logic.ILogicalUnit sender)
     	{
-    		// The literal 18 is written as an int and is not explained in this code, so keep it as
-    		// it stands.
-    		ViewerTagManager.GetTagProperty("SOUPSIM.DeviationTicks;0", true).ValueScript = (int)18; 
+    		// 18 calls of SoupSim_Process, which counts DeviationTicks down by one per call; the
+    		// retort temperature dips to its low at 10.
+    		ViewerTagManager.GetTagProperty("SOUPSIM.DeviationTicks;0", true).ValueScript = 18; 
     	}
     	
     	/// <summary>

@@ -51,8 +51,8 @@ namespace SmartView.CustomLogic
                 {
                     if (index > 0)
                     {
-                        sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-                        sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+                        sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+                        sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
                         SVTags.AddDynamicTag("dir_temp");
                         SVApplications.Output("i: " + num_i);
                         (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("dir_temp", 18, 18879))[num_i])).GetProperty(0).ValueScript = directory;
@@ -62,8 +62,8 @@ namespace SmartView.CustomLogic
                 }
                 else
                 {
-                    sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-                    sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+                    sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+                    sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
                     SVTags.AddDynamicTag("dir_temp");
                     SVApplications.Output("i: " + num_i);
                     (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("dir_temp", 18, 18879))[num_i])).GetProperty(0).ValueScript = directory;
@@ -240,8 +240,8 @@ namespace SmartView.CustomLogic
                 ((ITag)TagManager.GetFolder("Reserved/Tags").Get("path_dir", 19, 18879)).GetProperty(0).ValueScript = "";
                 return;
             }
-            sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-            sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+            sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+            sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
             SVApplications.Output("screen: " + path_dir);
             SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux\\" + path_dir + "\\ScrDashboard.gra");
             SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboardsAux\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll");
@@ -249,7 +249,7 @@ namespace SmartView.CustomLogic
             int screens_size = SVTags.DynamicLength("ScrAuxNames");
             SVApplications.Output("ScrAuxNames size: " + screens_size);
             SVApplications.Output("Removing Aux Screen: " + (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("ScrAuxNames", 21, 18879))[num_i])).GetProperty(0).ValueScript);
-            SVTags.RemoveDynamicTag("ScrAuxNames", (int)(num_i));
+            SVTags.RemoveDynamicTag("ScrAuxNames", num_i);
             SVApplications.Sleep(100);
             screens_size = SVTags.DynamicLength("ScrAuxNames");
             SVApplications.Output("ScrAuxNames size: " + screens_size);
@@ -365,8 +365,8 @@ namespace SmartView.CustomLogic
                 ((ITag)TagManager.GetFolder("Reserved/Tags").Get("path_dir", 19, 18879)).GetProperty(0).ValueScript = "";
                 return;
             }
-            sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-            sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+            sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+            sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
             SVApplications.Output("screen: " + path_dir);
             SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboards\\" + path_dir + "\\ScrDashboard.gra");
             SVFile.Delete(SVApplications.ProjectPath() + "Graphics\\ScrDashboards\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll");
@@ -374,7 +374,7 @@ namespace SmartView.CustomLogic
             int screens_size = SVTags.DynamicLength("ScrNames");
             SVApplications.Output("ScrNames size: " + screens_size);
             SVApplications.Output("Removing new Screen: " + (((ITag)((Vector1Dim)TagManager.GetFolder("Reserved/Tags").Get("ScrNames", 20, 18879))[num_i])).GetProperty(0).ValueScript);
-            SVTags.RemoveDynamicTag("ScrNames", (int)(num_i));
+            SVTags.RemoveDynamicTag("ScrNames", num_i);
             SVApplications.Sleep(100);
             screens_size = SVTags.DynamicLength("ScrNames");
             SVApplications.Output("ScrNames size: " + screens_size);
@@ -442,8 +442,8 @@ namespace SmartView.CustomLogic
             }
             foreach (string directory in directories)
             {
-                sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-                sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+                sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+                sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
                 SVTags.AddDynamicTag("dir_temp");
                 SVApplications.Output("i: " + num_i);
                 SVApplications.Sleep(100);
@@ -537,8 +537,8 @@ namespace SmartView.CustomLogic
                 SVApplications.Output("found ScrDashboards: " + index);
                 if (index > 0)
                 {
-                    sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-                    sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+                    sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+                    sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
                     SVApplications.Output("start ScrNames found i: " + num_i);
                     SVTags.AddDynamicTag("ScrNames");
                     SVApplications.Sleep(100);
@@ -558,8 +558,8 @@ namespace SmartView.CustomLogic
                 SVApplications.Output("found ScrDashboardsAux: " + index);
                 if (index > 0)
                 {
-                    sender.UpdateRegisteredEvents(new object[] { (int)num_i }, true);
-                    sender.UpdateRegisteredScreenTags(new object[] { (int)num_i }, true);
+                    sender.UpdateRegisteredEvents(new object[] { num_i }, true);
+                    sender.UpdateRegisteredScreenTags(new object[] { num_i }, true);
                     SVApplications.Output("start ScrAuxNames found i: " + num_i);
                     SVTags.AddDynamicTag("ScrAuxNames");
                     SVApplications.Sleep(100);
@@ -644,8 +644,8 @@ namespace SmartView.CustomLogic
             SVFile.Copy(proj_path + "Graphics\\ScrDashboardsTemplates\\" + resol + "\\ScrDashboard.gra", proj_path + "\\Graphics\\ScrDashboardsAux\\" + path_dir + "\\ScrDashboard.gra", false);
             SVFile.Copy(proj_path + "Graphics\\ScrDashboardsTemplates\\" + resol + "\\SmartView.CustomLogic.ScrDashboard.dll", proj_path + "\\Graphics\\ScrDashboardsAux\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll", false);
             int screens_size = SVTags.DynamicLength("ScrAuxNames");
-            sender.UpdateRegisteredEvents(new object[] { (int)screens_size }, true);
-            sender.UpdateRegisteredScreenTags(new object[] { (int)screens_size }, true);
+            sender.UpdateRegisteredEvents(new object[] { screens_size }, true);
+            sender.UpdateRegisteredScreenTags(new object[] { screens_size }, true);
             SVApplications.Output("ScrAuxNames size: " + screens_size);
             SVTags.AddDynamicTag("ScrAuxNames");
             SVApplications.Sleep(100);
@@ -719,8 +719,8 @@ namespace SmartView.CustomLogic
             SVFile.Copy(proj_path + "Graphics\\ScrDashboardsTemplates\\" + (((ITag)TagManager.GetFolder("Reserved/Tags").Get("ScreenResolution", 3, 18879)).GetProperty(0).ValueScript) + "\\ScrDashboard.gra", proj_path + "\\Graphics\\ScrDashboards\\" + path_dir + "\\ScrDashboard.gra", false);
             SVFile.Copy(proj_path + "Graphics\\ScrDashboardsTemplates\\" + (((ITag)TagManager.GetFolder("Reserved/Tags").Get("ScreenResolution", 3, 18879)).GetProperty(0).ValueScript) + "\\SmartView.CustomLogic.ScrDashboard.dll", proj_path + "\\Graphics\\ScrDashboards\\" + path_dir + "\\SmartView.CustomLogic.ScrDashboard.dll", false);
             int screens_size = SVTags.DynamicLength("ScrNames");
-            sender.UpdateRegisteredEvents(new object[] { (int)screens_size }, true);
-            sender.UpdateRegisteredScreenTags(new object[] { (int)screens_size }, true);
+            sender.UpdateRegisteredEvents(new object[] { screens_size }, true);
+            sender.UpdateRegisteredScreenTags(new object[] { screens_size }, true);
             SVApplications.Output("ScrNames size: " + screens_size);
             SVTags.AddDynamicTag("ScrNames");
             SVApplications.Sleep(100);

@@ -399,7 +399,7 @@ namespace SmartView.CustomLogic{
 			// QualityHold is true this block is skipped, so DeviationAt keeps the local HH:mm:ss
 			// time of the first breach. Nothing in this class sets QualityHold back to false,
 			// SoupSim_Recover included.
-			if((float)temperature<(float)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupRetort", 1, 61).Get("HoldRef", 1, 1)).GetProperty(0).ValueScript&&!(bool)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupLot", 5, 61).Get("QualityHold", 4, 1)).GetProperty(0).ValueScript){
+			if(temperature<(float)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupRetort", 1, 61).Get("HoldRef", 1, 1)).GetProperty(0).ValueScript&&!(bool)((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupLot", 5, 61).Get("QualityHold", 4, 1)).GetProperty(0).ValueScript){
 				((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupLot", 5, 61).Get("DeviationAt", 6, 1)).GetProperty(0).ValueScript=DateTime.Now.ToString("HH:mm:ss");
 				((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupLot", 5, 61).Get("QualityStatus", 5, 1)).GetProperty(0).ValueScript="QA HOLD";
 				((Kernel.Tag.ITag)TagManager.GetFolder("Tags").Get("SoupLot", 5, 61).Get("QualityHold", 4, 1)).GetProperty(0).ValueScript=true;

@@ -742,7 +742,7 @@ namespace SmartView.CustomLogic
             // it changes.
             double scalor = (double)(100d / (RIO.GetMember(".AI0.MaxValue").Value-RIO.GetMember(".AI0.MinValue").Value));
             double angle = (value*scalor)*1.8;
-            (this.Image5 as IAbstractGObjectRotatable).Angle = ((double)angle - (double)90);
+            (this.Image5 as IAbstractGObjectRotatable).Angle = (angle - 90);
             // Same scaling for the second input. Its label and needle live inside Group2 and are
             // reached by child index, not by name.
             value = (double)RIO.GetMember(".AI1").Value;
@@ -754,7 +754,7 @@ namespace SmartView.CustomLogic
             value = (double)(RIO.GetMember(".AI1").Value-value);
             scalor = (double)(100d / (RIO.GetMember(".AI1.MaxValue").Value-RIO.GetMember(".AI1.MinValue").Value));
             angle = (value*scalor)*1.8;
-            (this.Image7 as IAbstractGObjectRotatable).Angle = ((double)angle - (double)90);
+            (this.Image7 as IAbstractGObjectRotatable).Angle = (angle - 90);
         }
         
         /// <summary>

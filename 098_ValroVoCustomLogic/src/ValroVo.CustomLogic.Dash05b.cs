@@ -566,10 +566,10 @@ my_double = (double)(this.fValue.Value - my_double);
 PHIFunctionLibrary.Libs.SVApplications.Output("Value - Min: " + my_double);
 scale = (double)((100.0/(this.fValue.GetMember(".MaxValue").Value - this.fValue.GetMember(".MinValue").Value)));
 PHIFunctionLibrary.Libs.SVApplications.Output("100/Max - Min: " + scale);
-my_double = (double)(my_double * scale * 1.8);
+my_double = my_double * scale * 1.8;
 PHIFunctionLibrary.Libs.SVApplications.Output("a*b*1.8: " + my_double);
 //[End]
-            this.Image2.Angle = (double)(my_double-90);
+            this.Image2.Angle = my_double-90;
             PHIFunctionLibrary.Libs.SVApplications.Output("End Gauge04a");
 
         }

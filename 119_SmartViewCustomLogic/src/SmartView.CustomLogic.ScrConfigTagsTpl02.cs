@@ -1864,7 +1864,7 @@ namespace SmartView.CustomLogic
                 {
                     // Convert.ToInt32 throws on a size that is empty or not numeric, which aborts
                     // the handler before any tag is created.
-                    if (SVTags.CreateArray("Tags", TextBox1.Text, (string)(ComboBox2.SelectedText), Convert.ToInt32(TextBox2.Text), 0, 0))
+                    if (SVTags.CreateArray("Tags", TextBox1.Text, ComboBox2.SelectedText, Convert.ToInt32(TextBox2.Text), 0, 0))
                     {
                         Label5.Text = "ok";
                     }
@@ -1879,7 +1879,7 @@ namespace SmartView.CustomLogic
                 }
                 else
                 {
-                    if (SVTags.CreateDynamicTag("Tags", TextBox1.Text, (string)(ComboBox2.SelectedText)))
+                    if (SVTags.CreateDynamicTag("Tags", TextBox1.Text, ComboBox2.SelectedText))
                     {
                         Label5.Text = "ok";
                     }
@@ -1891,7 +1891,7 @@ namespace SmartView.CustomLogic
             }
             else
             {
-                if (SVTags.CreateTag("Tags", TextBox1.Text, (string)(ComboBox2.SelectedText)))
+                if (SVTags.CreateTag("Tags", TextBox1.Text, ComboBox2.SelectedText))
                 {
                     Label5.Text = "ok";
                 }

@@ -51,7 +51,7 @@ namespace SmartView
 
             //Current time of this calculation
             DateTime now = DateTime.Now;
-            double timeChange = (double)(now - lastUpdate).TotalSeconds;
+            double timeChange = (now - lastUpdate).TotalSeconds;
             if (pv >= -1 && pv <= 1)
             {
                 errSumTemp = errSum + (timeChange * err);
