@@ -156,12 +156,11 @@ namespace SmartView
             List<string> tmp = new List<string>();
             tmp.Add("*");
             search.Add("Name", tmp); // Filter all tags from System
-            List<string> tags = new List<string>();
             List<string> tagsResultList = new List<string>();
             string arrayName = tagName + "[";
             string udtName = tagName + ".";
 
-            tags = SVTags.Filter("Tags", search, false);
+            List<string> tags = SVTags.Filter("Tags", search, false);
 
             foreach (string tag in tags)
             {

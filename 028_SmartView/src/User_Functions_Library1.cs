@@ -53,8 +53,7 @@ namespace SmartView
         /// <returns>The result of (tagA + tagB)</returns>
         public static int TagIncrement(int TagA, int TagB)
         {
-            int result = TagA + TagB;
-            return result;
+            return TagA + TagB;
         }
 
         /// <summary>

@@ -369,8 +369,7 @@ namespace SmartView.CustomLogic
             List<string> FilterZoneNames = new List<string>();
             FilterZoneNames.Add("*");
             FilterConditions.Add("Name", FilterZoneNames);
-            List<string> tags = new List<string>();
-            tags = SVTags.Filter("Tags", FilterConditions, false);
+            List<string> tags = SVTags.Filter("Tags", FilterConditions, false);
             // Events are cleared both before and after the signals are removed, so events raised
             // during removal are discarded as well.
             Alarm1.ClearEvents();

@@ -1639,8 +1639,6 @@ namespace SmartView.CustomLogic
             param.Add("*");
             filterandparam.Add("Name", param);
 
-            List<string> names = new List<string>();
-
             string filename = "";
 
             // The "*" filter on Name lists every tag in the "Tags" group.
@@ -1649,7 +1647,6 @@ namespace SmartView.CustomLogic
                 ListBox1.InsertItem(name);
             }
 
-            filename = "";
             ComboBox2.RemoveAllItems();
             // The built-in types are inserted first, so index 0, chosen at the end of the type
             // list, is always "Boolean". Project data types follow them.
@@ -1736,11 +1733,9 @@ namespace SmartView.CustomLogic
             scrTag = (ScriptTagWrapper)(string)ListBox1.SelectedText;
             CBHistory.IsChecked = true;
 
-            List<string> array = new List<string>();
-
             // Element 0 is the alarm storage selection index. Element 1 is the database connection
             // name and is read only when that index is 1.
-            array = SVTags.GetAlarmConfig("Tags");
+            List<string> array = SVTags.GetAlarmConfig("Tags");
 
             ComboBox4.SelectedIndex = Convert.ToInt32(array[0]);
 
@@ -1910,9 +1905,7 @@ namespace SmartView.CustomLogic
             param.Add("*");
             filterandparam.Add("Name", param);
 
-            List<string> names = new List<string>();
-
-            names = SVTags.Filter("Tags", filterandparam, false);
+            List<string> names = SVTags.Filter("Tags", filterandparam, false);
 
             ListBox1.RemoveAllItems();
 
@@ -1954,7 +1947,7 @@ namespace SmartView.CustomLogic
                         Label7.Text = "*";
                     }
 
-                    bool res1 = SVHistory.UpdateTagsDeadband(Histgroup, name, Convert.ToDouble(deadband));
+                    SVHistory.UpdateTagsDeadband(Histgroup, name, Convert.ToDouble(deadband));
 
                     bool res2 = SVTags.SetSaveHist(name, true);
                     Label11.Text = res2.ToString();
@@ -2075,9 +2068,7 @@ namespace SmartView.CustomLogic
                 param.Add("*");
                 filterandparam.Add("Name", param);
 
-                List<string> names = new List<string>();
-
-                names = SVTags.Filter("Tags", filterandparam, false);
+                List<string> names = SVTags.Filter("Tags", filterandparam, false);
 
                 ListBox1.RemoveAllItems();
 
@@ -2110,7 +2101,7 @@ namespace SmartView.CustomLogic
                 Label7.Text = "*";
             }
 
-            bool res1 = SVHistory.UpdateTagsDeadband(ComboBox3.SelectedText, tagname, Convert.ToDouble(TextBox4.Text));
+            SVHistory.UpdateTagsDeadband(ComboBox3.SelectedText, tagname, Convert.ToDouble(TextBox4.Text));
 
         }
 
@@ -2355,11 +2346,9 @@ namespace SmartView.CustomLogic
                 param.Add("*");
                 filterandparam.Add("Name", param);
 
-                List<string> names = new List<string>();
-
                 // Removes the driver link from every tag in the "Tags" group, not just the
                 // selected one.
-                names = SVTags.Filter("Tags", filterandparam, false);
+                List<string> names = SVTags.Filter("Tags", filterandparam, false);
 
                 foreach (string name in names)
                 {

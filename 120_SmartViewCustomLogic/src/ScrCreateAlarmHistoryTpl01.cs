@@ -638,7 +638,6 @@ namespace SmartView.CustomLogic
             type.Add("Float");
             type.Add("Boolean");
             dParams.Add("type", type);
-            System.Collections.Generic.List<string> lTags = new System.Collections.Generic.List<string>();
 
             foreach (string sTag in SVTags.Filter("Tags", dParams, false))
             {
@@ -960,7 +959,6 @@ namespace SmartView.CustomLogic
         {
             if (System.Windows.Forms.MessageBox.Show("Are you sure you want to delete " + ComboBox2.SelectedText + "?", "Deleting Alarm Hist. Group", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
-                System.Collections.Generic.List<string> lFilesReceipts = new System.Collections.Generic.List<string>();
                 bool ret = SVAlarms.Delete(ComboBox2.SelectedText);
                 SVApplications.Output("Deleting a Alarm History: " + ComboBox2.SelectedText + " " + ret.ToString());
                 ComboBox2.RemoveAllItems();

@@ -486,13 +486,12 @@ namespace SmartView.CustomLogic
             /// </summary>
             public void ComboBox2_SelectionChanged(ILogicalUnit sender)
             {
-                List<string> eventInfo = new List<string>();
                 bool enableTemp;
                 enableTemp = SVEvent.GetTriggerStatus(Label2.Text + "\\" + ComboBox2.SelectedText, ComboBox2.SelectedText);
                 SVApplications.Output(enableTemp.ToString());
                 // The ellipse is shown only when the trigger is inactive.
                 Ellipse1.IsVisible = !enableTemp;
-                eventInfo = SVEvent.GetTriggerInfo(Label2.Text + "\\" + ComboBox2.SelectedText, ComboBox2.SelectedText);
+                List<string> eventInfo = SVEvent.GetTriggerInfo(Label2.Text + "\\" + ComboBox2.SelectedText, ComboBox2.SelectedText);
                 // The info positions are crossed against the text boxes. Index 4 is the name,
                 // index 2 goes to TextBox3, and index 3 goes to TextBox1. Keep this order in step
                 // with the SaveEvent arguments in Button4_MouseUp.

@@ -833,7 +833,6 @@ namespace SmartView.CustomLogic
             List<String> ls = new List<String>();
             ls.Add("*");
             dic.Add("Name", ls);
-            List<String> tags = new List<String>();
             // A filter of Name = "*" lists every tag. The items are inserted on each OnOpen, with
             // nothing cleared first.
             foreach (String tag in SVTags.Filter("Tags", dic, false))

@@ -242,7 +242,6 @@ namespace SmartView.CustomLogic
 			}
 			// The list is cleared before filling, so it is not duplicated when startup runs again.
 			SVTags.ClearDynamicTag("RecipeNameList");
-			i = 0;
 			string recipeName = "";
 			string[] files = Directory.GetFiles(folderPath);
 			// One list entry is added per file name without its extension. Files that differ only
@@ -253,8 +252,7 @@ namespace SmartView.CustomLogic
 				Dictionary<string,object> attributes = new Dictionary<string,object>();
 				attributes.Add("Value",recipeName);
 				SVTags.AddDynamicTag("recipeNameList",attributes,true,true);
-				SVApplications.Output("Recipe = " + Path.GetFileNameWithoutExtension(fileName));
-				i = i + 1;
+				SVApplications.Output("Recipe = " + recipeName);
 			}
 			// The report name is cleared so no earlier batch path stays visible before a new batch
 			// ends.

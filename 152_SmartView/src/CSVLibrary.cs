@@ -15,10 +15,9 @@ namespace SmartView
         public static string getCsvRecord(int sourceTank, int coolTank, int hotTank,
                                         bool valve1, float coolingPower, float heatingPower,
                                         float sourceWaterTemperature, float coldWaterTemperature, float hotWaterTemperature){
-            string csvRecord = "";
             // The timestamp and the integers use current-culture formatting, the floats use the invariant
             // culture, and no field is quoted or escaped.
-            csvRecord = DateTime.Now.ToString() + ","
+            return DateTime.Now.ToString() + ","
                         + sourceTank.ToString() + ","
                         + coolTank.ToString() + ","
                         + hotTank.ToString() + ","
@@ -28,17 +27,13 @@ namespace SmartView
                         + sourceWaterTemperature.ToString(CultureInfo.InvariantCulture) + ","
                         + coldWaterTemperature.ToString(CultureInfo.InvariantCulture) + ","
                         + hotWaterTemperature.ToString(CultureInfo.InvariantCulture);
-
-
-            return csvRecord;
         }
 
         public static string getCsvHeader(string col1, string col2, string col3, string col4, string col5,
                                         string col6, string col7, string col8, string col9)
         {
-            string csvHeader = "";
             // The timestamp column name is fixed, so callers supply only the nine names after it.
-            csvHeader = "timestamp," + col1 + ","
+            return "timestamp," + col1 + ","
                         + col2 + ","
                         + col3 + ","
                         + col4 + ","
@@ -48,8 +43,6 @@ namespace SmartView
                         + col8 + ","
 
                         + col9;
-
-            return csvHeader;
         }
     }
 }

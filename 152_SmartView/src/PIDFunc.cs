@@ -9,8 +9,7 @@ namespace SmartView
         {
             double vPerc = (val - valuemin) / (valuemax - valuemin);
             double bigSpan = vPerc * (scalemax - scalemin);
-            double retVal = scalemin + bigSpan;
-            return retVal;
+            return scalemin + bigSpan;
         }
 
         public static double Clamp(double val, double min, double max)
@@ -47,7 +46,6 @@ namespace SmartView
             double iout = 0.0;
             double dout = 0.0;
             double errSumTemp = 0.0;
-            DateTime lastUpdateTemp;
 
             //Current time of this calculation
             DateTime now = DateTime.Now;
@@ -64,7 +62,6 @@ namespace SmartView
             }
             
             double[] retVals = new double[3];
-            lastUpdateTemp = now;
             retVals[1] = errSumTemp;
             retVals[2] = pv;
             SVApplications.Output(pv.ToString());

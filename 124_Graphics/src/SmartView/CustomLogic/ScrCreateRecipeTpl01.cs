@@ -504,7 +504,6 @@ IButton Button1 {
 				var fil = new List<string>();
 				fil.Add("*");
 				filterTags.Add("Name", fil);
-				var exludeFilter = new List<string>();
 
 				List<string> foundTags = SVTags.Filter("Tags", filterTags, false);
 				foreach (var str in foundTags)
@@ -720,15 +719,13 @@ IButton Button1 {
 							CmBRecipeTags.InsertItem(item);
 							if (SVTags.GetValue(item).GetType().ToString() == @"System.Double")
 							{
-								double dbval = 0;
-								dbval = (double)SVTags.GetValue(item);
+								double dbval = (double)SVTags.GetValue(item);
 								val = dbval.ToString("F2");
 							}
 							else
 							{
 								val = SVTags.GetValue(item).ToString();
 							}
-							string et = SVTags.GetValue(item).GetType().ToString();
 							NetControl1.Items.Add(item + ":    " + val);
 						}
 						if (lstRecipeTags.Count > 0)
@@ -827,15 +824,13 @@ IButton Button1 {
 					CmBRecipeTags.InsertItem(item);
 					if (SVTags.GetValue(item).GetType().ToString() == @"System.Double")
 					{
-						double dbval = 0;
-						dbval = (double)SVTags.GetValue(item);
+						double dbval = (double)SVTags.GetValue(item);
 						val = dbval.ToString("F2");
 					}
 					else
 					{
 						val = SVTags.GetValue(item).ToString();
 					}
-					string et = SVTags.GetValue(item).GetType().ToString();
 					NetControl1.Items.Add(item + ":    " + val);
 				}
 				if (lstRecipeTags.Count > 0)
@@ -959,7 +954,6 @@ IButton Button1 {
 					{
 						val = SVTags.GetValue(tag).ToString();
 					}
-					string et = SVTags.GetValue(tag).GetType().ToString();
 					NetControl1.Items.Add(tag + ":    " + val);
 				}
 				CmBRecipeTags.SelectedIndex = (0);
@@ -1022,7 +1016,6 @@ IButton Button1 {
 					{
 						val = SVTags.GetValue(tag).ToString();
 					}
-					string et = SVTags.GetValue(tag).GetType().ToString();
 					NetControl1.Items.Add(tag + ":    " + val);
 				}
 				CmBRecipeTags.SelectedIndex = (0);
