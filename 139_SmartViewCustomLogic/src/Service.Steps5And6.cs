@@ -18,13 +18,13 @@ namespace SmartView.CustomLogic
 
 			private static Kernel.Tag.ITagProperty TankProperty (int tank, string name, int position)
 			{
-				return TankTag(tank, name, position).GetProperty(0);
+				return TankTag(tank, name, position).GetProperty(ValueProperty);
 			}
 
 			private static Kernel.Tag.ITagProperty ProcessControlProperty (string name, int position)
 			{
 				Kernel.Tag.TagManager processControl = (Kernel.Tag.TagManager)Kernel.Tag.TagManager.GetFolder("Tags").Get("processControl", 9, 458);
-				return ((Kernel.Tag.ITag)processControl.Get(name, position, 4)).GetProperty(0);
+				return ((Kernel.Tag.ITag)processControl.Get(name, position, 4)).GetProperty(ValueProperty);
 			}
 
 			public void Services_Step5_ProcessMixingTank2 (Kernel.Logic.ILogicalUnit sender)
@@ -133,9 +133,9 @@ if (TankProperty(1, "level", 1).ValueScript > (ScriptVar)0) {
 } else {
 		TankProperty(1, "valve", 6).ValueScript = (ScriptVar)false;
 }
-// Properties 9 and 10 of tank 1's level tag are passed to the dosing calculation and listed in the
+// The low and high limits of tank 1's level tag are passed to the dosing calculation and listed in the
 // tag set below.
-TankProperty(1, "level", 1).ValueScript = (ScriptVar)CustomProcessLibrary.TankLineDosageLevel((double)TankProperty(1, "level", 1).ValueScript, (double)TankTag(1, "level", 1).GetProperty(9).ValueScript, (double)TankTag(1, "level", 1).GetProperty(10).ValueScript);
+TankProperty(1, "level", 1).ValueScript = (ScriptVar)CustomProcessLibrary.TankLineDosageLevel((double)TankProperty(1, "level", 1).ValueScript, (double)TankTag(1, "level", 1).GetProperty(LowLimitProperty).ValueScript, (double)TankTag(1, "level", 1).GetProperty(HighLimitProperty).ValueScript);
 dosingcounter7_130 = (double)((ScriptVar)dosingcounter7_130 + TankProperty(1, "level", 1).ValueScript);
 // Completion requires exact equality with 0, so TankLineDosageLevel must be able to return exactly
 // 0 or this step never advances.
@@ -168,8 +168,8 @@ TankProperty(2, "level", 1).ValueScript = TankProperty(2, "level", 1).ValueScrip
      			try{
 tempTags[0] = TankProperty(1, "level", 1);
 tempTags[1] = TankProperty(1, "valve", 6);
-tempTags[2] = TankTag(1, "level", 1).GetProperty(9);
-tempTags[3] = TankTag(1, "level", 1).GetProperty(10);
+tempTags[2] = TankTag(1, "level", 1).GetProperty(LowLimitProperty);
+tempTags[3] = TankTag(1, "level", 1).GetProperty(HighLimitProperty);
 tempTags[4] = TankProperty(2, "level", 1);
 tempTags[5] = TankProperty(2, "temperature", 7);
 tempTags[6] = ProcessControlProperty("start", 0);
