@@ -3,7 +3,7 @@ using Xunit;
 
 namespace CustomLogic.Tests
 {
-    /// <summary>Electricity part 1: the one-line (102), power meter (107), breaker and switch templates (110, 059),
+    /// <summary>Electricity: the one-line (102), power meter (107), breaker and switch templates (110, 059),
     /// title (049), device settings (014), info (140), application frame (106), alarm history (103), input box (104).</summary>
     public class ElectricityTests : RunnerTest
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace CustomLogic.Tests
 {
-    /// <summary>The soup line's screens, part 1 (001, 005, 024, 029, 030, 034, 036), opened and clicked as the runner does.</summary>
+    /// <summary>The soup line's screens (001, 005, 024, 029, 030, 034, 036), opened and clicked as the runner does.</summary>
     public class SoupScreenTests : RunnerTest
     {
         /// <summary>Runs the commands; the "Func____id = value" lines they print, keyed by the id's first 8 characters.</summary>
