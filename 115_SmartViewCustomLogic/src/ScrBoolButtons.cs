@@ -626,7 +626,8 @@ namespace SmartView.CustomLogic
 
         public Object Func____90d84dd9_e0d9_44ee_b5c3_59ad48764484(ITagProperty[] Dynamic_Tag_Var_For_Script)
         {
-            return  LanguageRuntime.GetValue("Kernel.Helpers.RuntimeLogger.Log(ConfigSuite.ProjectSettings.LogLevel.MessageSeverity.Warning, Kernel.Messages.RuntimeSource.Graphics, \"The function 'Func____90d84dd9_e0d9_44ee_b5c3_59ad48764484' in 'ScrBoolButtons' has compilation errors\");");;
+            Kernel.Helpers.RuntimeLogger.Log(ConfigSuite.ProjectSettings.LogLevel.MessageSeverity.Warning, Kernel.Messages.RuntimeSource.Graphics, "The function 'Func____90d84dd9_e0d9_44ee_b5c3_59ad48764484' in 'ScrBoolButtons' has compilation errors");
+            return "";
         }
         public ITagProperty[] GetTags90d84dd9_e0d9_44ee_b5c3_59ad48764484()
         {

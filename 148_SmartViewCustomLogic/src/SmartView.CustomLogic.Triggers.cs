@@ -325,7 +325,7 @@ namespace SmartView.CustomLogic
 			float produced = (float)(TagManager.GetFolder("Tags").Get("VT_Machine",15,1952)[0].Get("Waste",22,6).GetProperty(0).ValueScript + TagManager.GetFolder("Tags").Get("VT_Machine",15,1952)[0].Get("Good",21,6).GetProperty(0).ValueScript);
 		    float good =   (float)TagManager.GetFolder("Tags").Get("VT_Machine",15,1952)[0].Get("Good",21,6).GetProperty(0).ValueScript;
 		    float waste =  (float)TagManager.GetFolder("Tags").Get("VT_Machine",15,1952)[0].Get("Waste",22,6).GetProperty(0).ValueScript;
-			float quality = good / produced * 100;
+			float quality = produced == 0 ? 0 : good / produced * 100;
             SVApplications.Sleep(100);
 		    TagManager.GetFolder("Tags").Get("VT_Machine",15,1952)[0].Get("Quality", 13,6).GetProperty(0).ValueScript	=	quality;
 	        TagManager.GetFolder("Tags").Get("VT_Machine",15,1952)[0].Get("Prod_Quantity",4,6).GetProperty(0).ValueScript	=	produced;

@@ -1,6 +1,6 @@
 // Stand-in of the host runtime's function library (not the real host): the records of what the host did, the
 // project path, outputs and programs run (recorded, never started), the real file system under the project path,
-// reports, SVMath and SVString. Paths given with '\' are taken with '/', as this machine needs.
+// reports, SVMath and SVString, and the runtime log (recorded). Paths given with '\' are taken with '/', as this machine needs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -122,5 +122,25 @@ namespace PHIFunctionLibrary.Libs
     public static partial class SVString
     {
         public static int IndexOf(string text, string value) => text.IndexOf(value, StringComparison.Ordinal);
+    }
+}
+
+namespace ConfigSuite.ProjectSettings.LogLevel
+{
+    public enum MessageSeverity { Warning }
+}
+
+namespace Kernel.Messages
+{
+    public enum RuntimeSource { Graphics }
+}
+
+namespace Kernel.Helpers
+{
+    public static class RuntimeLogger
+    {
+        /// <summary>Records the message with its severity and source.</summary>
+        public static void Log(ConfigSuite.ProjectSettings.LogLevel.MessageSeverity severity, Kernel.Messages.RuntimeSource source, string message)
+            => PHIFunctionLibrary.Libs.HostRecords.Add("log", severity + " " + source + ": " + message);
     }
 }

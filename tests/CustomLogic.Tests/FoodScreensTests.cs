@@ -137,9 +137,12 @@ namespace CustomLogic.Tests
         [Fact]
         public void BoolButtonsPressReleaseAndToggleTheTag()
         {
-            string shown = Do("tag b1=false", "open ScrBoolButtons tagBool=b1");
+            string shown = Do("tag b1=false", "open ScrBoolButtons tagBool=b1", "show");
             Assert.Contains("Func____5702a058_0dc5_47e0_9da1_0dae6fe9e55d = False", shown);
             Assert.Contains("Func____18451936_2177_4091_bb00_6ca8d9e33b3d = Toggle Button", shown);
+            // The function whose expression did not compile logs its warning and shows no code text.
+            Assert.Contains("log: Warning Graphics: The function 'Func____90d84dd9_e0d9_44ee_b5c3_59ad48764484' in 'ScrBoolButtons' has compilation errors", shown);
+            Assert.DoesNotContain("RuntimeLogger", shown);
 
             Do("click Button5_MouseDown");
             Assert.Equal(true, Tag("b1"));

@@ -82,6 +82,11 @@ namespace CustomLogic.Tests
             Assert.Equal(90f, Tag("VT_Machine[0].Quality"));
             Assert.Equal(100f, Tag("VT_Machine[0].Prod_Quantity"));
             Assert.Equal(new[] { 63.0, 27, 6, 3, 1 }, Enumerable.Range(0, 5).Select(i => System.Math.Round(System.Convert.ToDouble(Tag("VT_Machine[0].Prod_Quant_Reason[" + i + "]")), 4)));
+
+            // At shift start nothing is produced yet: the quality is 0, not NaN, and so is the machine's OEE.
+            Do("tag VT_Machine[0].Good=0", "tag VT_Machine[0].Waste=0", "tag VT_Machine[0].Availability=90.0", "tag VT_Machine[0].Performance=80.0", "run Triggers.Triggers1_Expression2");
+            Assert.Equal(0f, Tag("VT_Machine[0].Quality"));
+            Assert.Equal(0.0, System.Convert.ToDouble(Tag("VT_Machine[0].OEE")));
         }
 
         [Fact]
